@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
-using M200_DRALAVO.Exceptions;
 using M200_DRALAVO.Properties;
-using M200_DRALAVO.DeviceCommunication;
 using M200_DRALAVO.Data;
 
 namespace M200_DRALAVO

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using M200_DRALAVO.Util;
 using M200_DRALAVO.Data;
-using M200_DRALAVO.Communication;
-using M200_DRALAVO.Exception;
 
 namespace M200_DRALAVO
 {

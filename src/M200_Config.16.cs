@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using System.Windows.Forms;
-using Microsoft.VisualBasic.CompilerServices;
 using M200_DRALAVO.Data;
 using M200_DRALAVO.Util;
 

@@ -4,8 +4,6 @@ using System.Globalization;
 using System.Windows.Forms;
 using M200_DRALAVO.Data;
 using M200_DRALAVO.Util;
-using M200_DRALAVO.Forms.Calibration;
-using M200_DRALAVO.Forms;
 
 namespace M200_DRALAVO
 {

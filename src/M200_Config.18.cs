@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using M200_DRALAVO.Util;
-using MTSend;
 
 namespace M200_DRALAVO
 {

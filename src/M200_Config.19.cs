@@ -404,7 +404,7 @@ namespace M200_DRALAVO {
                 }
 
             }
-            else if (this.BWID == BackWorkOperationID.BWMEASUSEND) {
+            else if (this.BWID == BackWorkOperationID.BWMEASURESEND) {
                 this.button_MeasSend.BackColor = SystemColors.Control;
                 if (this.getOrsendALL) {
                     this.button_AlarmSend_Click(this.button_AlarmSend, new EventArgs());

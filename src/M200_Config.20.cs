@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Globalization;
-using PRIRONOR.SingleChannelFlowMeter;
 using M200_DRALAVO.Parameters;
 using M200_DRALAVO.Util;
 using M200_DRALAVO.Errors;

@@ -2,10 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using M200_DRALAVO.Data;
-using M200_DRALAVO.Drivers;
 using M200_DRALAVO.Properties;
 using M200_DRALAVO.Util;
-using M200_DRALAVO.ViewModels;
 
 namespace M200_DRALAVO
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using M200_DRALAVO.Com;
-using M200_DRALAVO.DataModels;
-using M200_DRALAVO.Main;
 using M200_DRALAVO.Properties;
 using M200_DRALAVO.Util;
 using M200_DRALAVO.Data;

@@ -7,7 +7,6 @@ using Microsoft.VisualBasic;
 using M200_DRALAVO.Parameters;
 using M200_DRALAVO.Errors;
 using M200_DRALAVO.Modules;
-using M200_DRALAVO.Parser;
 
 
 namespace M200_DRALAVO

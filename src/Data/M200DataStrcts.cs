@@ -86,6 +86,18 @@ namespace M200_DRALAVO.Data
         private Int32 m_bitNum;
     }
 
+    /// <summary>
+    /// Int and double forms of the same layout, read by GetCommandInt and GetCommandDouble.
+    /// </summary>
+    struct M200IntDataStruct
+    {
+        public int Data, Min, Max, Default;
+        public Int32 BitNum;
+    }
 
-
+    struct M200DoubleDataStruct
+    {
+        public double Data, Min, Max, Default;
+        public Int32 BitNum;
+    }
 }
