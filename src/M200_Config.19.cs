@@ -462,10 +462,7 @@ namespace M200_DRALAVO {
                     this.SPGet_Click(this.SPGet, new EventArgs());
                 }
             }
-            // This starts a new if chain, not an else-if, so it is tested even after an earlier
-            // branch in this handler ran. That is harmless only while no earlier branch leaves
-            // BWID set to a setpoint, relay, system, hold, PID or flow ID.
-            if (this.BWID == BackWorkOperationID.BWSETPOINTSEND) {
+            else if (this.BWID == BackWorkOperationID.BWSETPOINTSEND) {
                 this.SPSend.BackColor = SystemColors.Control;
                 if (this.getOrsendALL) {
                     this.relaysend_Click(this.relaysend, new EventArgs());

@@ -84,9 +84,7 @@ namespace M200_DRALAVO
 				sMeterSetup = sMeterSetup + "\tSensor Type\tMulitiplier\tAdder\t\tExt Reset On\tPIPE ID\tUnit" + Environment.NewLine;
 				for (b = 0; b <= b2; b += 1)
 				{
-					// bExtReset serves as the index into both NOORYES and DI1ORDI2, so it has to
-					// stay within the length of both arrays. The pipe ID is printed with four
-					// fixed decimals, so 2.5 appears as 2.5000.
+					// The pipe ID is printed with four fixed decimals, so 2.5 appears as 2.5000.
 					sMeterSetup = string.Concat(new string[]
 					{
 						sMeterSetup,
@@ -100,7 +98,7 @@ namespace M200_DRALAVO
 						"\t\t",
 						Constants.NOORYES[(int)this.bExtReset[(int)b]],
 						"\t",
-						Constants.DI1ORDI2[(int)this.bExtReset[(int)b]],
+						Constants.DI1ORDI2[(int)this.bExtResetType[(int)b]],
 						"\t",
 						this.dPipeID[(int)b].ToString("f4"),
 						"\t",

@@ -498,8 +498,8 @@ namespace M200_DRALAVO
                         else
                         {
                             flowPartNumber.Text = Constants.PARTNUMBERTEXT[Constants.iM300PartNumberIndex];
-                            txtversion.Text = sVer;
-                            txtserialnumber.Text = sSN;
+                            flowVersion.Text = sVer;
+                            flowSerialNumber.Text = sSN;
                             StatusBarPanel3.Text = Properties.Resources.M200FlowConnected;
                         }
 
