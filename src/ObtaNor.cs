@@ -134,7 +134,7 @@ namespace M200_DRALAVO
             bool success;
             String deviceName = String.Empty;
 
-            FileIOApiDeclarations.SECURITY_ATTRIBUTES secAttrs;
+            FileIOApiDeclarations.SECURITY_ATTRIBUTES secAttrs = new FileIOApiDeclarations.SECURITY_ATTRIBUTES();
             
             bool registered = false;
 
