@@ -402,7 +402,7 @@ namespace M200_DRALAVO
 			if (autoormanual.SelectedIndex == 1 && piddisplay.SelectedIndex == 0)
 			{
 				piddisplay.SelectedIndex = 1;
-				this.errorMsg = M200_DRALAVO.Properties.Resources.PIDManualNoDisplayErrorMsg;
+				errorMsg = M200_DRALAVO.Properties.Resources.PIDManualNoDisplayErrorMsg;
 				ShowErrorsDlg();
 			}
 		}

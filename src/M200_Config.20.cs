@@ -504,7 +504,7 @@ namespace M200_DRALAVO
 
 			range.Items.Clear();
             int mode_index = unitIds[mode.SelectedIndex];
-            int[] indexs = m_m200Units.UnitRangeMap[mode_index];
+            List<int> indexs = m_m200Units.UnitRangeMap[mode_index];
             foreach (int id in indexs)
 			{
                 range.Items.Add(m_m200Units.Ranges[id]);

@@ -926,6 +926,8 @@ namespace M200_DRALAVO
         }
         #endregion
 
+        private const int WM_DEVICECHANGE = 0x0219;
+
         /// <summary>
         /// Method that receives windows USB device notifications.
         /// </summary>

@@ -76,7 +76,7 @@ namespace M200_DRALAVO
 				sCommand = command.Text;
                 // sCommand is taken from the box after it has been echoed, so the echo and the
                 // command sent are the same text.
-                iResult = m_deviceManager.SendandReadNew(sCommand, ref sResponse);
+                m_deviceManager.SendandReadNew(sCommand, ref sResponse);
                 // Only the displayed text is changed: every "%sat" in the reply is shown as
                 // "%air".
                 sResponse = sResponse.Replace("%sat", "%air");
