@@ -1,0 +1,20 @@
+using Xunit;
+
+namespace M200_DRALAVO.Tests
+{
+    public class MainWindowTests
+    {
+        [Fact]
+        public void LoadReadsTheTransmitterIntoTheFields()
+        {
+            Ui.Run(() =>
+            {
+                using (M200_Config form = Ui.Open(Ui.Analytical2))
+                {
+                    Assert.StartsWith("00001556", form.txtpartnumber.Text);
+                    Assert.Equal("CHANNEL_A", form.name1.Text);
+                }
+            });
+        }
+    }
+}
