@@ -1410,41 +1410,41 @@ namespace M200_DRALAVO
 			// phGroup
 			// 
 			this.phGroup.Controls.Add(this.Label207);
-			this.phGroup.Controls.Add(this.calOffset);
 			this.phGroup.Controls.Add(this.Label208);
-			this.phGroup.Controls.Add(this.calSlope);
 			this.phGroup.Controls.Add(this.Label272);
-			this.phGroup.Controls.Add(this.ch1ip);
 			this.phGroup.Controls.Add(this.Label273);
-			this.phGroup.Controls.Add(this.ch1pht);
 			this.phGroup.Controls.Add(this.Label184);
-			this.phGroup.Controls.Add(this.ch1stc);
 			this.phGroup.Controls.Add(this.Label185);
-			this.phGroup.Controls.Add(this.ch2ip);
 			this.phGroup.Controls.Add(this.Label180);
-			this.phGroup.Controls.Add(this.ch2pht);
 			this.phGroup.Controls.Add(this.Label181);
-			this.phGroup.Controls.Add(this.ch2stc);
-			this.phGroup.Controls.Add(this.label98);
-			this.phGroup.Controls.Add(this.fcTempCHA);
-			this.phGroup.Controls.Add(this.label109);
-			this.phGroup.Controls.Add(this.fcTempCHB);
-			this.phGroup.Controls.Add(this.label108);
 			this.phGroup.Controls.Add(this.phBufferCHA);
 			this.phGroup.Controls.Add(this.phBufferCHB);
 			this.phGroup.Controls.Add(this.phDriftCHA);
 			this.phGroup.Controls.Add(this.phDriftCHB);
+			this.phGroup.Controls.Add(this.fcTempCHA);
+			this.phGroup.Controls.Add(this.fcTempCHB);
+			this.phGroup.Controls.Add(this.ch1pht);
+			this.phGroup.Controls.Add(this.ch2pht);
+			this.phGroup.Controls.Add(this.ch1ip);
+			this.phGroup.Controls.Add(this.ch2ip);
+			this.phGroup.Controls.Add(this.ch1stc);
+			this.phGroup.Controls.Add(this.ch2stc);
+			this.phGroup.Controls.Add(this.label98);
+			this.phGroup.Controls.Add(this.label109);
+			this.phGroup.Controls.Add(this.calOffset);
+			this.phGroup.Controls.Add(this.label108);
+			this.phGroup.Controls.Add(this.calSlope);
 			this.phGroup.Controls.Add(this.button_PHGet);
 			this.phGroup.Controls.Add(this.button_PHSend);
 			this.phGroup.Location = new System.Drawing.Point(280, 6);
 			this.phGroup.Name = "phGroup";
-			this.phGroup.Size = new System.Drawing.Size(510, 252);
+			this.phGroup.Size = new System.Drawing.Size(498, 312);
 			this.phGroup.TabIndex = 1;
 			this.phGroup.Text = "pH";
 			// 
 			// ch2pht
 			// 
-			this.ch2pht.Location = new System.Drawing.Point(132, 103);
+			this.ch2pht.Location = new System.Drawing.Point(248, 130);
 			this.ch2pht.Name = "ch2pht";
 			this.ch2pht.Size = new System.Drawing.Size(112, 21);
 			this.ch2pht.TabIndex = 0;
@@ -1455,7 +1455,7 @@ namespace M200_DRALAVO
 			this.fcTempCHB.Items.AddRange(new object[] {
             "No",
             "Yes"});
-			this.fcTempCHB.Location = new System.Drawing.Point(376, 130);
+			this.fcTempCHB.Location = new System.Drawing.Point(248, 103);
 			this.fcTempCHB.Name = "fcTempCHB";
 			this.fcTempCHB.Size = new System.Drawing.Size(112, 21);
 			this.fcTempCHB.TabIndex = 1;
@@ -1463,7 +1463,7 @@ namespace M200_DRALAVO
 			// 
 			// ch1pht
 			// 
-			this.ch1pht.Location = new System.Drawing.Point(376, 49);
+			this.ch1pht.Location = new System.Drawing.Point(132, 130);
 			this.ch1pht.Name = "ch1pht";
 			this.ch1pht.Size = new System.Drawing.Size(112, 21);
 			this.ch1pht.TabIndex = 2;
@@ -1474,7 +1474,7 @@ namespace M200_DRALAVO
 			this.fcTempCHA.Items.AddRange(new object[] {
             "No",
             "Yes"});
-			this.fcTempCHA.Location = new System.Drawing.Point(132, 130);
+			this.fcTempCHA.Location = new System.Drawing.Point(132, 103);
 			this.fcTempCHA.Name = "fcTempCHA";
 			this.fcTempCHA.Size = new System.Drawing.Size(112, 21);
 			this.fcTempCHA.TabIndex = 3;
@@ -1482,23 +1482,23 @@ namespace M200_DRALAVO
 			// 
 			// Label207
 			// 
-			this.Label207.Location = new System.Drawing.Point(12, 25);
+			this.Label207.Location = new System.Drawing.Point(132, 22);
 			this.Label207.Name = "Label207";
-			this.Label207.Size = new System.Drawing.Size(118, 20);
+			this.Label207.Size = new System.Drawing.Size(112, 20);
 			this.Label207.TabIndex = 4;
-			this.Label207.Text = "Offset unit";
+			this.Label207.Text = "A";
 			// 
 			// Label208
 			// 
-			this.Label208.Location = new System.Drawing.Point(256, 25);
+			this.Label208.Location = new System.Drawing.Point(248, 22);
 			this.Label208.Name = "Label208";
-			this.Label208.Size = new System.Drawing.Size(118, 20);
+			this.Label208.Size = new System.Drawing.Size(112, 20);
 			this.Label208.TabIndex = 5;
-			this.Label208.Text = "Slope unit";
+			this.Label208.Text = "B";
 			// 
 			// button_PHGet
 			// 
-			this.button_PHGet.Location = new System.Drawing.Point(12, 213);
+			this.button_PHGet.Location = new System.Drawing.Point(12, 273);
 			this.button_PHGet.Name = "button_PHGet";
 			this.button_PHGet.Size = new System.Drawing.Size(94, 25);
 			this.button_PHGet.TabIndex = 6;
@@ -1507,7 +1507,7 @@ namespace M200_DRALAVO
 			// 
 			// button_PHSend
 			// 
-			this.button_PHSend.Location = new System.Drawing.Point(112, 213);
+			this.button_PHSend.Location = new System.Drawing.Point(112, 273);
 			this.button_PHSend.Name = "button_PHSend";
 			this.button_PHSend.Size = new System.Drawing.Size(94, 25);
 			this.button_PHSend.TabIndex = 7;
@@ -1520,50 +1520,50 @@ namespace M200_DRALAVO
 			this.Label272.Name = "Label272";
 			this.Label272.Size = new System.Drawing.Size(118, 20);
 			this.Label272.TabIndex = 8;
-			this.Label272.Text = "Isotherm. point A";
+			this.Label272.Text = "Buffer";
 			// 
 			// Label273
 			// 
-			this.Label273.Location = new System.Drawing.Point(256, 52);
+			this.Label273.Location = new System.Drawing.Point(12, 79);
 			this.Label273.Name = "Label273";
 			this.Label273.Size = new System.Drawing.Size(118, 20);
 			this.Label273.TabIndex = 9;
-			this.Label273.Text = "Manual temp A";
+			this.Label273.Text = "Drift";
 			// 
 			// Label184
 			// 
-			this.Label184.Location = new System.Drawing.Point(12, 79);
+			this.Label184.Location = new System.Drawing.Point(12, 106);
 			this.Label184.Name = "Label184";
 			this.Label184.Size = new System.Drawing.Size(118, 20);
 			this.Label184.TabIndex = 10;
-			this.Label184.Text = "Solution tc A";
+			this.Label184.Text = "Fixed cal temp";
 			// 
 			// phBufferCHB
 			// 
-			this.phBufferCHB.Location = new System.Drawing.Point(376, 157);
+			this.phBufferCHB.Location = new System.Drawing.Point(248, 49);
 			this.phBufferCHB.Name = "phBufferCHB";
 			this.phBufferCHB.Size = new System.Drawing.Size(112, 21);
 			this.phBufferCHB.TabIndex = 11;
 			// 
 			// Label185
 			// 
-			this.Label185.Location = new System.Drawing.Point(256, 79);
+			this.Label185.Location = new System.Drawing.Point(12, 133);
 			this.Label185.Name = "Label185";
 			this.Label185.Size = new System.Drawing.Size(118, 20);
 			this.Label185.TabIndex = 12;
-			this.Label185.Text = "Isotherm. point B";
+			this.Label185.Text = "Manual temp";
 			// 
 			// Label180
 			// 
-			this.Label180.Location = new System.Drawing.Point(12, 106);
+			this.Label180.Location = new System.Drawing.Point(12, 160);
 			this.Label180.Name = "Label180";
 			this.Label180.Size = new System.Drawing.Size(118, 20);
 			this.Label180.TabIndex = 13;
-			this.Label180.Text = "Manual temp B";
+			this.Label180.Text = "Isotherm. point";
 			// 
 			// ch1ip
 			// 
-			this.ch1ip.Location = new System.Drawing.Point(132, 49);
+			this.ch1ip.Location = new System.Drawing.Point(132, 157);
 			this.ch1ip.Name = "ch1ip";
 			this.ch1ip.Size = new System.Drawing.Size(112, 21);
 			this.ch1ip.TabIndex = 14;
@@ -1571,7 +1571,7 @@ namespace M200_DRALAVO
 			// 
 			// ch2ip
 			// 
-			this.ch2ip.Location = new System.Drawing.Point(376, 76);
+			this.ch2ip.Location = new System.Drawing.Point(248, 157);
 			this.ch2ip.Name = "ch2ip";
 			this.ch2ip.Size = new System.Drawing.Size(112, 21);
 			this.ch2ip.TabIndex = 15;
@@ -1579,15 +1579,15 @@ namespace M200_DRALAVO
 			// 
 			// Label181
 			// 
-			this.Label181.Location = new System.Drawing.Point(256, 106);
+			this.Label181.Location = new System.Drawing.Point(12, 187);
 			this.Label181.Name = "Label181";
 			this.Label181.Size = new System.Drawing.Size(118, 20);
 			this.Label181.TabIndex = 16;
-			this.Label181.Text = "Solution tc B";
+			this.Label181.Text = "Solution tc";
 			// 
 			// ch1stc
 			// 
-			this.ch1stc.Location = new System.Drawing.Point(132, 76);
+			this.ch1stc.Location = new System.Drawing.Point(132, 184);
 			this.ch1stc.Name = "ch1stc";
 			this.ch1stc.Size = new System.Drawing.Size(112, 21);
 			this.ch1stc.TabIndex = 17;
@@ -1595,7 +1595,7 @@ namespace M200_DRALAVO
 			// 
 			// ch2stc
 			// 
-			this.ch2stc.Location = new System.Drawing.Point(376, 103);
+			this.ch2stc.Location = new System.Drawing.Point(248, 184);
 			this.ch2stc.Name = "ch2stc";
 			this.ch2stc.Size = new System.Drawing.Size(112, 21);
 			this.ch2stc.TabIndex = 18;
@@ -1603,14 +1603,14 @@ namespace M200_DRALAVO
 			// 
 			// phBufferCHA
 			// 
-			this.phBufferCHA.Location = new System.Drawing.Point(132, 157);
+			this.phBufferCHA.Location = new System.Drawing.Point(132, 49);
 			this.phBufferCHA.Name = "phBufferCHA";
 			this.phBufferCHA.Size = new System.Drawing.Size(112, 21);
 			this.phBufferCHA.TabIndex = 19;
 			// 
 			// phDriftCHB
 			// 
-			this.phDriftCHB.Location = new System.Drawing.Point(376, 184);
+			this.phDriftCHB.Location = new System.Drawing.Point(248, 76);
 			this.phDriftCHB.Name = "phDriftCHB";
 			this.phDriftCHB.Size = new System.Drawing.Size(112, 21);
 			this.phDriftCHB.TabIndex = 20;
@@ -1618,7 +1618,7 @@ namespace M200_DRALAVO
 			// 
 			// phDriftCHA
 			// 
-			this.phDriftCHA.Location = new System.Drawing.Point(132, 184);
+			this.phDriftCHA.Location = new System.Drawing.Point(132, 76);
 			this.phDriftCHA.Name = "phDriftCHA";
 			this.phDriftCHA.Size = new System.Drawing.Size(112, 21);
 			this.phDriftCHA.TabIndex = 21;
@@ -1627,35 +1627,35 @@ namespace M200_DRALAVO
 			// dogroup
 			// 
 			this.dogroup.Controls.Add(this.Label2);
-			this.dogroup.Controls.Add(this.a3propressure);
 			this.dogroup.Controls.Add(this.Label3);
-			this.dogroup.Controls.Add(this.aatmunit);
 			this.dogroup.Controls.Add(this.Label172);
-			this.dogroup.Controls.Add(this.aprounit);
 			this.dogroup.Controls.Add(this.Label173);
-			this.dogroup.Controls.Add(this.atm1pressure);
 			this.dogroup.Controls.Add(this.Label183);
-			this.dogroup.Controls.Add(this.b2tmpressure);
 			this.dogroup.Controls.Add(this.Label182);
-			this.dogroup.Controls.Add(this.b4propressure);
 			this.dogroup.Controls.Add(this.label96);
-			this.dogroup.Controls.Add(this.batmunit);
 			this.dogroup.Controls.Add(this.label73);
-			this.dogroup.Controls.Add(this.bprounit);
 			this.dogroup.Controls.Add(this.label110);
-			this.dogroup.Controls.Add(this.ch1humidity);
-			this.dogroup.Controls.Add(this.ch1salinity);
-			this.dogroup.Controls.Add(this.ch2humidity);
-			this.dogroup.Controls.Add(this.ch2salinity);
-			this.dogroup.Controls.Add(this.chAprocCalPres);
-			this.dogroup.Controls.Add(this.chBprocCalPres);
 			this.dogroup.Controls.Add(this.doDriftCHA);
 			this.dogroup.Controls.Add(this.doDriftCHB);
+			this.dogroup.Controls.Add(this.chAprocCalPres);
+			this.dogroup.Controls.Add(this.chBprocCalPres);
+			this.dogroup.Controls.Add(this.ch1salinity);
+			this.dogroup.Controls.Add(this.ch2salinity);
+			this.dogroup.Controls.Add(this.ch1humidity);
+			this.dogroup.Controls.Add(this.ch2humidity);
+			this.dogroup.Controls.Add(this.aatmunit);
+			this.dogroup.Controls.Add(this.batmunit);
+			this.dogroup.Controls.Add(this.aprounit);
+			this.dogroup.Controls.Add(this.bprounit);
+			this.dogroup.Controls.Add(this.atm1pressure);
+			this.dogroup.Controls.Add(this.b2tmpressure);
+			this.dogroup.Controls.Add(this.a3propressure);
+			this.dogroup.Controls.Add(this.b4propressure);
 			this.dogroup.Controls.Add(this.doget);
 			this.dogroup.Controls.Add(this.dosend);
-			this.dogroup.Location = new System.Drawing.Point(6, 266);
+			this.dogroup.Location = new System.Drawing.Point(786, 6);
 			this.dogroup.Name = "dogroup";
-			this.dogroup.Size = new System.Drawing.Size(510, 279);
+			this.dogroup.Size = new System.Drawing.Size(374, 312);
 			this.dogroup.TabIndex = 2;
 			this.dogroup.Text = "Oxygen";
 			// 
@@ -1667,7 +1667,7 @@ namespace M200_DRALAVO
             "mmHg",
             "kPa",
             "inHg"});
-			this.batmunit.Location = new System.Drawing.Point(132, 103);
+			this.batmunit.Location = new System.Drawing.Point(248, 157);
 			this.batmunit.Name = "batmunit";
 			this.batmunit.Size = new System.Drawing.Size(112, 21);
 			this.batmunit.TabIndex = 0;
@@ -1680,7 +1680,7 @@ namespace M200_DRALAVO
             "mmHg",
             "kPa",
             "inHg"});
-			this.aatmunit.Location = new System.Drawing.Point(376, 22);
+			this.aatmunit.Location = new System.Drawing.Point(132, 157);
 			this.aatmunit.Name = "aatmunit";
 			this.aatmunit.Size = new System.Drawing.Size(112, 21);
 			this.aatmunit.TabIndex = 1;
@@ -1693,7 +1693,7 @@ namespace M200_DRALAVO
             "mmHg",
             "kPa",
             "inHg"});
-			this.bprounit.Location = new System.Drawing.Point(376, 103);
+			this.bprounit.Location = new System.Drawing.Point(248, 184);
 			this.bprounit.Name = "bprounit";
 			this.bprounit.Size = new System.Drawing.Size(112, 21);
 			this.bprounit.TabIndex = 2;
@@ -1706,14 +1706,14 @@ namespace M200_DRALAVO
             "mmHg",
             "kPa",
             "inHg"});
-			this.aprounit.Location = new System.Drawing.Point(132, 49);
+			this.aprounit.Location = new System.Drawing.Point(132, 184);
 			this.aprounit.Name = "aprounit";
 			this.aprounit.Size = new System.Drawing.Size(112, 21);
 			this.aprounit.TabIndex = 3;
 			// 
 			// b4propressure
 			// 
-			this.b4propressure.Location = new System.Drawing.Point(376, 76);
+			this.b4propressure.Location = new System.Drawing.Point(248, 238);
 			this.b4propressure.Name = "b4propressure";
 			this.b4propressure.Size = new System.Drawing.Size(112, 21);
 			this.b4propressure.TabIndex = 4;
@@ -1721,7 +1721,7 @@ namespace M200_DRALAVO
 			// 
 			// b2tmpressure
 			// 
-			this.b2tmpressure.Location = new System.Drawing.Point(132, 76);
+			this.b2tmpressure.Location = new System.Drawing.Point(248, 211);
 			this.b2tmpressure.Name = "b2tmpressure";
 			this.b2tmpressure.Size = new System.Drawing.Size(112, 21);
 			this.b2tmpressure.TabIndex = 5;
@@ -1729,23 +1729,23 @@ namespace M200_DRALAVO
 			// 
 			// Label2
 			// 
-			this.Label2.Location = new System.Drawing.Point(12, 25);
+			this.Label2.Location = new System.Drawing.Point(132, 22);
 			this.Label2.Name = "Label2";
-			this.Label2.Size = new System.Drawing.Size(118, 20);
+			this.Label2.Size = new System.Drawing.Size(112, 20);
 			this.Label2.TabIndex = 6;
-			this.Label2.Text = "Process pressure A";
+			this.Label2.Text = "A";
 			// 
 			// Label3
 			// 
-			this.Label3.Location = new System.Drawing.Point(256, 25);
+			this.Label3.Location = new System.Drawing.Point(248, 22);
 			this.Label3.Name = "Label3";
-			this.Label3.Size = new System.Drawing.Size(118, 20);
+			this.Label3.Size = new System.Drawing.Size(112, 20);
 			this.Label3.TabIndex = 7;
-			this.Label3.Text = "Atm. unit A";
+			this.Label3.Text = "B";
 			// 
 			// doget
 			// 
-			this.doget.Location = new System.Drawing.Point(12, 240);
+			this.doget.Location = new System.Drawing.Point(12, 273);
 			this.doget.Name = "doget";
 			this.doget.Size = new System.Drawing.Size(94, 25);
 			this.doget.TabIndex = 8;
@@ -1754,7 +1754,7 @@ namespace M200_DRALAVO
 			// 
 			// dosend
 			// 
-			this.dosend.Location = new System.Drawing.Point(112, 240);
+			this.dosend.Location = new System.Drawing.Point(112, 273);
 			this.dosend.Name = "dosend";
 			this.dosend.Size = new System.Drawing.Size(94, 25);
 			this.dosend.TabIndex = 9;
@@ -1767,11 +1767,11 @@ namespace M200_DRALAVO
 			this.Label172.Name = "Label172";
 			this.Label172.Size = new System.Drawing.Size(118, 20);
 			this.Label172.TabIndex = 10;
-			this.Label172.Text = "Process unit A";
+			this.Label172.Text = "Drift";
 			// 
 			// atm1pressure
 			// 
-			this.atm1pressure.Location = new System.Drawing.Point(376, 49);
+			this.atm1pressure.Location = new System.Drawing.Point(132, 211);
 			this.atm1pressure.Name = "atm1pressure";
 			this.atm1pressure.Size = new System.Drawing.Size(112, 21);
 			this.atm1pressure.TabIndex = 11;
@@ -1779,15 +1779,15 @@ namespace M200_DRALAVO
 			// 
 			// Label173
 			// 
-			this.Label173.Location = new System.Drawing.Point(256, 52);
+			this.Label173.Location = new System.Drawing.Point(12, 79);
 			this.Label173.Name = "Label173";
 			this.Label173.Size = new System.Drawing.Size(118, 20);
 			this.Label173.TabIndex = 12;
-			this.Label173.Text = "Atm. pressure A";
+			this.Label173.Text = "Cal pressure";
 			// 
 			// a3propressure
 			// 
-			this.a3propressure.Location = new System.Drawing.Point(132, 22);
+			this.a3propressure.Location = new System.Drawing.Point(132, 238);
 			this.a3propressure.Name = "a3propressure";
 			this.a3propressure.Size = new System.Drawing.Size(112, 21);
 			this.a3propressure.TabIndex = 13;
@@ -1803,15 +1803,15 @@ namespace M200_DRALAVO
 			// 
 			// Label183
 			// 
-			this.Label183.Location = new System.Drawing.Point(12, 79);
+			this.Label183.Location = new System.Drawing.Point(12, 106);
 			this.Label183.Name = "Label183";
 			this.Label183.Size = new System.Drawing.Size(118, 20);
 			this.Label183.TabIndex = 15;
-			this.Label183.Text = "Atm. pressure B";
+			this.Label183.Text = "Salinity";
 			// 
 			// ch2salinity
 			// 
-			this.ch2salinity.Location = new System.Drawing.Point(376, 157);
+			this.ch2salinity.Location = new System.Drawing.Point(248, 103);
 			this.ch2salinity.Name = "ch2salinity";
 			this.ch2salinity.Size = new System.Drawing.Size(112, 21);
 			this.ch2salinity.TabIndex = 16;
@@ -1819,7 +1819,7 @@ namespace M200_DRALAVO
 			// 
 			// ch1salinity
 			// 
-			this.ch1salinity.Location = new System.Drawing.Point(376, 130);
+			this.ch1salinity.Location = new System.Drawing.Point(132, 103);
 			this.ch1salinity.Name = "ch1salinity";
 			this.ch1salinity.Size = new System.Drawing.Size(112, 21);
 			this.ch1salinity.TabIndex = 17;
@@ -1827,15 +1827,15 @@ namespace M200_DRALAVO
 			// 
 			// Label182
 			// 
-			this.Label182.Location = new System.Drawing.Point(256, 79);
+			this.Label182.Location = new System.Drawing.Point(12, 133);
 			this.Label182.Name = "Label182";
 			this.Label182.Size = new System.Drawing.Size(118, 20);
 			this.Label182.TabIndex = 18;
-			this.Label182.Text = "Process pressure B";
+			this.Label182.Text = "Humidity";
 			// 
 			// ch2humidity
 			// 
-			this.ch2humidity.Location = new System.Drawing.Point(132, 157);
+			this.ch2humidity.Location = new System.Drawing.Point(248, 130);
 			this.ch2humidity.Name = "ch2humidity";
 			this.ch2humidity.Size = new System.Drawing.Size(112, 21);
 			this.ch2humidity.TabIndex = 19;
@@ -1845,7 +1845,7 @@ namespace M200_DRALAVO
 			// 
 			this.displaygroup.Controls.Add(this.GroupBox13);
 			this.displaygroup.Controls.Add(this.GroupBox9);
-			this.displaygroup.Location = new System.Drawing.Point(524, 266);
+			this.displaygroup.Location = new System.Drawing.Point(6, 326);
 			this.displaygroup.Name = "displaygroup";
 			this.displaygroup.Size = new System.Drawing.Size(288, 359);
 			this.displaygroup.TabIndex = 3;
@@ -2046,46 +2046,46 @@ namespace M200_DRALAVO
 			// channelsGroup
 			// 
 			this.channelsGroup.Controls.Add(this.Label122);
-			this.channelsGroup.Controls.Add(this.acella);
 			this.channelsGroup.Controls.Add(this.Label99);
-			this.channelsGroup.Controls.Add(this.acellm);
 			this.channelsGroup.Controls.Add(this.Label13);
-			this.channelsGroup.Controls.Add(this.atemp);
 			this.channelsGroup.Controls.Add(this.Label8);
-			this.channelsGroup.Controls.Add(this.atempa);
 			this.channelsGroup.Controls.Add(this.Label6);
-			this.channelsGroup.Controls.Add(this.atempm);
 			this.channelsGroup.Controls.Add(this.Label4);
-			this.channelsGroup.Controls.Add(this.bcella);
 			this.channelsGroup.Controls.Add(this.cella);
-			this.channelsGroup.Controls.Add(this.bcellm);
 			this.channelsGroup.Controls.Add(this.cellm);
-			this.channelsGroup.Controls.Add(this.btemp);
 			this.channelsGroup.Controls.Add(this.Label1);
-			this.channelsGroup.Controls.Add(this.btempa);
-			this.channelsGroup.Controls.Add(this.btempm);
 			this.channelsGroup.Controls.Add(this.sensorTypeCHA);
 			this.channelsGroup.Controls.Add(this.sensorTypeCHB);
 			this.channelsGroup.Controls.Add(this.tempSourceA);
 			this.channelsGroup.Controls.Add(this.tempSourceB);
+			this.channelsGroup.Controls.Add(this.atemp);
+			this.channelsGroup.Controls.Add(this.btemp);
+			this.channelsGroup.Controls.Add(this.atempa);
+			this.channelsGroup.Controls.Add(this.btempa);
+			this.channelsGroup.Controls.Add(this.atempm);
+			this.channelsGroup.Controls.Add(this.btempm);
+			this.channelsGroup.Controls.Add(this.acella);
+			this.channelsGroup.Controls.Add(this.bcella);
+			this.channelsGroup.Controls.Add(this.acellm);
+			this.channelsGroup.Controls.Add(this.bcellm);
 			this.channelsGroup.Controls.Add(this.button_ChannelGet);
 			this.channelsGroup.Controls.Add(this.button_ChannelSend);
-			this.channelsGroup.Location = new System.Drawing.Point(6, 633);
+			this.channelsGroup.Location = new System.Drawing.Point(302, 326);
 			this.channelsGroup.Name = "channelsGroup";
-			this.channelsGroup.Size = new System.Drawing.Size(510, 252);
+			this.channelsGroup.Size = new System.Drawing.Size(374, 285);
 			this.channelsGroup.TabIndex = 4;
 			this.channelsGroup.Text = "Channels";
 			// 
 			// atemp
 			// 
-			this.atemp.Location = new System.Drawing.Point(132, 49);
+			this.atemp.Location = new System.Drawing.Point(132, 103);
 			this.atemp.Name = "atemp";
 			this.atemp.Size = new System.Drawing.Size(112, 21);
 			this.atemp.TabIndex = 0;
 			// 
 			// sensorTypeCHB
 			// 
-			this.sensorTypeCHB.Location = new System.Drawing.Point(376, 157);
+			this.sensorTypeCHB.Location = new System.Drawing.Point(248, 49);
 			this.sensorTypeCHB.Name = "sensorTypeCHB";
 			this.sensorTypeCHB.Size = new System.Drawing.Size(112, 21);
 			this.sensorTypeCHB.TabIndex = 1;
@@ -2093,7 +2093,7 @@ namespace M200_DRALAVO
 			// 
 			// sensorTypeCHA
 			// 
-			this.sensorTypeCHA.Location = new System.Drawing.Point(132, 157);
+			this.sensorTypeCHA.Location = new System.Drawing.Point(132, 49);
 			this.sensorTypeCHA.Name = "sensorTypeCHA";
 			this.sensorTypeCHA.Size = new System.Drawing.Size(112, 21);
 			this.sensorTypeCHA.TabIndex = 2;
@@ -2101,15 +2101,15 @@ namespace M200_DRALAVO
 			// 
 			// Label122
 			// 
-			this.Label122.Location = new System.Drawing.Point(12, 25);
+			this.Label122.Location = new System.Drawing.Point(132, 22);
 			this.Label122.Name = "Label122";
-			this.Label122.Size = new System.Drawing.Size(118, 20);
+			this.Label122.Size = new System.Drawing.Size(112, 20);
 			this.Label122.TabIndex = 3;
-			this.Label122.Text = "Cell const A a";
+			this.Label122.Text = "A";
 			// 
 			// btemp
 			// 
-			this.btemp.Location = new System.Drawing.Point(376, 103);
+			this.btemp.Location = new System.Drawing.Point(248, 103);
 			this.btemp.Name = "btemp";
 			this.btemp.Size = new System.Drawing.Size(112, 21);
 			this.btemp.TabIndex = 4;
@@ -2123,7 +2123,7 @@ namespace M200_DRALAVO
             "Source 3",
             "Source 4",
             "Manual"});
-			this.tempSourceB.Location = new System.Drawing.Point(376, 184);
+			this.tempSourceB.Location = new System.Drawing.Point(248, 76);
 			this.tempSourceB.Name = "tempSourceB";
 			this.tempSourceB.Size = new System.Drawing.Size(112, 21);
 			this.tempSourceB.TabIndex = 5;
@@ -2131,39 +2131,39 @@ namespace M200_DRALAVO
 			// 
 			// btempa
 			// 
-			this.btempa.Location = new System.Drawing.Point(132, 130);
+			this.btempa.Location = new System.Drawing.Point(248, 130);
 			this.btempa.Name = "btempa";
 			this.btempa.Size = new System.Drawing.Size(112, 21);
 			this.btempa.TabIndex = 6;
 			// 
 			// btempm
 			// 
-			this.btempm.Location = new System.Drawing.Point(376, 130);
+			this.btempm.Location = new System.Drawing.Point(248, 157);
 			this.btempm.Name = "btempm";
 			this.btempm.Size = new System.Drawing.Size(112, 21);
 			this.btempm.TabIndex = 7;
 			// 
 			// bcella
 			// 
-			this.bcella.Location = new System.Drawing.Point(376, 76);
+			this.bcella.Location = new System.Drawing.Point(248, 184);
 			this.bcella.Name = "bcella";
 			this.bcella.Size = new System.Drawing.Size(112, 21);
 			this.bcella.TabIndex = 8;
 			// 
 			// bcellm
 			// 
-			this.bcellm.Location = new System.Drawing.Point(132, 103);
+			this.bcellm.Location = new System.Drawing.Point(248, 211);
 			this.bcellm.Name = "bcellm";
 			this.bcellm.Size = new System.Drawing.Size(112, 21);
 			this.bcellm.TabIndex = 9;
 			// 
 			// Label99
 			// 
-			this.Label99.Location = new System.Drawing.Point(256, 25);
+			this.Label99.Location = new System.Drawing.Point(248, 22);
 			this.Label99.Name = "Label99";
-			this.Label99.Size = new System.Drawing.Size(118, 20);
+			this.Label99.Size = new System.Drawing.Size(112, 20);
 			this.Label99.TabIndex = 10;
-			this.Label99.Text = "Cell const A m";
+			this.Label99.Text = "B";
 			// 
 			// tempSourceA
 			// 
@@ -2174,7 +2174,7 @@ namespace M200_DRALAVO
             "Source 3",
             "Source 4",
             "Manual"});
-			this.tempSourceA.Location = new System.Drawing.Point(132, 184);
+			this.tempSourceA.Location = new System.Drawing.Point(132, 76);
 			this.tempSourceA.Name = "tempSourceA";
 			this.tempSourceA.Size = new System.Drawing.Size(112, 21);
 			this.tempSourceA.TabIndex = 11;
@@ -2182,35 +2182,35 @@ namespace M200_DRALAVO
 			// 
 			// atempa
 			// 
-			this.atempa.Location = new System.Drawing.Point(376, 49);
+			this.atempa.Location = new System.Drawing.Point(132, 130);
 			this.atempa.Name = "atempa";
 			this.atempa.Size = new System.Drawing.Size(112, 21);
 			this.atempa.TabIndex = 12;
 			// 
 			// atempm
 			// 
-			this.atempm.Location = new System.Drawing.Point(132, 76);
+			this.atempm.Location = new System.Drawing.Point(132, 157);
 			this.atempm.Name = "atempm";
 			this.atempm.Size = new System.Drawing.Size(112, 21);
 			this.atempm.TabIndex = 13;
 			// 
 			// acella
 			// 
-			this.acella.Location = new System.Drawing.Point(132, 22);
+			this.acella.Location = new System.Drawing.Point(132, 184);
 			this.acella.Name = "acella";
 			this.acella.Size = new System.Drawing.Size(112, 21);
 			this.acella.TabIndex = 14;
 			// 
 			// acellm
 			// 
-			this.acellm.Location = new System.Drawing.Point(376, 22);
+			this.acellm.Location = new System.Drawing.Point(132, 211);
 			this.acellm.Name = "acellm";
 			this.acellm.Size = new System.Drawing.Size(112, 21);
 			this.acellm.TabIndex = 15;
 			// 
 			// button_ChannelGet
 			// 
-			this.button_ChannelGet.Location = new System.Drawing.Point(12, 213);
+			this.button_ChannelGet.Location = new System.Drawing.Point(12, 246);
 			this.button_ChannelGet.Name = "button_ChannelGet";
 			this.button_ChannelGet.Size = new System.Drawing.Size(94, 25);
 			this.button_ChannelGet.TabIndex = 16;
@@ -2219,7 +2219,7 @@ namespace M200_DRALAVO
 			// 
 			// button_ChannelSend
 			// 
-			this.button_ChannelSend.Location = new System.Drawing.Point(112, 213);
+			this.button_ChannelSend.Location = new System.Drawing.Point(112, 246);
 			this.button_ChannelSend.Name = "button_ChannelSend";
 			this.button_ChannelSend.Size = new System.Drawing.Size(94, 25);
 			this.button_ChannelSend.TabIndex = 17;
@@ -2232,102 +2232,102 @@ namespace M200_DRALAVO
 			this.Label13.Name = "Label13";
 			this.Label13.Size = new System.Drawing.Size(118, 20);
 			this.Label13.TabIndex = 18;
-			this.Label13.Text = "Manual temp A";
+			this.Label13.Text = "Sensor type";
 			// 
 			// Label8
 			// 
-			this.Label8.Location = new System.Drawing.Point(256, 52);
+			this.Label8.Location = new System.Drawing.Point(12, 79);
 			this.Label8.Name = "Label8";
 			this.Label8.Size = new System.Drawing.Size(118, 20);
 			this.Label8.TabIndex = 19;
-			this.Label8.Text = "Temp cal A a";
+			this.Label8.Text = "Temp source";
 			// 
 			// Label6
 			// 
-			this.Label6.Location = new System.Drawing.Point(12, 79);
+			this.Label6.Location = new System.Drawing.Point(12, 106);
 			this.Label6.Name = "Label6";
 			this.Label6.Size = new System.Drawing.Size(118, 20);
 			this.Label6.TabIndex = 20;
-			this.Label6.Text = "Temp cal A m";
+			this.Label6.Text = "Manual temp";
 			// 
 			// Label4
 			// 
-			this.Label4.Location = new System.Drawing.Point(256, 79);
+			this.Label4.Location = new System.Drawing.Point(12, 133);
 			this.Label4.Name = "Label4";
 			this.Label4.Size = new System.Drawing.Size(118, 20);
 			this.Label4.TabIndex = 21;
-			this.Label4.Text = "Cell const B a";
+			this.Label4.Text = "Temp cal a";
 			// 
 			// cella
 			// 
-			this.cella.Location = new System.Drawing.Point(12, 106);
+			this.cella.Location = new System.Drawing.Point(12, 160);
 			this.cella.Name = "cella";
 			this.cella.Size = new System.Drawing.Size(118, 20);
 			this.cella.TabIndex = 22;
-			this.cella.Text = "Cell const B m";
+			this.cella.Text = "Temp cal m";
 			// 
 			// cellm
 			// 
-			this.cellm.Location = new System.Drawing.Point(256, 106);
+			this.cellm.Location = new System.Drawing.Point(12, 187);
 			this.cellm.Name = "cellm";
 			this.cellm.Size = new System.Drawing.Size(118, 20);
 			this.cellm.TabIndex = 23;
-			this.cellm.Text = "Manual temp B";
+			this.cellm.Text = "Cell const a";
 			// 
 			// Label1
 			// 
-			this.Label1.Location = new System.Drawing.Point(12, 133);
+			this.Label1.Location = new System.Drawing.Point(12, 214);
 			this.Label1.Name = "Label1";
 			this.Label1.Size = new System.Drawing.Size(118, 20);
 			this.Label1.TabIndex = 24;
-			this.Label1.Text = "Temp cal B a";
+			this.Label1.Text = "Cell const m";
 			// 
 			// measurementsGroup
 			// 
 			this.measurementsGroup.Controls.Add(this.Label121);
-			this.measurementsGroup.Controls.Add(this.aaverage);
 			this.measurementsGroup.Controls.Add(this.Label16);
-			this.measurementsGroup.Controls.Add(this.achannel);
 			this.measurementsGroup.Controls.Add(this.Label15);
-			this.measurementsGroup.Controls.Add(this.acomp);
 			this.measurementsGroup.Controls.Add(this.Label14);
-			this.measurementsGroup.Controls.Add(this.amode);
 			this.measurementsGroup.Controls.Add(this.Label5);
-			this.measurementsGroup.Controls.Add(this.arange);
 			this.measurementsGroup.Controls.Add(this.Label7);
-			this.measurementsGroup.Controls.Add(this.baverage);
 			this.measurementsGroup.Controls.Add(this.Label9);
-			this.measurementsGroup.Controls.Add(this.bchannel);
 			this.measurementsGroup.Controls.Add(this.Label10);
-			this.measurementsGroup.Controls.Add(this.bcomp);
 			this.measurementsGroup.Controls.Add(this.Label11);
-			this.measurementsGroup.Controls.Add(this.bmode);
 			this.measurementsGroup.Controls.Add(this.Label12);
-			this.measurementsGroup.Controls.Add(this.brange);
 			this.measurementsGroup.Controls.Add(this.Label116);
-			this.measurementsGroup.Controls.Add(this.caverage);
-			this.measurementsGroup.Controls.Add(this.cchannel);
-			this.measurementsGroup.Controls.Add(this.ccomp);
-			this.measurementsGroup.Controls.Add(this.cmode);
+			this.measurementsGroup.Controls.Add(this.arange);
+			this.measurementsGroup.Controls.Add(this.brange);
 			this.measurementsGroup.Controls.Add(this.crange);
-			this.measurementsGroup.Controls.Add(this.daverage);
-			this.measurementsGroup.Controls.Add(this.dchannel);
-			this.measurementsGroup.Controls.Add(this.dcomp);
-			this.measurementsGroup.Controls.Add(this.dmode);
 			this.measurementsGroup.Controls.Add(this.drange);
+			this.measurementsGroup.Controls.Add(this.amode);
+			this.measurementsGroup.Controls.Add(this.bmode);
+			this.measurementsGroup.Controls.Add(this.cmode);
+			this.measurementsGroup.Controls.Add(this.dmode);
+			this.measurementsGroup.Controls.Add(this.aaverage);
+			this.measurementsGroup.Controls.Add(this.baverage);
+			this.measurementsGroup.Controls.Add(this.caverage);
+			this.measurementsGroup.Controls.Add(this.daverage);
 			this.measurementsGroup.Controls.Add(this.line1resolution);
 			this.measurementsGroup.Controls.Add(this.line2resolution);
 			this.measurementsGroup.Controls.Add(this.line3resolution);
 			this.measurementsGroup.Controls.Add(this.line4resolution);
+			this.measurementsGroup.Controls.Add(this.achannel);
+			this.measurementsGroup.Controls.Add(this.bchannel);
+			this.measurementsGroup.Controls.Add(this.cchannel);
+			this.measurementsGroup.Controls.Add(this.dchannel);
+			this.measurementsGroup.Controls.Add(this.acomp);
+			this.measurementsGroup.Controls.Add(this.bcomp);
+			this.measurementsGroup.Controls.Add(this.ccomp);
+			this.measurementsGroup.Controls.Add(this.dcomp);
 			this.measurementsGroup.Controls.Add(this.linear1);
 			this.measurementsGroup.Controls.Add(this.linear2);
 			this.measurementsGroup.Controls.Add(this.linear3);
 			this.measurementsGroup.Controls.Add(this.linear4);
 			this.measurementsGroup.Controls.Add(this.button_MeasGet);
 			this.measurementsGroup.Controls.Add(this.button_MeasSend);
-			this.measurementsGroup.Location = new System.Drawing.Point(6, 893);
+			this.measurementsGroup.Location = new System.Drawing.Point(6, 693);
 			this.measurementsGroup.Name = "measurementsGroup";
-			this.measurementsGroup.Size = new System.Drawing.Size(754, 333);
+			this.measurementsGroup.Size = new System.Drawing.Size(606, 285);
 			this.measurementsGroup.TabIndex = 5;
 			this.measurementsGroup.Text = "Measurements";
 			// 
@@ -2337,7 +2337,7 @@ namespace M200_DRALAVO
             "A",
             "B",
             "A&B"});
-			this.dchannel.Location = new System.Drawing.Point(376, 157);
+			this.dchannel.Location = new System.Drawing.Point(480, 157);
 			this.dchannel.Name = "dchannel";
 			this.dchannel.Size = new System.Drawing.Size(112, 21);
 			this.dchannel.TabIndex = 0;
@@ -2349,7 +2349,7 @@ namespace M200_DRALAVO
             "A",
             "B",
             "A&B"});
-			this.cchannel.Location = new System.Drawing.Point(620, 103);
+			this.cchannel.Location = new System.Drawing.Point(364, 157);
 			this.cchannel.Name = "cchannel";
 			this.cchannel.Size = new System.Drawing.Size(112, 21);
 			this.cchannel.TabIndex = 1;
@@ -2361,7 +2361,7 @@ namespace M200_DRALAVO
             "A",
             "B",
             "A&B"});
-			this.bchannel.Location = new System.Drawing.Point(132, 76);
+			this.bchannel.Location = new System.Drawing.Point(248, 157);
 			this.bchannel.Name = "bchannel";
 			this.bchannel.Size = new System.Drawing.Size(112, 21);
 			this.bchannel.TabIndex = 2;
@@ -2373,7 +2373,7 @@ namespace M200_DRALAVO
             "A",
             "B",
             "A&B"});
-			this.achannel.Location = new System.Drawing.Point(376, 22);
+			this.achannel.Location = new System.Drawing.Point(132, 157);
 			this.achannel.Name = "achannel";
 			this.achannel.Size = new System.Drawing.Size(112, 21);
 			this.achannel.TabIndex = 3;
@@ -2381,15 +2381,15 @@ namespace M200_DRALAVO
 			// 
 			// Label121
 			// 
-			this.Label121.Location = new System.Drawing.Point(12, 25);
+			this.Label121.Location = new System.Drawing.Point(132, 22);
 			this.Label121.Name = "Label121";
-			this.Label121.Size = new System.Drawing.Size(118, 20);
+			this.Label121.Size = new System.Drawing.Size(112, 20);
 			this.Label121.TabIndex = 4;
-			this.Label121.Text = "a averaging";
+			this.Label121.Text = "a";
 			// 
 			// linear4
 			// 
-			this.linear4.Location = new System.Drawing.Point(132, 265);
+			this.linear4.Location = new System.Drawing.Point(480, 211);
 			this.linear4.Name = "linear4";
 			this.linear4.Size = new System.Drawing.Size(112, 21);
 			this.linear4.TabIndex = 5;
@@ -2397,7 +2397,7 @@ namespace M200_DRALAVO
 			// 
 			// linear3
 			// 
-			this.linear3.Location = new System.Drawing.Point(620, 238);
+			this.linear3.Location = new System.Drawing.Point(364, 211);
 			this.linear3.Name = "linear3";
 			this.linear3.Size = new System.Drawing.Size(112, 21);
 			this.linear3.TabIndex = 6;
@@ -2405,7 +2405,7 @@ namespace M200_DRALAVO
 			// 
 			// linear2
 			// 
-			this.linear2.Location = new System.Drawing.Point(376, 238);
+			this.linear2.Location = new System.Drawing.Point(248, 211);
 			this.linear2.Name = "linear2";
 			this.linear2.Size = new System.Drawing.Size(112, 21);
 			this.linear2.TabIndex = 7;
@@ -2413,7 +2413,7 @@ namespace M200_DRALAVO
 			// 
 			// linear1
 			// 
-			this.linear1.Location = new System.Drawing.Point(132, 238);
+			this.linear1.Location = new System.Drawing.Point(132, 211);
 			this.linear1.Name = "linear1";
 			this.linear1.Size = new System.Drawing.Size(112, 21);
 			this.linear1.TabIndex = 8;
@@ -2427,7 +2427,7 @@ namespace M200_DRALAVO
             "Medium",
             "High",
             "Special"});
-			this.daverage.Location = new System.Drawing.Point(132, 157);
+			this.daverage.Location = new System.Drawing.Point(480, 103);
 			this.daverage.Name = "daverage";
 			this.daverage.Size = new System.Drawing.Size(112, 21);
 			this.daverage.TabIndex = 9;
@@ -2447,7 +2447,7 @@ namespace M200_DRALAVO
             "Ammonia",
             "Std 20 C",
             "Linear 20 C"});
-			this.dcomp.Location = new System.Drawing.Point(620, 157);
+			this.dcomp.Location = new System.Drawing.Point(480, 184);
 			this.dcomp.Name = "dcomp";
 			this.dcomp.Size = new System.Drawing.Size(112, 21);
 			this.dcomp.TabIndex = 10;
@@ -2455,14 +2455,14 @@ namespace M200_DRALAVO
 			// 
 			// drange
 			// 
-			this.drange.Location = new System.Drawing.Point(376, 184);
+			this.drange.Location = new System.Drawing.Point(480, 49);
 			this.drange.Name = "drange";
 			this.drange.Size = new System.Drawing.Size(112, 21);
 			this.drange.TabIndex = 11;
 			// 
 			// dmode
 			// 
-			this.dmode.Location = new System.Drawing.Point(132, 184);
+			this.dmode.Location = new System.Drawing.Point(480, 76);
 			this.dmode.Name = "dmode";
 			this.dmode.Size = new System.Drawing.Size(112, 21);
 			this.dmode.TabIndex = 12;
@@ -2476,7 +2476,7 @@ namespace M200_DRALAVO
             "Medium",
             "High",
             "Special"});
-			this.caverage.Location = new System.Drawing.Point(376, 103);
+			this.caverage.Location = new System.Drawing.Point(364, 103);
 			this.caverage.Name = "caverage";
 			this.caverage.Size = new System.Drawing.Size(112, 21);
 			this.caverage.TabIndex = 13;
@@ -2496,7 +2496,7 @@ namespace M200_DRALAVO
             "Ammonia",
             "Std 20 C",
             "Linear 20 C"});
-			this.ccomp.Location = new System.Drawing.Point(132, 130);
+			this.ccomp.Location = new System.Drawing.Point(364, 184);
 			this.ccomp.Name = "ccomp";
 			this.ccomp.Size = new System.Drawing.Size(112, 21);
 			this.ccomp.TabIndex = 14;
@@ -2504,14 +2504,14 @@ namespace M200_DRALAVO
 			// 
 			// crange
 			// 
-			this.crange.Location = new System.Drawing.Point(620, 130);
+			this.crange.Location = new System.Drawing.Point(364, 49);
 			this.crange.Name = "crange";
 			this.crange.Size = new System.Drawing.Size(112, 21);
 			this.crange.TabIndex = 15;
 			// 
 			// cmode
 			// 
-			this.cmode.Location = new System.Drawing.Point(376, 130);
+			this.cmode.Location = new System.Drawing.Point(364, 76);
 			this.cmode.Name = "cmode";
 			this.cmode.Size = new System.Drawing.Size(112, 21);
 			this.cmode.TabIndex = 16;
@@ -2525,7 +2525,7 @@ namespace M200_DRALAVO
             "Medium",
             "High",
             "Special"});
-			this.baverage.Location = new System.Drawing.Point(620, 49);
+			this.baverage.Location = new System.Drawing.Point(248, 103);
 			this.baverage.Name = "baverage";
 			this.baverage.Size = new System.Drawing.Size(112, 21);
 			this.baverage.TabIndex = 17;
@@ -2545,7 +2545,7 @@ namespace M200_DRALAVO
             "Ammonia",
             "Std 20 C",
             "Linear 20 C"});
-			this.bcomp.Location = new System.Drawing.Point(376, 76);
+			this.bcomp.Location = new System.Drawing.Point(248, 184);
 			this.bcomp.Name = "bcomp";
 			this.bcomp.Size = new System.Drawing.Size(112, 21);
 			this.bcomp.TabIndex = 18;
@@ -2553,14 +2553,14 @@ namespace M200_DRALAVO
 			// 
 			// brange
 			// 
-			this.brange.Location = new System.Drawing.Point(132, 103);
+			this.brange.Location = new System.Drawing.Point(248, 49);
 			this.brange.Name = "brange";
 			this.brange.Size = new System.Drawing.Size(112, 21);
 			this.brange.TabIndex = 19;
 			// 
 			// bmode
 			// 
-			this.bmode.Location = new System.Drawing.Point(620, 76);
+			this.bmode.Location = new System.Drawing.Point(248, 76);
 			this.bmode.Name = "bmode";
 			this.bmode.Size = new System.Drawing.Size(112, 21);
 			this.bmode.TabIndex = 20;
@@ -2568,7 +2568,7 @@ namespace M200_DRALAVO
 			// 
 			// button_MeasGet
 			// 
-			this.button_MeasGet.Location = new System.Drawing.Point(12, 294);
+			this.button_MeasGet.Location = new System.Drawing.Point(12, 246);
 			this.button_MeasGet.Name = "button_MeasGet";
 			this.button_MeasGet.Size = new System.Drawing.Size(94, 25);
 			this.button_MeasGet.TabIndex = 21;
@@ -2577,7 +2577,7 @@ namespace M200_DRALAVO
 			// 
 			// button_MeasSend
 			// 
-			this.button_MeasSend.Location = new System.Drawing.Point(112, 294);
+			this.button_MeasSend.Location = new System.Drawing.Point(112, 246);
 			this.button_MeasSend.Name = "button_MeasSend";
 			this.button_MeasSend.Size = new System.Drawing.Size(94, 25);
 			this.button_MeasSend.TabIndex = 22;
@@ -2592,7 +2592,7 @@ namespace M200_DRALAVO
             "Medium",
             "High",
             "Special"});
-			this.aaverage.Location = new System.Drawing.Point(132, 22);
+			this.aaverage.Location = new System.Drawing.Point(132, 103);
 			this.aaverage.Name = "aaverage";
 			this.aaverage.Size = new System.Drawing.Size(112, 21);
 			this.aaverage.TabIndex = 23;
@@ -2612,7 +2612,7 @@ namespace M200_DRALAVO
             "Ammonia",
             "Std 20 C",
             "Linear 20 C"});
-			this.acomp.Location = new System.Drawing.Point(620, 22);
+			this.acomp.Location = new System.Drawing.Point(132, 184);
 			this.acomp.Name = "acomp";
 			this.acomp.Size = new System.Drawing.Size(112, 21);
 			this.acomp.TabIndex = 24;
@@ -2620,14 +2620,14 @@ namespace M200_DRALAVO
 			// 
 			// arange
 			// 
-			this.arange.Location = new System.Drawing.Point(376, 49);
+			this.arange.Location = new System.Drawing.Point(132, 49);
 			this.arange.Name = "arange";
 			this.arange.Size = new System.Drawing.Size(112, 21);
 			this.arange.TabIndex = 25;
 			// 
 			// amode
 			// 
-			this.amode.Location = new System.Drawing.Point(132, 49);
+			this.amode.Location = new System.Drawing.Point(132, 76);
 			this.amode.Name = "amode";
 			this.amode.Size = new System.Drawing.Size(112, 21);
 			this.amode.TabIndex = 26;
@@ -2635,75 +2635,75 @@ namespace M200_DRALAVO
 			// 
 			// Label16
 			// 
-			this.Label16.Location = new System.Drawing.Point(256, 25);
+			this.Label16.Location = new System.Drawing.Point(248, 22);
 			this.Label16.Name = "Label16";
-			this.Label16.Size = new System.Drawing.Size(118, 20);
+			this.Label16.Size = new System.Drawing.Size(112, 20);
 			this.Label16.TabIndex = 27;
-			this.Label16.Text = "a channel";
+			this.Label16.Text = "b";
 			// 
 			// Label15
 			// 
-			this.Label15.Location = new System.Drawing.Point(500, 25);
+			this.Label15.Location = new System.Drawing.Point(364, 22);
 			this.Label15.Name = "Label15";
-			this.Label15.Size = new System.Drawing.Size(118, 20);
+			this.Label15.Size = new System.Drawing.Size(112, 20);
 			this.Label15.TabIndex = 28;
-			this.Label15.Text = "a comp";
+			this.Label15.Text = "c";
 			// 
 			// Label14
 			// 
-			this.Label14.Location = new System.Drawing.Point(12, 52);
+			this.Label14.Location = new System.Drawing.Point(480, 22);
 			this.Label14.Name = "Label14";
-			this.Label14.Size = new System.Drawing.Size(118, 20);
+			this.Label14.Size = new System.Drawing.Size(112, 20);
 			this.Label14.TabIndex = 29;
-			this.Label14.Text = "a mode";
+			this.Label14.Text = "d";
 			// 
 			// Label5
 			// 
-			this.Label5.Location = new System.Drawing.Point(256, 52);
+			this.Label5.Location = new System.Drawing.Point(12, 52);
 			this.Label5.Name = "Label5";
 			this.Label5.Size = new System.Drawing.Size(118, 20);
 			this.Label5.TabIndex = 30;
-			this.Label5.Text = "a range";
+			this.Label5.Text = "Range";
 			// 
 			// Label7
 			// 
-			this.Label7.Location = new System.Drawing.Point(500, 52);
+			this.Label7.Location = new System.Drawing.Point(12, 79);
 			this.Label7.Name = "Label7";
 			this.Label7.Size = new System.Drawing.Size(118, 20);
 			this.Label7.TabIndex = 31;
-			this.Label7.Text = "b averaging";
+			this.Label7.Text = "Mode";
 			// 
 			// Label9
 			// 
-			this.Label9.Location = new System.Drawing.Point(12, 79);
+			this.Label9.Location = new System.Drawing.Point(12, 106);
 			this.Label9.Name = "Label9";
 			this.Label9.Size = new System.Drawing.Size(118, 20);
 			this.Label9.TabIndex = 32;
-			this.Label9.Text = "b channel";
+			this.Label9.Text = "Averaging";
 			// 
 			// Label10
 			// 
-			this.Label10.Location = new System.Drawing.Point(256, 79);
+			this.Label10.Location = new System.Drawing.Point(12, 133);
 			this.Label10.Name = "Label10";
 			this.Label10.Size = new System.Drawing.Size(118, 20);
 			this.Label10.TabIndex = 33;
-			this.Label10.Text = "b comp";
+			this.Label10.Text = "Resolution";
 			// 
 			// Label11
 			// 
-			this.Label11.Location = new System.Drawing.Point(500, 79);
+			this.Label11.Location = new System.Drawing.Point(12, 160);
 			this.Label11.Name = "Label11";
 			this.Label11.Size = new System.Drawing.Size(118, 20);
 			this.Label11.TabIndex = 34;
-			this.Label11.Text = "b mode";
+			this.Label11.Text = "Channel";
 			// 
 			// Label12
 			// 
-			this.Label12.Location = new System.Drawing.Point(12, 106);
+			this.Label12.Location = new System.Drawing.Point(12, 187);
 			this.Label12.Name = "Label12";
 			this.Label12.Size = new System.Drawing.Size(118, 20);
 			this.Label12.TabIndex = 35;
-			this.Label12.Text = "b range";
+			this.Label12.Text = "Compensation";
 			// 
 			// line1resolution
 			// 
@@ -2713,18 +2713,18 @@ namespace M200_DRALAVO
             "0.1",
             "0.01",
             "0.001"});
-			this.line1resolution.Location = new System.Drawing.Point(620, 184);
+			this.line1resolution.Location = new System.Drawing.Point(132, 130);
 			this.line1resolution.Name = "line1resolution";
 			this.line1resolution.Size = new System.Drawing.Size(112, 21);
 			this.line1resolution.TabIndex = 36;
 			// 
 			// Label116
 			// 
-			this.Label116.Location = new System.Drawing.Point(256, 106);
+			this.Label116.Location = new System.Drawing.Point(12, 214);
 			this.Label116.Name = "Label116";
 			this.Label116.Size = new System.Drawing.Size(118, 20);
 			this.Label116.TabIndex = 37;
-			this.Label116.Text = "c averaging";
+			this.Label116.Text = "Linear comp";
 			// 
 			// line4resolution
 			// 
@@ -2734,7 +2734,7 @@ namespace M200_DRALAVO
             "0.1",
             "0.01",
             "0.001"});
-			this.line4resolution.Location = new System.Drawing.Point(620, 211);
+			this.line4resolution.Location = new System.Drawing.Point(480, 130);
 			this.line4resolution.Name = "line4resolution";
 			this.line4resolution.Size = new System.Drawing.Size(112, 21);
 			this.line4resolution.TabIndex = 38;
@@ -2747,7 +2747,7 @@ namespace M200_DRALAVO
             "0.1",
             "0.01",
             "0.001"});
-			this.line3resolution.Location = new System.Drawing.Point(376, 211);
+			this.line3resolution.Location = new System.Drawing.Point(364, 130);
 			this.line3resolution.Name = "line3resolution";
 			this.line3resolution.Size = new System.Drawing.Size(112, 21);
 			this.line3resolution.TabIndex = 39;
@@ -2760,7 +2760,7 @@ namespace M200_DRALAVO
             "0.1",
             "0.01",
             "0.001"});
-			this.line2resolution.Location = new System.Drawing.Point(132, 211);
+			this.line2resolution.Location = new System.Drawing.Point(248, 130);
 			this.line2resolution.Name = "line2resolution";
 			this.line2resolution.Size = new System.Drawing.Size(112, 21);
 			this.line2resolution.TabIndex = 40;
@@ -3130,105 +3130,105 @@ namespace M200_DRALAVO
 			// GroupBox7
 			// 
 			this.GroupBox7.Controls.Add(this.Label43);
-			this.GroupBox7.Controls.Add(this.msp1relay);
 			this.GroupBox7.Controls.Add(this.Label120);
-			this.GroupBox7.Controls.Add(this.msp1rs);
 			this.GroupBox7.Controls.Add(this.Label146);
-			this.GroupBox7.Controls.Add(this.msp1sig);
 			this.GroupBox7.Controls.Add(this.Label147);
-			this.GroupBox7.Controls.Add(this.msp1type);
 			this.GroupBox7.Controls.Add(this.Label204);
-			this.GroupBox7.Controls.Add(this.msp2relay);
 			this.GroupBox7.Controls.Add(this.Label206);
-			this.GroupBox7.Controls.Add(this.msp2rs);
 			this.GroupBox7.Controls.Add(this.Label302);
-			this.GroupBox7.Controls.Add(this.msp2sig);
 			this.GroupBox7.Controls.Add(this.Label445);
-			this.GroupBox7.Controls.Add(this.msp2type);
 			this.GroupBox7.Controls.Add(this.Label446);
-			this.GroupBox7.Controls.Add(this.msp3relay);
 			this.GroupBox7.Controls.Add(this.Label451);
-			this.GroupBox7.Controls.Add(this.msp3rs);
 			this.GroupBox7.Controls.Add(this.Label453);
+			this.GroupBox7.Controls.Add(this.msp1sig);
+			this.GroupBox7.Controls.Add(this.msp1type);
+			this.GroupBox7.Controls.Add(this.msp1relay);
+			this.GroupBox7.Controls.Add(this.msp1rs);
+			this.GroupBox7.Controls.Add(this.sp1status);
+			this.GroupBox7.Controls.Add(this.msp2sig);
+			this.GroupBox7.Controls.Add(this.msp2type);
+			this.GroupBox7.Controls.Add(this.msp2relay);
+			this.GroupBox7.Controls.Add(this.msp2rs);
+			this.GroupBox7.Controls.Add(this.sp2status);
 			this.GroupBox7.Controls.Add(this.msp3sig);
-			this.GroupBox7.Controls.Add(this.Label454);
 			this.GroupBox7.Controls.Add(this.msp3type);
-			this.GroupBox7.Controls.Add(this.Label455);
-			this.GroupBox7.Controls.Add(this.msp4relay);
-			this.GroupBox7.Controls.Add(this.Label456);
-			this.GroupBox7.Controls.Add(this.msp4rs);
-			this.GroupBox7.Controls.Add(this.Label457);
+			this.GroupBox7.Controls.Add(this.msp3relay);
+			this.GroupBox7.Controls.Add(this.msp3rs);
+			this.GroupBox7.Controls.Add(this.sp3status);
 			this.GroupBox7.Controls.Add(this.msp4sig);
-			this.GroupBox7.Controls.Add(this.Label458);
 			this.GroupBox7.Controls.Add(this.msp4type);
-			this.GroupBox7.Controls.Add(this.Label459);
-			this.GroupBox7.Controls.Add(this.msp5relay);
-			this.GroupBox7.Controls.Add(this.msp5rs);
+			this.GroupBox7.Controls.Add(this.msp4relay);
+			this.GroupBox7.Controls.Add(this.msp4rs);
+			this.GroupBox7.Controls.Add(this.sp4status);
 			this.GroupBox7.Controls.Add(this.msp5sig);
 			this.GroupBox7.Controls.Add(this.msp5type);
-			this.GroupBox7.Controls.Add(this.msp6relay);
-			this.GroupBox7.Controls.Add(this.msp6rs);
+			this.GroupBox7.Controls.Add(this.msp5relay);
+			this.GroupBox7.Controls.Add(this.msp5rs);
+			this.GroupBox7.Controls.Add(this.sp5status);
 			this.GroupBox7.Controls.Add(this.msp6sig);
 			this.GroupBox7.Controls.Add(this.msp6type);
-			this.GroupBox7.Controls.Add(this.sp1status);
-			this.GroupBox7.Controls.Add(this.sp2status);
-			this.GroupBox7.Controls.Add(this.sp3status);
-			this.GroupBox7.Controls.Add(this.sp4status);
-			this.GroupBox7.Controls.Add(this.sp5status);
+			this.GroupBox7.Controls.Add(this.msp6relay);
+			this.GroupBox7.Controls.Add(this.msp6rs);
 			this.GroupBox7.Controls.Add(this.sp6status);
+			this.GroupBox7.Controls.Add(this.Label454);
+			this.GroupBox7.Controls.Add(this.Label455);
+			this.GroupBox7.Controls.Add(this.Label456);
+			this.GroupBox7.Controls.Add(this.Label457);
+			this.GroupBox7.Controls.Add(this.Label458);
+			this.GroupBox7.Controls.Add(this.Label459);
 			this.GroupBox7.Location = new System.Drawing.Point(6, 38);
 			this.GroupBox7.Name = "GroupBox7";
-			this.GroupBox7.Size = new System.Drawing.Size(754, 302);
+			this.GroupBox7.Size = new System.Drawing.Size(846, 227);
 			this.GroupBox7.TabIndex = 2;
 			this.GroupBox7.Text = "Setpoints";
 			// 
 			// Label43
 			// 
-			this.Label43.Location = new System.Drawing.Point(12, 25);
+			this.Label43.Location = new System.Drawing.Point(132, 22);
 			this.Label43.Name = "Label43";
-			this.Label43.Size = new System.Drawing.Size(118, 20);
+			this.Label43.Size = new System.Drawing.Size(112, 20);
 			this.Label43.TabIndex = 0;
-			this.Label43.Text = "SP1 relay";
+			this.Label43.Text = "Signal";
 			// 
 			// Label120
 			// 
-			this.Label120.Location = new System.Drawing.Point(256, 25);
+			this.Label120.Location = new System.Drawing.Point(248, 22);
 			this.Label120.Name = "Label120";
-			this.Label120.Size = new System.Drawing.Size(118, 20);
+			this.Label120.Size = new System.Drawing.Size(112, 20);
 			this.Label120.TabIndex = 1;
-			this.Label120.Text = "SP1 relay status";
+			this.Label120.Text = "Type";
 			// 
 			// Label146
 			// 
-			this.Label146.Location = new System.Drawing.Point(500, 25);
+			this.Label146.Location = new System.Drawing.Point(364, 22);
 			this.Label146.Name = "Label146";
-			this.Label146.Size = new System.Drawing.Size(118, 20);
+			this.Label146.Size = new System.Drawing.Size(112, 20);
 			this.Label146.TabIndex = 2;
-			this.Label146.Text = "SP1 signal";
+			this.Label146.Text = "Relay";
 			// 
 			// Label147
 			// 
-			this.Label147.Location = new System.Drawing.Point(12, 52);
+			this.Label147.Location = new System.Drawing.Point(480, 22);
 			this.Label147.Name = "Label147";
-			this.Label147.Size = new System.Drawing.Size(118, 20);
+			this.Label147.Size = new System.Drawing.Size(112, 20);
 			this.Label147.TabIndex = 3;
-			this.Label147.Text = "SP1 type";
+			this.Label147.Text = "Relay state";
 			// 
 			// Label204
 			// 
-			this.Label204.Location = new System.Drawing.Point(256, 52);
+			this.Label204.Location = new System.Drawing.Point(596, 22);
 			this.Label204.Name = "Label204";
-			this.Label204.Size = new System.Drawing.Size(118, 20);
+			this.Label204.Size = new System.Drawing.Size(112, 20);
 			this.Label204.TabIndex = 4;
-			this.Label204.Text = "SP2 relay";
+			this.Label204.Text = "Status";
 			// 
 			// Label206
 			// 
-			this.Label206.Location = new System.Drawing.Point(500, 52);
+			this.Label206.Location = new System.Drawing.Point(12, 52);
 			this.Label206.Name = "Label206";
 			this.Label206.Size = new System.Drawing.Size(118, 20);
 			this.Label206.TabIndex = 5;
-			this.Label206.Text = "SP2 relay status";
+			this.Label206.Text = "SP1";
 			// 
 			// Label302
 			// 
@@ -3236,296 +3236,296 @@ namespace M200_DRALAVO
 			this.Label302.Name = "Label302";
 			this.Label302.Size = new System.Drawing.Size(118, 20);
 			this.Label302.TabIndex = 6;
-			this.Label302.Text = "SP2 signal";
+			this.Label302.Text = "SP2";
 			// 
 			// msp6rs
 			// 
-			this.msp6rs.Location = new System.Drawing.Point(132, 211);
+			this.msp6rs.Location = new System.Drawing.Point(480, 184);
 			this.msp6rs.Name = "msp6rs";
-			this.msp6rs.Size = new System.Drawing.Size(112, 20);
+			this.msp6rs.Size = new System.Drawing.Size(112, 21);
 			this.msp6rs.TabIndex = 7;
 			// 
 			// msp5rs
 			// 
-			this.msp5rs.Location = new System.Drawing.Point(620, 157);
+			this.msp5rs.Location = new System.Drawing.Point(480, 157);
 			this.msp5rs.Name = "msp5rs";
-			this.msp5rs.Size = new System.Drawing.Size(112, 20);
+			this.msp5rs.Size = new System.Drawing.Size(112, 21);
 			this.msp5rs.TabIndex = 8;
 			// 
 			// msp5sig
 			// 
-			this.msp5sig.Location = new System.Drawing.Point(132, 184);
+			this.msp5sig.Location = new System.Drawing.Point(132, 157);
 			this.msp5sig.Name = "msp5sig";
-			this.msp5sig.Size = new System.Drawing.Size(112, 20);
+			this.msp5sig.Size = new System.Drawing.Size(112, 21);
 			this.msp5sig.TabIndex = 9;
 			// 
 			// msp6sig
 			// 
-			this.msp6sig.Location = new System.Drawing.Point(376, 211);
+			this.msp6sig.Location = new System.Drawing.Point(132, 184);
 			this.msp6sig.Name = "msp6sig";
-			this.msp6sig.Size = new System.Drawing.Size(112, 20);
+			this.msp6sig.Size = new System.Drawing.Size(112, 21);
 			this.msp6sig.TabIndex = 10;
 			// 
 			// msp5type
 			// 
-			this.msp5type.Location = new System.Drawing.Point(376, 184);
+			this.msp5type.Location = new System.Drawing.Point(248, 157);
 			this.msp5type.Name = "msp5type";
-			this.msp5type.Size = new System.Drawing.Size(112, 20);
+			this.msp5type.Size = new System.Drawing.Size(112, 21);
 			this.msp5type.TabIndex = 11;
 			// 
 			// msp6type
 			// 
-			this.msp6type.Location = new System.Drawing.Point(620, 211);
+			this.msp6type.Location = new System.Drawing.Point(248, 184);
 			this.msp6type.Name = "msp6type";
-			this.msp6type.Size = new System.Drawing.Size(112, 20);
+			this.msp6type.Size = new System.Drawing.Size(112, 21);
 			this.msp6type.TabIndex = 12;
 			// 
 			// sp5status
 			// 
-			this.sp5status.Location = new System.Drawing.Point(376, 265);
+			this.sp5status.Location = new System.Drawing.Point(596, 157);
 			this.sp5status.Name = "sp5status";
-			this.sp5status.Size = new System.Drawing.Size(112, 20);
+			this.sp5status.Size = new System.Drawing.Size(112, 21);
 			this.sp5status.TabIndex = 13;
 			// 
 			// sp6status
 			// 
-			this.sp6status.Location = new System.Drawing.Point(620, 265);
+			this.sp6status.Location = new System.Drawing.Point(596, 184);
 			this.sp6status.Name = "sp6status";
-			this.sp6status.Size = new System.Drawing.Size(112, 20);
+			this.sp6status.Size = new System.Drawing.Size(112, 21);
 			this.sp6status.TabIndex = 14;
 			// 
 			// msp5relay
 			// 
-			this.msp5relay.Location = new System.Drawing.Point(376, 157);
+			this.msp5relay.Location = new System.Drawing.Point(364, 157);
 			this.msp5relay.Name = "msp5relay";
-			this.msp5relay.Size = new System.Drawing.Size(112, 20);
+			this.msp5relay.Size = new System.Drawing.Size(112, 21);
 			this.msp5relay.TabIndex = 15;
 			// 
 			// msp6relay
 			// 
-			this.msp6relay.Location = new System.Drawing.Point(620, 184);
+			this.msp6relay.Location = new System.Drawing.Point(364, 184);
 			this.msp6relay.Name = "msp6relay";
-			this.msp6relay.Size = new System.Drawing.Size(112, 20);
+			this.msp6relay.Size = new System.Drawing.Size(112, 21);
 			this.msp6relay.TabIndex = 16;
 			// 
 			// Label445
 			// 
-			this.Label445.Location = new System.Drawing.Point(256, 79);
+			this.Label445.Location = new System.Drawing.Point(12, 106);
 			this.Label445.Name = "Label445";
 			this.Label445.Size = new System.Drawing.Size(118, 20);
 			this.Label445.TabIndex = 17;
-			this.Label445.Text = "SP2 type";
+			this.Label445.Text = "SP3";
 			// 
 			// Label446
 			// 
-			this.Label446.Location = new System.Drawing.Point(500, 79);
+			this.Label446.Location = new System.Drawing.Point(12, 133);
 			this.Label446.Name = "Label446";
 			this.Label446.Size = new System.Drawing.Size(118, 20);
 			this.Label446.TabIndex = 18;
-			this.Label446.Text = "SP3 relay";
+			this.Label446.Text = "SP4";
 			// 
 			// msp4rs
 			// 
-			this.msp4rs.Location = new System.Drawing.Point(376, 130);
+			this.msp4rs.Location = new System.Drawing.Point(480, 130);
 			this.msp4rs.Name = "msp4rs";
-			this.msp4rs.Size = new System.Drawing.Size(112, 20);
+			this.msp4rs.Size = new System.Drawing.Size(112, 21);
 			this.msp4rs.TabIndex = 19;
 			// 
 			// msp3rs
 			// 
-			this.msp3rs.Location = new System.Drawing.Point(132, 103);
+			this.msp3rs.Location = new System.Drawing.Point(480, 103);
 			this.msp3rs.Name = "msp3rs";
-			this.msp3rs.Size = new System.Drawing.Size(112, 20);
+			this.msp3rs.Size = new System.Drawing.Size(112, 21);
 			this.msp3rs.TabIndex = 20;
 			// 
 			// msp2rs
 			// 
-			this.msp2rs.Location = new System.Drawing.Point(620, 49);
+			this.msp2rs.Location = new System.Drawing.Point(480, 76);
 			this.msp2rs.Name = "msp2rs";
-			this.msp2rs.Size = new System.Drawing.Size(112, 20);
+			this.msp2rs.Size = new System.Drawing.Size(112, 21);
 			this.msp2rs.TabIndex = 21;
 			// 
 			// msp1rs
 			// 
-			this.msp1rs.Location = new System.Drawing.Point(376, 22);
+			this.msp1rs.Location = new System.Drawing.Point(480, 49);
 			this.msp1rs.Name = "msp1rs";
-			this.msp1rs.Size = new System.Drawing.Size(112, 20);
+			this.msp1rs.Size = new System.Drawing.Size(112, 21);
 			this.msp1rs.TabIndex = 22;
 			// 
 			// Label451
 			// 
-			this.Label451.Location = new System.Drawing.Point(12, 106);
+			this.Label451.Location = new System.Drawing.Point(12, 160);
 			this.Label451.Name = "Label451";
 			this.Label451.Size = new System.Drawing.Size(118, 20);
 			this.Label451.TabIndex = 23;
-			this.Label451.Text = "SP3 relay status";
+			this.Label451.Text = "SP5";
 			// 
 			// Label453
 			// 
-			this.Label453.Location = new System.Drawing.Point(256, 106);
+			this.Label453.Location = new System.Drawing.Point(12, 187);
 			this.Label453.Name = "Label453";
 			this.Label453.Size = new System.Drawing.Size(118, 20);
 			this.Label453.TabIndex = 24;
-			this.Label453.Text = "SP3 signal";
+			this.Label453.Text = "SP6";
 			// 
 			// Label454
 			// 
-			this.Label454.Location = new System.Drawing.Point(500, 106);
+			this.Label454.Location = new System.Drawing.Point(716, 52);
 			this.Label454.Name = "Label454";
 			this.Label454.Size = new System.Drawing.Size(118, 20);
 			this.Label454.TabIndex = 25;
-			this.Label454.Text = "SP3 type";
+			this.Label454.Text = "SP1";
 			// 
 			// Label455
 			// 
-			this.Label455.Location = new System.Drawing.Point(12, 133);
+			this.Label455.Location = new System.Drawing.Point(716, 79);
 			this.Label455.Name = "Label455";
 			this.Label455.Size = new System.Drawing.Size(118, 20);
 			this.Label455.TabIndex = 26;
-			this.Label455.Text = "SP4 relay";
+			this.Label455.Text = "SP2";
 			// 
 			// Label456
 			// 
-			this.Label456.Location = new System.Drawing.Point(256, 133);
+			this.Label456.Location = new System.Drawing.Point(716, 106);
 			this.Label456.Name = "Label456";
 			this.Label456.Size = new System.Drawing.Size(118, 20);
 			this.Label456.TabIndex = 27;
-			this.Label456.Text = "SP4 relay status";
+			this.Label456.Text = "SP3";
 			// 
 			// Label457
 			// 
-			this.Label457.Location = new System.Drawing.Point(500, 133);
+			this.Label457.Location = new System.Drawing.Point(716, 133);
 			this.Label457.Name = "Label457";
 			this.Label457.Size = new System.Drawing.Size(118, 20);
 			this.Label457.TabIndex = 28;
-			this.Label457.Text = "SP4 signal";
+			this.Label457.Text = "SP4";
 			// 
 			// Label458
 			// 
-			this.Label458.Location = new System.Drawing.Point(12, 160);
+			this.Label458.Location = new System.Drawing.Point(716, 160);
 			this.Label458.Name = "Label458";
 			this.Label458.Size = new System.Drawing.Size(118, 20);
 			this.Label458.TabIndex = 29;
-			this.Label458.Text = "SP4 type";
+			this.Label458.Text = "SP5";
 			// 
 			// Label459
 			// 
-			this.Label459.Location = new System.Drawing.Point(256, 160);
+			this.Label459.Location = new System.Drawing.Point(716, 187);
 			this.Label459.Name = "Label459";
 			this.Label459.Size = new System.Drawing.Size(118, 20);
 			this.Label459.TabIndex = 30;
-			this.Label459.Text = "SP5 relay";
+			this.Label459.Text = "SP6";
 			// 
 			// msp1sig
 			// 
-			this.msp1sig.Location = new System.Drawing.Point(620, 22);
+			this.msp1sig.Location = new System.Drawing.Point(132, 49);
 			this.msp1sig.Name = "msp1sig";
-			this.msp1sig.Size = new System.Drawing.Size(112, 20);
+			this.msp1sig.Size = new System.Drawing.Size(112, 21);
 			this.msp1sig.TabIndex = 31;
 			// 
 			// msp4sig
 			// 
-			this.msp4sig.Location = new System.Drawing.Point(620, 130);
+			this.msp4sig.Location = new System.Drawing.Point(132, 130);
 			this.msp4sig.Name = "msp4sig";
-			this.msp4sig.Size = new System.Drawing.Size(112, 20);
+			this.msp4sig.Size = new System.Drawing.Size(112, 21);
 			this.msp4sig.TabIndex = 32;
 			// 
 			// msp2sig
 			// 
 			this.msp2sig.Location = new System.Drawing.Point(132, 76);
 			this.msp2sig.Name = "msp2sig";
-			this.msp2sig.Size = new System.Drawing.Size(112, 20);
+			this.msp2sig.Size = new System.Drawing.Size(112, 21);
 			this.msp2sig.TabIndex = 33;
 			// 
 			// msp3sig
 			// 
-			this.msp3sig.Location = new System.Drawing.Point(376, 103);
+			this.msp3sig.Location = new System.Drawing.Point(132, 103);
 			this.msp3sig.Name = "msp3sig";
-			this.msp3sig.Size = new System.Drawing.Size(112, 20);
+			this.msp3sig.Size = new System.Drawing.Size(112, 21);
 			this.msp3sig.TabIndex = 34;
 			// 
 			// msp1type
 			// 
-			this.msp1type.Location = new System.Drawing.Point(132, 49);
+			this.msp1type.Location = new System.Drawing.Point(248, 49);
 			this.msp1type.Name = "msp1type";
-			this.msp1type.Size = new System.Drawing.Size(112, 20);
+			this.msp1type.Size = new System.Drawing.Size(112, 21);
 			this.msp1type.TabIndex = 35;
 			// 
 			// msp2type
 			// 
-			this.msp2type.Location = new System.Drawing.Point(376, 76);
+			this.msp2type.Location = new System.Drawing.Point(248, 76);
 			this.msp2type.Name = "msp2type";
-			this.msp2type.Size = new System.Drawing.Size(112, 20);
+			this.msp2type.Size = new System.Drawing.Size(112, 21);
 			this.msp2type.TabIndex = 36;
 			// 
 			// msp3type
 			// 
-			this.msp3type.Location = new System.Drawing.Point(620, 103);
+			this.msp3type.Location = new System.Drawing.Point(248, 103);
 			this.msp3type.Name = "msp3type";
-			this.msp3type.Size = new System.Drawing.Size(112, 20);
+			this.msp3type.Size = new System.Drawing.Size(112, 21);
 			this.msp3type.TabIndex = 37;
 			// 
 			// msp4type
 			// 
-			this.msp4type.Location = new System.Drawing.Point(132, 157);
+			this.msp4type.Location = new System.Drawing.Point(248, 130);
 			this.msp4type.Name = "msp4type";
-			this.msp4type.Size = new System.Drawing.Size(112, 20);
+			this.msp4type.Size = new System.Drawing.Size(112, 21);
 			this.msp4type.TabIndex = 38;
 			// 
 			// sp1status
 			// 
-			this.sp1status.Location = new System.Drawing.Point(132, 238);
+			this.sp1status.Location = new System.Drawing.Point(596, 49);
 			this.sp1status.Name = "sp1status";
-			this.sp1status.Size = new System.Drawing.Size(112, 20);
+			this.sp1status.Size = new System.Drawing.Size(112, 21);
 			this.sp1status.TabIndex = 39;
 			// 
 			// sp2status
 			// 
-			this.sp2status.Location = new System.Drawing.Point(376, 238);
+			this.sp2status.Location = new System.Drawing.Point(596, 76);
 			this.sp2status.Name = "sp2status";
-			this.sp2status.Size = new System.Drawing.Size(112, 20);
+			this.sp2status.Size = new System.Drawing.Size(112, 21);
 			this.sp2status.TabIndex = 40;
 			// 
 			// sp3status
 			// 
-			this.sp3status.Location = new System.Drawing.Point(620, 238);
+			this.sp3status.Location = new System.Drawing.Point(596, 103);
 			this.sp3status.Name = "sp3status";
-			this.sp3status.Size = new System.Drawing.Size(112, 20);
+			this.sp3status.Size = new System.Drawing.Size(112, 21);
 			this.sp3status.TabIndex = 41;
 			// 
 			// sp4status
 			// 
-			this.sp4status.Location = new System.Drawing.Point(132, 265);
+			this.sp4status.Location = new System.Drawing.Point(596, 130);
 			this.sp4status.Name = "sp4status";
-			this.sp4status.Size = new System.Drawing.Size(112, 20);
+			this.sp4status.Size = new System.Drawing.Size(112, 21);
 			this.sp4status.TabIndex = 42;
 			// 
 			// msp1relay
 			// 
-			this.msp1relay.Location = new System.Drawing.Point(132, 22);
+			this.msp1relay.Location = new System.Drawing.Point(364, 49);
 			this.msp1relay.Name = "msp1relay";
-			this.msp1relay.Size = new System.Drawing.Size(112, 20);
+			this.msp1relay.Size = new System.Drawing.Size(112, 21);
 			this.msp1relay.TabIndex = 43;
 			// 
 			// msp2relay
 			// 
-			this.msp2relay.Location = new System.Drawing.Point(376, 49);
+			this.msp2relay.Location = new System.Drawing.Point(364, 76);
 			this.msp2relay.Name = "msp2relay";
-			this.msp2relay.Size = new System.Drawing.Size(112, 20);
+			this.msp2relay.Size = new System.Drawing.Size(112, 21);
 			this.msp2relay.TabIndex = 44;
 			// 
 			// msp3relay
 			// 
-			this.msp3relay.Location = new System.Drawing.Point(620, 76);
+			this.msp3relay.Location = new System.Drawing.Point(364, 103);
 			this.msp3relay.Name = "msp3relay";
-			this.msp3relay.Size = new System.Drawing.Size(112, 20);
+			this.msp3relay.Size = new System.Drawing.Size(112, 21);
 			this.msp3relay.TabIndex = 45;
 			// 
 			// msp4relay
 			// 
-			this.msp4relay.Location = new System.Drawing.Point(132, 130);
+			this.msp4relay.Location = new System.Drawing.Point(364, 130);
 			this.msp4relay.Name = "msp4relay";
-			this.msp4relay.Size = new System.Drawing.Size(112, 20);
+			this.msp4relay.Size = new System.Drawing.Size(112, 21);
 			this.msp4relay.TabIndex = 46;
 			// 
 			// GroupBox8
@@ -3538,7 +3538,7 @@ namespace M200_DRALAVO
 			this.GroupBox8.Controls.Add(this.LMeasure_A);
 			this.GroupBox8.Controls.Add(this.LA);
 			this.GroupBox8.Controls.Add(this.LMeasure_B);
-			this.GroupBox8.Location = new System.Drawing.Point(768, 38);
+			this.GroupBox8.Location = new System.Drawing.Point(860, 38);
 			this.GroupBox8.Name = "GroupBox8";
 			this.GroupBox8.Size = new System.Drawing.Size(266, 140);
 			this.GroupBox8.TabIndex = 3;
@@ -3612,7 +3612,7 @@ namespace M200_DRALAVO
 			this.ChBSensorGroup.Controls.Add(this.bSensorType);
 			this.ChBSensorGroup.Controls.Add(this.Label94);
 			this.ChBSensorGroup.Controls.Add(this.bSerialNumber);
-			this.ChBSensorGroup.Location = new System.Drawing.Point(6, 348);
+			this.ChBSensorGroup.Location = new System.Drawing.Point(6, 273);
 			this.ChBSensorGroup.Name = "ChBSensorGroup";
 			this.ChBSensorGroup.Size = new System.Drawing.Size(266, 113);
 			this.ChBSensorGroup.TabIndex = 4;
@@ -3671,7 +3671,7 @@ namespace M200_DRALAVO
 			this.ChASensorGroup.Controls.Add(this.aSensorType);
 			this.ChASensorGroup.Controls.Add(this.Label90);
 			this.ChASensorGroup.Controls.Add(this.aSerialNumber);
-			this.ChASensorGroup.Location = new System.Drawing.Point(280, 348);
+			this.ChASensorGroup.Location = new System.Drawing.Point(280, 273);
 			this.ChASensorGroup.Name = "ChASensorGroup";
 			this.ChASensorGroup.Size = new System.Drawing.Size(266, 113);
 			this.ChASensorGroup.TabIndex = 5;
@@ -3739,7 +3739,7 @@ namespace M200_DRALAVO
 			this.GroupBox1.Controls.Add(this.Label86);
 			this.GroupBox1.Controls.Add(this.ma4current);
 			this.GroupBox1.Controls.Add(this.ma4sig);
-			this.GroupBox1.Location = new System.Drawing.Point(554, 348);
+			this.GroupBox1.Location = new System.Drawing.Point(554, 273);
 			this.GroupBox1.Name = "GroupBox1";
 			this.GroupBox1.Size = new System.Drawing.Size(266, 248);
 			this.GroupBox1.TabIndex = 6;
@@ -4012,115 +4012,115 @@ namespace M200_DRALAVO
 			this.aoutgroup.Controls.Add(this.tableLayoutPanel4);
 			this.aoutgroup.Location = new System.Drawing.Point(6, 6);
 			this.aoutgroup.Name = "aoutgroup";
-			this.aoutgroup.Size = new System.Drawing.Size(998, 368);
+			this.aoutgroup.Size = new System.Drawing.Size(606, 401);
 			this.aoutgroup.TabIndex = 0;
 			this.aoutgroup.Text = "Analog outputs";
 			// 
 			// setpointgroup
 			// 
 			this.setpointgroup.Controls.Add(this.Label266);
-			this.setpointgroup.Controls.Add(this.sp1_unit);
 			this.setpointgroup.Controls.Add(this.Label267);
-			this.setpointgroup.Controls.Add(this.sp1error);
 			this.setpointgroup.Controls.Add(this.Label268);
-			this.setpointgroup.Controls.Add(this.sp1r);
 			this.setpointgroup.Controls.Add(this.Label269);
-			this.setpointgroup.Controls.Add(this.sp1sig);
 			this.setpointgroup.Controls.Add(this.Label23);
-			this.setpointgroup.Controls.Add(this.sp1tp);
 			this.setpointgroup.Controls.Add(this.Label62);
-			this.setpointgroup.Controls.Add(this.sp1v);
 			this.setpointgroup.Controls.Add(this.OV);
-			this.setpointgroup.Controls.Add(this.sp1v2);
 			this.setpointgroup.Controls.Add(this.relay);
-			this.setpointgroup.Controls.Add(this.sp2_unit);
 			this.setpointgroup.Controls.Add(this.value);
-			this.setpointgroup.Controls.Add(this.sp2error);
 			this.setpointgroup.Controls.Add(this.type);
-			this.setpointgroup.Controls.Add(this.sp2r);
 			this.setpointgroup.Controls.Add(this.signal);
-			this.setpointgroup.Controls.Add(this.sp2sig);
 			this.setpointgroup.Controls.Add(this.r4);
-			this.setpointgroup.Controls.Add(this.sp2tp);
 			this.setpointgroup.Controls.Add(this.r3);
-			this.setpointgroup.Controls.Add(this.sp2v);
 			this.setpointgroup.Controls.Add(this.r2);
-			this.setpointgroup.Controls.Add(this.sp2v2);
 			this.setpointgroup.Controls.Add(this.r1);
-			this.setpointgroup.Controls.Add(this.sp3_unit);
-			this.setpointgroup.Controls.Add(this.sp3error);
-			this.setpointgroup.Controls.Add(this.sp3r);
-			this.setpointgroup.Controls.Add(this.sp3sig);
-			this.setpointgroup.Controls.Add(this.sp3tp);
+			this.setpointgroup.Controls.Add(this.sp1v);
+			this.setpointgroup.Controls.Add(this.sp1v2);
+			this.setpointgroup.Controls.Add(this.sp1sig);
+			this.setpointgroup.Controls.Add(this.sp1tp);
+			this.setpointgroup.Controls.Add(this.sp1r);
+			this.setpointgroup.Controls.Add(this.sp1error);
+			this.setpointgroup.Controls.Add(this.sp1_unit);
+			this.setpointgroup.Controls.Add(this.sp2v);
+			this.setpointgroup.Controls.Add(this.sp2v2);
+			this.setpointgroup.Controls.Add(this.sp2sig);
+			this.setpointgroup.Controls.Add(this.sp2tp);
+			this.setpointgroup.Controls.Add(this.sp2r);
+			this.setpointgroup.Controls.Add(this.sp2error);
+			this.setpointgroup.Controls.Add(this.sp2_unit);
 			this.setpointgroup.Controls.Add(this.sp3v);
 			this.setpointgroup.Controls.Add(this.sp3v2);
-			this.setpointgroup.Controls.Add(this.sp4_unit);
-			this.setpointgroup.Controls.Add(this.sp4error);
-			this.setpointgroup.Controls.Add(this.sp4r);
-			this.setpointgroup.Controls.Add(this.sp4sig);
-			this.setpointgroup.Controls.Add(this.sp4tp);
+			this.setpointgroup.Controls.Add(this.sp3sig);
+			this.setpointgroup.Controls.Add(this.sp3tp);
+			this.setpointgroup.Controls.Add(this.sp3r);
+			this.setpointgroup.Controls.Add(this.sp3error);
+			this.setpointgroup.Controls.Add(this.sp3_unit);
 			this.setpointgroup.Controls.Add(this.sp4v);
 			this.setpointgroup.Controls.Add(this.sp4v2);
-			this.setpointgroup.Controls.Add(this.sp5_unit);
-			this.setpointgroup.Controls.Add(this.sp5error);
-			this.setpointgroup.Controls.Add(this.sp5r);
-			this.setpointgroup.Controls.Add(this.sp5sig);
-			this.setpointgroup.Controls.Add(this.sp5tp);
+			this.setpointgroup.Controls.Add(this.sp4sig);
+			this.setpointgroup.Controls.Add(this.sp4tp);
+			this.setpointgroup.Controls.Add(this.sp4r);
+			this.setpointgroup.Controls.Add(this.sp4error);
+			this.setpointgroup.Controls.Add(this.sp4_unit);
 			this.setpointgroup.Controls.Add(this.sp5v);
 			this.setpointgroup.Controls.Add(this.sp5v2);
-			this.setpointgroup.Controls.Add(this.sp6_unit);
-			this.setpointgroup.Controls.Add(this.sp6error);
-			this.setpointgroup.Controls.Add(this.sp6r);
-			this.setpointgroup.Controls.Add(this.sp6sig);
-			this.setpointgroup.Controls.Add(this.sp6tp);
+			this.setpointgroup.Controls.Add(this.sp5sig);
+			this.setpointgroup.Controls.Add(this.sp5tp);
+			this.setpointgroup.Controls.Add(this.sp5r);
+			this.setpointgroup.Controls.Add(this.sp5error);
+			this.setpointgroup.Controls.Add(this.sp5_unit);
 			this.setpointgroup.Controls.Add(this.sp6v);
 			this.setpointgroup.Controls.Add(this.sp6v2);
-			this.setpointgroup.Controls.Add(this.sp7_unit);
-			this.setpointgroup.Controls.Add(this.sp7error);
-			this.setpointgroup.Controls.Add(this.sp7r);
-			this.setpointgroup.Controls.Add(this.sp7sig);
-			this.setpointgroup.Controls.Add(this.sp7tp);
+			this.setpointgroup.Controls.Add(this.sp6sig);
+			this.setpointgroup.Controls.Add(this.sp6tp);
+			this.setpointgroup.Controls.Add(this.sp6r);
+			this.setpointgroup.Controls.Add(this.sp6error);
+			this.setpointgroup.Controls.Add(this.sp6_unit);
 			this.setpointgroup.Controls.Add(this.sp7v);
 			this.setpointgroup.Controls.Add(this.sp7v2);
-			this.setpointgroup.Controls.Add(this.sp8_unit);
-			this.setpointgroup.Controls.Add(this.sp8error);
-			this.setpointgroup.Controls.Add(this.sp8r);
-			this.setpointgroup.Controls.Add(this.sp8sig);
-			this.setpointgroup.Controls.Add(this.sp8tp);
+			this.setpointgroup.Controls.Add(this.sp7sig);
+			this.setpointgroup.Controls.Add(this.sp7tp);
+			this.setpointgroup.Controls.Add(this.sp7r);
+			this.setpointgroup.Controls.Add(this.sp7error);
+			this.setpointgroup.Controls.Add(this.sp7_unit);
 			this.setpointgroup.Controls.Add(this.sp8v);
 			this.setpointgroup.Controls.Add(this.sp8v2);
+			this.setpointgroup.Controls.Add(this.sp8sig);
+			this.setpointgroup.Controls.Add(this.sp8tp);
+			this.setpointgroup.Controls.Add(this.sp8r);
+			this.setpointgroup.Controls.Add(this.sp8error);
+			this.setpointgroup.Controls.Add(this.sp8_unit);
 			this.setpointgroup.Controls.Add(this.SPGet);
 			this.setpointgroup.Controls.Add(this.SPSend);
-			this.setpointgroup.Location = new System.Drawing.Point(6, 382);
+			this.setpointgroup.Location = new System.Drawing.Point(6, 415);
 			this.setpointgroup.Name = "setpointgroup";
-			this.setpointgroup.Size = new System.Drawing.Size(998, 441);
+			this.setpointgroup.Size = new System.Drawing.Size(954, 312);
 			this.setpointgroup.TabIndex = 1;
 			this.setpointgroup.Text = "Setpoints";
 			// 
 			// sp8v2
 			// 
-			this.sp8v2.Location = new System.Drawing.Point(864, 373);
+			this.sp8v2.Location = new System.Drawing.Point(248, 238);
 			this.sp8v2.Name = "sp8v2";
 			this.sp8v2.Size = new System.Drawing.Size(112, 21);
 			this.sp8v2.TabIndex = 0;
 			// 
 			// sp7v2
 			// 
-			this.sp7v2.Location = new System.Drawing.Point(132, 346);
+			this.sp7v2.Location = new System.Drawing.Point(248, 211);
 			this.sp7v2.Name = "sp7v2";
 			this.sp7v2.Size = new System.Drawing.Size(112, 21);
 			this.sp7v2.TabIndex = 1;
 			// 
 			// sp6v2
 			// 
-			this.sp6v2.Location = new System.Drawing.Point(376, 292);
+			this.sp6v2.Location = new System.Drawing.Point(248, 184);
 			this.sp6v2.Name = "sp6v2";
 			this.sp6v2.Size = new System.Drawing.Size(112, 21);
 			this.sp6v2.TabIndex = 2;
 			// 
 			// sp5v2
 			// 
-			this.sp5v2.Location = new System.Drawing.Point(620, 238);
+			this.sp5v2.Location = new System.Drawing.Point(248, 157);
 			this.sp5v2.Name = "sp5v2";
 			this.sp5v2.Size = new System.Drawing.Size(112, 21);
 			this.sp5v2.TabIndex = 3;
@@ -4138,7 +4138,7 @@ namespace M200_DRALAVO
             "ppm",
             "ppb",
             "ppt"});
-			this.sp5_unit.Location = new System.Drawing.Point(132, 211);
+			this.sp5_unit.Location = new System.Drawing.Point(828, 157);
 			this.sp5_unit.Name = "sp5_unit";
 			this.sp5_unit.Size = new System.Drawing.Size(112, 21);
 			this.sp5_unit.TabIndex = 4;
@@ -4156,7 +4156,7 @@ namespace M200_DRALAVO
             "ppm",
             "ppb",
             "ppt"});
-			this.sp8_unit.Location = new System.Drawing.Point(376, 346);
+			this.sp8_unit.Location = new System.Drawing.Point(828, 238);
 			this.sp8_unit.Name = "sp8_unit";
 			this.sp8_unit.Size = new System.Drawing.Size(112, 21);
 			this.sp8_unit.TabIndex = 5;
@@ -4174,7 +4174,7 @@ namespace M200_DRALAVO
             "ppm",
             "ppb",
             "ppt"});
-			this.sp7_unit.Location = new System.Drawing.Point(620, 292);
+			this.sp7_unit.Location = new System.Drawing.Point(828, 211);
 			this.sp7_unit.Name = "sp7_unit";
 			this.sp7_unit.Size = new System.Drawing.Size(112, 21);
 			this.sp7_unit.TabIndex = 6;
@@ -4192,7 +4192,7 @@ namespace M200_DRALAVO
             "ppm",
             "ppb",
             "ppt"});
-			this.sp6_unit.Location = new System.Drawing.Point(864, 238);
+			this.sp6_unit.Location = new System.Drawing.Point(828, 184);
 			this.sp6_unit.Name = "sp6_unit";
 			this.sp6_unit.Size = new System.Drawing.Size(112, 21);
 			this.sp6_unit.TabIndex = 7;
@@ -4202,7 +4202,7 @@ namespace M200_DRALAVO
 			this.sp8error.Items.AddRange(new object[] {
             "No",
             "Yes"});
-			this.sp8error.Location = new System.Drawing.Point(620, 346);
+			this.sp8error.Location = new System.Drawing.Point(712, 238);
 			this.sp8error.Name = "sp8error";
 			this.sp8error.Size = new System.Drawing.Size(112, 21);
 			this.sp8error.TabIndex = 8;
@@ -4212,7 +4212,7 @@ namespace M200_DRALAVO
 			this.sp7error.Items.AddRange(new object[] {
             "No",
             "Yes"});
-			this.sp7error.Location = new System.Drawing.Point(864, 292);
+			this.sp7error.Location = new System.Drawing.Point(712, 211);
 			this.sp7error.Name = "sp7error";
 			this.sp7error.Size = new System.Drawing.Size(112, 21);
 			this.sp7error.TabIndex = 9;
@@ -4222,7 +4222,7 @@ namespace M200_DRALAVO
 			this.sp6error.Items.AddRange(new object[] {
             "No",
             "Yes"});
-			this.sp6error.Location = new System.Drawing.Point(132, 265);
+			this.sp6error.Location = new System.Drawing.Point(712, 184);
 			this.sp6error.Name = "sp6error";
 			this.sp6error.Size = new System.Drawing.Size(112, 21);
 			this.sp6error.TabIndex = 10;
@@ -4232,7 +4232,7 @@ namespace M200_DRALAVO
 			this.sp5error.Items.AddRange(new object[] {
             "No",
             "Yes"});
-			this.sp5error.Location = new System.Drawing.Point(376, 211);
+			this.sp5error.Location = new System.Drawing.Point(712, 157);
 			this.sp5error.Name = "sp5error";
 			this.sp5error.Size = new System.Drawing.Size(112, 21);
 			this.sp5error.TabIndex = 11;
@@ -4243,7 +4243,7 @@ namespace M200_DRALAVO
             "",
             "1",
             "2"});
-			this.sp8r.Location = new System.Drawing.Point(864, 346);
+			this.sp8r.Location = new System.Drawing.Point(596, 238);
 			this.sp8r.Name = "sp8r";
 			this.sp8r.Size = new System.Drawing.Size(112, 21);
 			this.sp8r.TabIndex = 12;
@@ -4255,7 +4255,7 @@ namespace M200_DRALAVO
             "",
             "1",
             "2"});
-			this.sp7r.Location = new System.Drawing.Point(132, 319);
+			this.sp7r.Location = new System.Drawing.Point(596, 211);
 			this.sp7r.Name = "sp7r";
 			this.sp7r.Size = new System.Drawing.Size(112, 21);
 			this.sp7r.TabIndex = 13;
@@ -4267,7 +4267,7 @@ namespace M200_DRALAVO
             "",
             "1",
             "2"});
-			this.sp6r.Location = new System.Drawing.Point(376, 265);
+			this.sp6r.Location = new System.Drawing.Point(596, 184);
 			this.sp6r.Name = "sp6r";
 			this.sp6r.Size = new System.Drawing.Size(112, 21);
 			this.sp6r.TabIndex = 14;
@@ -4279,7 +4279,7 @@ namespace M200_DRALAVO
             "",
             "1",
             "2"});
-			this.sp5r.Location = new System.Drawing.Point(620, 211);
+			this.sp5r.Location = new System.Drawing.Point(596, 157);
 			this.sp5r.Name = "sp5r";
 			this.sp5r.Size = new System.Drawing.Size(112, 21);
 			this.sp5r.TabIndex = 15;
@@ -4287,28 +4287,28 @@ namespace M200_DRALAVO
 			// 
 			// sp8v
 			// 
-			this.sp8v.Location = new System.Drawing.Point(620, 373);
+			this.sp8v.Location = new System.Drawing.Point(132, 238);
 			this.sp8v.Name = "sp8v";
 			this.sp8v.Size = new System.Drawing.Size(112, 21);
 			this.sp8v.TabIndex = 16;
 			// 
 			// sp7v
 			// 
-			this.sp7v.Location = new System.Drawing.Point(864, 319);
+			this.sp7v.Location = new System.Drawing.Point(132, 211);
 			this.sp7v.Name = "sp7v";
 			this.sp7v.Size = new System.Drawing.Size(112, 21);
 			this.sp7v.TabIndex = 17;
 			// 
 			// sp6v
 			// 
-			this.sp6v.Location = new System.Drawing.Point(132, 292);
+			this.sp6v.Location = new System.Drawing.Point(132, 184);
 			this.sp6v.Name = "sp6v";
 			this.sp6v.Size = new System.Drawing.Size(112, 21);
 			this.sp6v.TabIndex = 18;
 			// 
 			// sp5v
 			// 
-			this.sp5v.Location = new System.Drawing.Point(376, 238);
+			this.sp5v.Location = new System.Drawing.Point(132, 157);
 			this.sp5v.Name = "sp5v";
 			this.sp5v.Size = new System.Drawing.Size(112, 21);
 			this.sp5v.TabIndex = 19;
@@ -4322,7 +4322,7 @@ namespace M200_DRALAVO
             "Outside",
             "Between",
             "Total Flow"});
-			this.sp8tp.Location = new System.Drawing.Point(376, 373);
+			this.sp8tp.Location = new System.Drawing.Point(480, 238);
 			this.sp8tp.Name = "sp8tp";
 			this.sp8tp.Size = new System.Drawing.Size(112, 21);
 			this.sp8tp.TabIndex = 20;
@@ -4337,7 +4337,7 @@ namespace M200_DRALAVO
             "Outside",
             "Between",
             "Total Flow"});
-			this.sp7tp.Location = new System.Drawing.Point(620, 319);
+			this.sp7tp.Location = new System.Drawing.Point(480, 211);
 			this.sp7tp.Name = "sp7tp";
 			this.sp7tp.Size = new System.Drawing.Size(112, 21);
 			this.sp7tp.TabIndex = 21;
@@ -4345,7 +4345,7 @@ namespace M200_DRALAVO
 			// 
 			// sp6tp
 			// 
-			this.sp6tp.Location = new System.Drawing.Point(864, 265);
+			this.sp6tp.Location = new System.Drawing.Point(480, 184);
 			this.sp6tp.Name = "sp6tp";
 			this.sp6tp.Size = new System.Drawing.Size(112, 21);
 			this.sp6tp.TabIndex = 22;
@@ -4353,7 +4353,7 @@ namespace M200_DRALAVO
 			// 
 			// sp5tp
 			// 
-			this.sp5tp.Location = new System.Drawing.Point(132, 238);
+			this.sp5tp.Location = new System.Drawing.Point(480, 157);
 			this.sp5tp.Name = "sp5tp";
 			this.sp5tp.Size = new System.Drawing.Size(112, 21);
 			this.sp5tp.TabIndex = 23;
@@ -4371,7 +4371,7 @@ namespace M200_DRALAVO
             "c",
             "D",
             "d"});
-			this.sp8sig.Location = new System.Drawing.Point(132, 373);
+			this.sp8sig.Location = new System.Drawing.Point(364, 238);
 			this.sp8sig.Name = "sp8sig";
 			this.sp8sig.Size = new System.Drawing.Size(112, 21);
 			this.sp8sig.TabIndex = 24;
@@ -4388,7 +4388,7 @@ namespace M200_DRALAVO
             "c",
             "D",
             "d"});
-			this.sp7sig.Location = new System.Drawing.Point(376, 319);
+			this.sp7sig.Location = new System.Drawing.Point(364, 211);
 			this.sp7sig.Name = "sp7sig";
 			this.sp7sig.Size = new System.Drawing.Size(112, 21);
 			this.sp7sig.TabIndex = 25;
@@ -4401,7 +4401,7 @@ namespace M200_DRALAVO
             "b",
             "c",
             "d"});
-			this.sp6sig.Location = new System.Drawing.Point(620, 265);
+			this.sp6sig.Location = new System.Drawing.Point(364, 184);
 			this.sp6sig.Name = "sp6sig";
 			this.sp6sig.Size = new System.Drawing.Size(112, 21);
 			this.sp6sig.TabIndex = 26;
@@ -4414,46 +4414,46 @@ namespace M200_DRALAVO
             "b",
             "c",
             "d"});
-			this.sp5sig.Location = new System.Drawing.Point(864, 211);
+			this.sp5sig.Location = new System.Drawing.Point(364, 157);
 			this.sp5sig.Name = "sp5sig";
 			this.sp5sig.Size = new System.Drawing.Size(112, 21);
 			this.sp5sig.TabIndex = 27;
 			// 
 			// Label266
 			// 
-			this.Label266.Location = new System.Drawing.Point(12, 25);
+			this.Label266.Location = new System.Drawing.Point(132, 22);
 			this.Label266.Name = "Label266";
-			this.Label266.Size = new System.Drawing.Size(118, 20);
+			this.Label266.Size = new System.Drawing.Size(112, 20);
 			this.Label266.TabIndex = 28;
-			this.Label266.Text = "SP1 unit";
+			this.Label266.Text = "Value";
 			// 
 			// Label267
 			// 
-			this.Label267.Location = new System.Drawing.Point(256, 25);
+			this.Label267.Location = new System.Drawing.Point(248, 22);
 			this.Label267.Name = "Label267";
-			this.Label267.Size = new System.Drawing.Size(118, 20);
+			this.Label267.Size = new System.Drawing.Size(112, 20);
 			this.Label267.TabIndex = 29;
-			this.Label267.Text = "SP1 on error";
+			this.Label267.Text = "Value 2";
 			// 
 			// Label268
 			// 
-			this.Label268.Location = new System.Drawing.Point(500, 25);
+			this.Label268.Location = new System.Drawing.Point(364, 22);
 			this.Label268.Name = "Label268";
-			this.Label268.Size = new System.Drawing.Size(118, 20);
+			this.Label268.Size = new System.Drawing.Size(112, 20);
 			this.Label268.TabIndex = 30;
-			this.Label268.Text = "SP1 relay";
+			this.Label268.Text = "Signal";
 			// 
 			// Label269
 			// 
-			this.Label269.Location = new System.Drawing.Point(744, 25);
+			this.Label269.Location = new System.Drawing.Point(480, 22);
 			this.Label269.Name = "Label269";
-			this.Label269.Size = new System.Drawing.Size(118, 20);
+			this.Label269.Size = new System.Drawing.Size(112, 20);
 			this.Label269.TabIndex = 31;
-			this.Label269.Text = "SP1 signal";
+			this.Label269.Text = "Type";
 			// 
 			// SPGet
 			// 
-			this.SPGet.Location = new System.Drawing.Point(12, 402);
+			this.SPGet.Location = new System.Drawing.Point(12, 273);
 			this.SPGet.Name = "SPGet";
 			this.SPGet.Size = new System.Drawing.Size(94, 25);
 			this.SPGet.TabIndex = 32;
@@ -4462,7 +4462,7 @@ namespace M200_DRALAVO
 			// 
 			// SPSend
 			// 
-			this.SPSend.Location = new System.Drawing.Point(112, 402);
+			this.SPSend.Location = new System.Drawing.Point(112, 273);
 			this.SPSend.Name = "SPSend";
 			this.SPSend.Size = new System.Drawing.Size(94, 25);
 			this.SPSend.TabIndex = 33;
@@ -4471,39 +4471,39 @@ namespace M200_DRALAVO
 			// 
 			// sp4v2
 			// 
-			this.sp4v2.Location = new System.Drawing.Point(864, 184);
+			this.sp4v2.Location = new System.Drawing.Point(248, 130);
 			this.sp4v2.Name = "sp4v2";
 			this.sp4v2.Size = new System.Drawing.Size(112, 21);
 			this.sp4v2.TabIndex = 34;
 			// 
 			// sp3v2
 			// 
-			this.sp3v2.Location = new System.Drawing.Point(132, 157);
+			this.sp3v2.Location = new System.Drawing.Point(248, 103);
 			this.sp3v2.Name = "sp3v2";
 			this.sp3v2.Size = new System.Drawing.Size(112, 21);
 			this.sp3v2.TabIndex = 35;
 			// 
 			// sp2v2
 			// 
-			this.sp2v2.Location = new System.Drawing.Point(376, 103);
+			this.sp2v2.Location = new System.Drawing.Point(248, 76);
 			this.sp2v2.Name = "sp2v2";
 			this.sp2v2.Size = new System.Drawing.Size(112, 21);
 			this.sp2v2.TabIndex = 36;
 			// 
 			// sp1v2
 			// 
-			this.sp1v2.Location = new System.Drawing.Point(620, 49);
+			this.sp1v2.Location = new System.Drawing.Point(248, 49);
 			this.sp1v2.Name = "sp1v2";
 			this.sp1v2.Size = new System.Drawing.Size(112, 21);
 			this.sp1v2.TabIndex = 37;
 			// 
 			// Label23
 			// 
-			this.Label23.Location = new System.Drawing.Point(12, 52);
+			this.Label23.Location = new System.Drawing.Point(596, 22);
 			this.Label23.Name = "Label23";
-			this.Label23.Size = new System.Drawing.Size(118, 20);
+			this.Label23.Size = new System.Drawing.Size(112, 20);
 			this.Label23.TabIndex = 38;
-			this.Label23.Text = "SP1 type";
+			this.Label23.Text = "Relay";
 			// 
 			// sp1_unit
 			// 
@@ -4518,7 +4518,7 @@ namespace M200_DRALAVO
             "ppm",
             "ppb",
             "ppt"});
-			this.sp1_unit.Location = new System.Drawing.Point(132, 22);
+			this.sp1_unit.Location = new System.Drawing.Point(828, 49);
 			this.sp1_unit.Name = "sp1_unit";
 			this.sp1_unit.Size = new System.Drawing.Size(112, 21);
 			this.sp1_unit.TabIndex = 39;
@@ -4536,7 +4536,7 @@ namespace M200_DRALAVO
             "ppm",
             "ppb",
             "ppt"});
-			this.sp4_unit.Location = new System.Drawing.Point(376, 157);
+			this.sp4_unit.Location = new System.Drawing.Point(828, 130);
 			this.sp4_unit.Name = "sp4_unit";
 			this.sp4_unit.Size = new System.Drawing.Size(112, 21);
 			this.sp4_unit.TabIndex = 40;
@@ -4554,7 +4554,7 @@ namespace M200_DRALAVO
             "ppm",
             "ppb",
             "ppt"});
-			this.sp3_unit.Location = new System.Drawing.Point(620, 103);
+			this.sp3_unit.Location = new System.Drawing.Point(828, 103);
 			this.sp3_unit.Name = "sp3_unit";
 			this.sp3_unit.Size = new System.Drawing.Size(112, 21);
 			this.sp3_unit.TabIndex = 41;
@@ -4572,25 +4572,25 @@ namespace M200_DRALAVO
             "ppm",
             "ppb",
             "ppt"});
-			this.sp2_unit.Location = new System.Drawing.Point(864, 49);
+			this.sp2_unit.Location = new System.Drawing.Point(828, 76);
 			this.sp2_unit.Name = "sp2_unit";
 			this.sp2_unit.Size = new System.Drawing.Size(112, 21);
 			this.sp2_unit.TabIndex = 42;
 			// 
 			// Label62
 			// 
-			this.Label62.Location = new System.Drawing.Point(256, 52);
+			this.Label62.Location = new System.Drawing.Point(712, 22);
 			this.Label62.Name = "Label62";
-			this.Label62.Size = new System.Drawing.Size(118, 20);
+			this.Label62.Size = new System.Drawing.Size(112, 20);
 			this.Label62.TabIndex = 43;
-			this.Label62.Text = "SP1 value";
+			this.Label62.Text = "On error";
 			// 
 			// sp4error
 			// 
 			this.sp4error.Items.AddRange(new object[] {
             "No",
             "Yes"});
-			this.sp4error.Location = new System.Drawing.Point(620, 157);
+			this.sp4error.Location = new System.Drawing.Point(712, 130);
 			this.sp4error.Name = "sp4error";
 			this.sp4error.Size = new System.Drawing.Size(112, 21);
 			this.sp4error.TabIndex = 44;
@@ -4600,7 +4600,7 @@ namespace M200_DRALAVO
 			this.sp3error.Items.AddRange(new object[] {
             "No",
             "Yes"});
-			this.sp3error.Location = new System.Drawing.Point(864, 103);
+			this.sp3error.Location = new System.Drawing.Point(712, 103);
 			this.sp3error.Name = "sp3error";
 			this.sp3error.Size = new System.Drawing.Size(112, 21);
 			this.sp3error.TabIndex = 45;
@@ -4610,7 +4610,7 @@ namespace M200_DRALAVO
 			this.sp2error.Items.AddRange(new object[] {
             "No",
             "Yes"});
-			this.sp2error.Location = new System.Drawing.Point(132, 76);
+			this.sp2error.Location = new System.Drawing.Point(712, 76);
 			this.sp2error.Name = "sp2error";
 			this.sp2error.Size = new System.Drawing.Size(112, 21);
 			this.sp2error.TabIndex = 46;
@@ -4620,7 +4620,7 @@ namespace M200_DRALAVO
 			this.sp1error.Items.AddRange(new object[] {
             "No",
             "Yes"});
-			this.sp1error.Location = new System.Drawing.Point(376, 22);
+			this.sp1error.Location = new System.Drawing.Point(712, 49);
 			this.sp1error.Name = "sp1error";
 			this.sp1error.Size = new System.Drawing.Size(112, 21);
 			this.sp1error.TabIndex = 47;
@@ -4631,7 +4631,7 @@ namespace M200_DRALAVO
             "",
             "1",
             "2"});
-			this.sp4r.Location = new System.Drawing.Point(864, 157);
+			this.sp4r.Location = new System.Drawing.Point(596, 130);
 			this.sp4r.Name = "sp4r";
 			this.sp4r.Size = new System.Drawing.Size(112, 21);
 			this.sp4r.TabIndex = 48;
@@ -4643,7 +4643,7 @@ namespace M200_DRALAVO
             "",
             "1",
             "2"});
-			this.sp3r.Location = new System.Drawing.Point(132, 130);
+			this.sp3r.Location = new System.Drawing.Point(596, 103);
 			this.sp3r.Name = "sp3r";
 			this.sp3r.Size = new System.Drawing.Size(112, 21);
 			this.sp3r.TabIndex = 49;
@@ -4655,7 +4655,7 @@ namespace M200_DRALAVO
             "",
             "1",
             "2"});
-			this.sp2r.Location = new System.Drawing.Point(376, 76);
+			this.sp2r.Location = new System.Drawing.Point(596, 76);
 			this.sp2r.Name = "sp2r";
 			this.sp2r.Size = new System.Drawing.Size(112, 21);
 			this.sp2r.TabIndex = 50;
@@ -4667,7 +4667,7 @@ namespace M200_DRALAVO
             "",
             "1",
             "2"});
-			this.sp1r.Location = new System.Drawing.Point(620, 22);
+			this.sp1r.Location = new System.Drawing.Point(596, 49);
 			this.sp1r.Name = "sp1r";
 			this.sp1r.Size = new System.Drawing.Size(112, 21);
 			this.sp1r.TabIndex = 51;
@@ -4675,35 +4675,35 @@ namespace M200_DRALAVO
 			// 
 			// sp4v
 			// 
-			this.sp4v.Location = new System.Drawing.Point(620, 184);
+			this.sp4v.Location = new System.Drawing.Point(132, 130);
 			this.sp4v.Name = "sp4v";
 			this.sp4v.Size = new System.Drawing.Size(112, 21);
 			this.sp4v.TabIndex = 52;
 			// 
 			// sp3v
 			// 
-			this.sp3v.Location = new System.Drawing.Point(864, 130);
+			this.sp3v.Location = new System.Drawing.Point(132, 103);
 			this.sp3v.Name = "sp3v";
 			this.sp3v.Size = new System.Drawing.Size(112, 21);
 			this.sp3v.TabIndex = 53;
 			// 
 			// sp2v
 			// 
-			this.sp2v.Location = new System.Drawing.Point(132, 103);
+			this.sp2v.Location = new System.Drawing.Point(132, 76);
 			this.sp2v.Name = "sp2v";
 			this.sp2v.Size = new System.Drawing.Size(112, 21);
 			this.sp2v.TabIndex = 54;
 			// 
 			// sp1v
 			// 
-			this.sp1v.Location = new System.Drawing.Point(376, 49);
+			this.sp1v.Location = new System.Drawing.Point(132, 49);
 			this.sp1v.Name = "sp1v";
 			this.sp1v.Size = new System.Drawing.Size(112, 21);
 			this.sp1v.TabIndex = 55;
 			// 
 			// sp4tp
 			// 
-			this.sp4tp.Location = new System.Drawing.Point(376, 184);
+			this.sp4tp.Location = new System.Drawing.Point(480, 130);
 			this.sp4tp.Name = "sp4tp";
 			this.sp4tp.Size = new System.Drawing.Size(112, 21);
 			this.sp4tp.TabIndex = 56;
@@ -4711,7 +4711,7 @@ namespace M200_DRALAVO
 			// 
 			// sp3tp
 			// 
-			this.sp3tp.Location = new System.Drawing.Point(620, 130);
+			this.sp3tp.Location = new System.Drawing.Point(480, 103);
 			this.sp3tp.Name = "sp3tp";
 			this.sp3tp.Size = new System.Drawing.Size(112, 21);
 			this.sp3tp.TabIndex = 57;
@@ -4719,7 +4719,7 @@ namespace M200_DRALAVO
 			// 
 			// sp2tp
 			// 
-			this.sp2tp.Location = new System.Drawing.Point(864, 76);
+			this.sp2tp.Location = new System.Drawing.Point(480, 76);
 			this.sp2tp.Name = "sp2tp";
 			this.sp2tp.Size = new System.Drawing.Size(112, 21);
 			this.sp2tp.TabIndex = 58;
@@ -4727,7 +4727,7 @@ namespace M200_DRALAVO
 			// 
 			// sp1tp
 			// 
-			this.sp1tp.Location = new System.Drawing.Point(132, 49);
+			this.sp1tp.Location = new System.Drawing.Point(480, 49);
 			this.sp1tp.Name = "sp1tp";
 			this.sp1tp.Size = new System.Drawing.Size(112, 21);
 			this.sp1tp.TabIndex = 59;
@@ -4741,7 +4741,7 @@ namespace M200_DRALAVO
             "b",
             "c",
             "d"});
-			this.sp4sig.Location = new System.Drawing.Point(132, 184);
+			this.sp4sig.Location = new System.Drawing.Point(364, 130);
 			this.sp4sig.Name = "sp4sig";
 			this.sp4sig.Size = new System.Drawing.Size(112, 21);
 			this.sp4sig.TabIndex = 60;
@@ -4754,7 +4754,7 @@ namespace M200_DRALAVO
             "b",
             "c",
             "d"});
-			this.sp3sig.Location = new System.Drawing.Point(376, 130);
+			this.sp3sig.Location = new System.Drawing.Point(364, 103);
 			this.sp3sig.Name = "sp3sig";
 			this.sp3sig.Size = new System.Drawing.Size(112, 21);
 			this.sp3sig.TabIndex = 61;
@@ -4767,7 +4767,7 @@ namespace M200_DRALAVO
             "b",
             "c",
             "d"});
-			this.sp2sig.Location = new System.Drawing.Point(620, 76);
+			this.sp2sig.Location = new System.Drawing.Point(364, 76);
 			this.sp2sig.Name = "sp2sig";
 			this.sp2sig.Size = new System.Drawing.Size(112, 21);
 			this.sp2sig.TabIndex = 62;
@@ -4780,26 +4780,26 @@ namespace M200_DRALAVO
             "b",
             "c",
             "d"});
-			this.sp1sig.Location = new System.Drawing.Point(864, 22);
+			this.sp1sig.Location = new System.Drawing.Point(364, 49);
 			this.sp1sig.Name = "sp1sig";
 			this.sp1sig.Size = new System.Drawing.Size(112, 21);
 			this.sp1sig.TabIndex = 63;
 			// 
 			// OV
 			// 
-			this.OV.Location = new System.Drawing.Point(500, 52);
+			this.OV.Location = new System.Drawing.Point(828, 22);
 			this.OV.Name = "OV";
-			this.OV.Size = new System.Drawing.Size(118, 20);
+			this.OV.Size = new System.Drawing.Size(112, 20);
 			this.OV.TabIndex = 64;
-			this.OV.Text = "SP1 value 2";
+			this.OV.Text = "Unit";
 			// 
 			// relay
 			// 
-			this.relay.Location = new System.Drawing.Point(744, 52);
+			this.relay.Location = new System.Drawing.Point(12, 52);
 			this.relay.Name = "relay";
 			this.relay.Size = new System.Drawing.Size(118, 20);
 			this.relay.TabIndex = 65;
-			this.relay.Text = "SP2 unit";
+			this.relay.Text = "SP1";
 			// 
 			// value
 			// 
@@ -4807,55 +4807,55 @@ namespace M200_DRALAVO
 			this.value.Name = "value";
 			this.value.Size = new System.Drawing.Size(118, 20);
 			this.value.TabIndex = 66;
-			this.value.Text = "SP2 on error";
+			this.value.Text = "SP2";
 			// 
 			// type
 			// 
-			this.type.Location = new System.Drawing.Point(256, 79);
+			this.type.Location = new System.Drawing.Point(12, 106);
 			this.type.Name = "type";
 			this.type.Size = new System.Drawing.Size(118, 20);
 			this.type.TabIndex = 67;
-			this.type.Text = "SP2 relay";
+			this.type.Text = "SP3";
 			// 
 			// signal
 			// 
-			this.signal.Location = new System.Drawing.Point(500, 79);
+			this.signal.Location = new System.Drawing.Point(12, 133);
 			this.signal.Name = "signal";
 			this.signal.Size = new System.Drawing.Size(118, 20);
 			this.signal.TabIndex = 68;
-			this.signal.Text = "SP2 signal";
+			this.signal.Text = "SP4";
 			// 
 			// r4
 			// 
-			this.r4.Location = new System.Drawing.Point(744, 79);
+			this.r4.Location = new System.Drawing.Point(12, 160);
 			this.r4.Name = "r4";
 			this.r4.Size = new System.Drawing.Size(118, 20);
 			this.r4.TabIndex = 69;
-			this.r4.Text = "SP2 type";
+			this.r4.Text = "SP5";
 			// 
 			// r3
 			// 
-			this.r3.Location = new System.Drawing.Point(12, 106);
+			this.r3.Location = new System.Drawing.Point(12, 187);
 			this.r3.Name = "r3";
 			this.r3.Size = new System.Drawing.Size(118, 20);
 			this.r3.TabIndex = 70;
-			this.r3.Text = "SP2 value";
+			this.r3.Text = "SP6";
 			// 
 			// r2
 			// 
-			this.r2.Location = new System.Drawing.Point(256, 106);
+			this.r2.Location = new System.Drawing.Point(12, 214);
 			this.r2.Name = "r2";
 			this.r2.Size = new System.Drawing.Size(118, 20);
 			this.r2.TabIndex = 71;
-			this.r2.Text = "SP2 value 2";
+			this.r2.Text = "SP7";
 			// 
 			// r1
 			// 
-			this.r1.Location = new System.Drawing.Point(500, 106);
+			this.r1.Location = new System.Drawing.Point(12, 241);
 			this.r1.Name = "r1";
 			this.r1.Size = new System.Drawing.Size(118, 20);
 			this.r1.TabIndex = 72;
-			this.r1.Text = "SP3 unit";
+			this.r1.Text = "SP8";
 			// 
 			// relaygroup
 			// 
@@ -4865,9 +4865,9 @@ namespace M200_DRALAVO
 			this.relaygroup.Controls.Add(this.Label31);
 			this.relaygroup.Controls.Add(this.re);
 			this.relaygroup.Controls.Add(this.tableLayoutPanel5);
-			this.relaygroup.Location = new System.Drawing.Point(6, 831);
+			this.relaygroup.Location = new System.Drawing.Point(6, 735);
 			this.relaygroup.Name = "relaygroup";
-			this.relaygroup.Size = new System.Drawing.Size(510, 422);
+			this.relaygroup.Size = new System.Drawing.Size(642, 239);
 			this.relaygroup.TabIndex = 2;
 			this.relaygroup.Text = "Relays";
 			// 
@@ -4881,7 +4881,7 @@ namespace M200_DRALAVO
 			// 
 			// Label29
 			// 
-			this.Label29.Location = new System.Drawing.Point(12, 52);
+			this.Label29.Location = new System.Drawing.Point(136, 25);
 			this.Label29.Name = "Label29";
 			this.Label29.Size = new System.Drawing.Size(118, 20);
 			this.Label29.TabIndex = 1;
@@ -4889,7 +4889,7 @@ namespace M200_DRALAVO
 			// 
 			// Label30
 			// 
-			this.Label30.Location = new System.Drawing.Point(12, 79);
+			this.Label30.Location = new System.Drawing.Point(260, 25);
 			this.Label30.Name = "Label30";
 			this.Label30.Size = new System.Drawing.Size(118, 20);
 			this.Label30.TabIndex = 2;
@@ -4897,7 +4897,7 @@ namespace M200_DRALAVO
 			// 
 			// Label31
 			// 
-			this.Label31.Location = new System.Drawing.Point(12, 106);
+			this.Label31.Location = new System.Drawing.Point(384, 25);
 			this.Label31.Name = "Label31";
 			this.Label31.Size = new System.Drawing.Size(118, 20);
 			this.Label31.TabIndex = 3;
@@ -4905,7 +4905,7 @@ namespace M200_DRALAVO
 			// 
 			// re
 			// 
-			this.re.Location = new System.Drawing.Point(12, 133);
+			this.re.Location = new System.Drawing.Point(508, 25);
 			this.re.Name = "re";
 			this.re.Size = new System.Drawing.Size(118, 20);
 			this.re.TabIndex = 4;
@@ -5580,143 +5580,143 @@ namespace M200_DRALAVO
 			// GroupBox19
 			// 
 			this.GroupBox19.Controls.Add(this.Label49);
-			this.GroupBox19.Controls.Add(this.char1a);
 			this.GroupBox19.Controls.Add(this.Label50);
-			this.GroupBox19.Controls.Add(this.char1m);
 			this.GroupBox19.Controls.Add(this.Label51);
-			this.GroupBox19.Controls.Add(this.char2a);
 			this.GroupBox19.Controls.Add(this.Label53);
-			this.GroupBox19.Controls.Add(this.char2m);
 			this.GroupBox19.Controls.Add(this.Label54);
-			this.GroupBox19.Controls.Add(this.char3a);
 			this.GroupBox19.Controls.Add(this.Label52);
-			this.GroupBox19.Controls.Add(this.char3m);
 			this.GroupBox19.Controls.Add(this.Label39);
-			this.GroupBox19.Controls.Add(this.char4a);
 			this.GroupBox19.Controls.Add(this.Label40);
-			this.GroupBox19.Controls.Add(this.char4m);
 			this.GroupBox19.Controls.Add(this.Label41);
-			this.GroupBox19.Controls.Add(this.char5a);
-			this.GroupBox19.Controls.Add(this.Label42);
-			this.GroupBox19.Controls.Add(this.char5m);
-			this.GroupBox19.Controls.Add(this.Label47);
+			this.GroupBox19.Controls.Add(this.char1a);
+			this.GroupBox19.Controls.Add(this.char1m);
 			this.GroupBox19.Controls.Add(this.chbr1a);
-			this.GroupBox19.Controls.Add(this.Label48);
 			this.GroupBox19.Controls.Add(this.chbr1m);
+			this.GroupBox19.Controls.Add(this.char2a);
+			this.GroupBox19.Controls.Add(this.char2m);
 			this.GroupBox19.Controls.Add(this.chbr2a);
 			this.GroupBox19.Controls.Add(this.chbr2m);
+			this.GroupBox19.Controls.Add(this.char3a);
+			this.GroupBox19.Controls.Add(this.char3m);
 			this.GroupBox19.Controls.Add(this.chbr3a);
 			this.GroupBox19.Controls.Add(this.chbr3m);
+			this.GroupBox19.Controls.Add(this.char4a);
+			this.GroupBox19.Controls.Add(this.char4m);
 			this.GroupBox19.Controls.Add(this.chbr4a);
 			this.GroupBox19.Controls.Add(this.chbr4m);
+			this.GroupBox19.Controls.Add(this.char5a);
+			this.GroupBox19.Controls.Add(this.char5m);
 			this.GroupBox19.Controls.Add(this.chbr5a);
 			this.GroupBox19.Controls.Add(this.chbr5m);
-			this.GroupBox19.Location = new System.Drawing.Point(554, 571);
+			this.GroupBox19.Controls.Add(this.Label42);
+			this.GroupBox19.Controls.Add(this.Label47);
+			this.GroupBox19.Controls.Add(this.Label48);
+			this.GroupBox19.Location = new System.Drawing.Point(6, 827);
 			this.GroupBox19.Name = "GroupBox19";
-			this.GroupBox19.Size = new System.Drawing.Size(510, 302);
+			this.GroupBox19.Size = new System.Drawing.Size(730, 200);
 			this.GroupBox19.TabIndex = 12;
 			this.GroupBox19.Text = "Resistance calibration";
 			// 
 			// char3a
 			// 
-			this.char3a.Location = new System.Drawing.Point(132, 76);
+			this.char3a.Location = new System.Drawing.Point(132, 103);
 			this.char3a.Name = "char3a";
 			this.char3a.Size = new System.Drawing.Size(112, 21);
 			this.char3a.TabIndex = 0;
 			// 
 			// char4a
 			// 
-			this.char4a.Location = new System.Drawing.Point(132, 103);
+			this.char4a.Location = new System.Drawing.Point(132, 130);
 			this.char4a.Name = "char4a";
 			this.char4a.Size = new System.Drawing.Size(112, 21);
 			this.char4a.TabIndex = 1;
 			// 
 			// chbr1m
 			// 
-			this.chbr1m.Location = new System.Drawing.Point(376, 157);
+			this.chbr1m.Location = new System.Drawing.Point(480, 49);
 			this.chbr1m.Name = "chbr1m";
 			this.chbr1m.Size = new System.Drawing.Size(112, 21);
 			this.chbr1m.TabIndex = 2;
 			// 
 			// char1m
 			// 
-			this.char1m.Location = new System.Drawing.Point(376, 22);
+			this.char1m.Location = new System.Drawing.Point(248, 49);
 			this.char1m.Name = "char1m";
 			this.char1m.Size = new System.Drawing.Size(112, 21);
 			this.char1m.TabIndex = 3;
 			// 
 			// Label49
 			// 
-			this.Label49.Location = new System.Drawing.Point(12, 25);
+			this.Label49.Location = new System.Drawing.Point(132, 22);
 			this.Label49.Name = "Label49";
-			this.Label49.Size = new System.Drawing.Size(118, 20);
+			this.Label49.Size = new System.Drawing.Size(112, 20);
 			this.Label49.TabIndex = 4;
-			this.Label49.Text = "Ch A r1a";
+			this.Label49.Text = "Ch A a";
 			// 
 			// Label50
 			// 
-			this.Label50.Location = new System.Drawing.Point(256, 25);
+			this.Label50.Location = new System.Drawing.Point(248, 22);
 			this.Label50.Name = "Label50";
-			this.Label50.Size = new System.Drawing.Size(118, 20);
+			this.Label50.Size = new System.Drawing.Size(112, 20);
 			this.Label50.TabIndex = 5;
-			this.Label50.Text = "Ch A r1m";
+			this.Label50.Text = "Ch A m";
 			// 
 			// Label51
 			// 
-			this.Label51.Location = new System.Drawing.Point(12, 52);
+			this.Label51.Location = new System.Drawing.Point(364, 22);
 			this.Label51.Name = "Label51";
-			this.Label51.Size = new System.Drawing.Size(118, 20);
+			this.Label51.Size = new System.Drawing.Size(112, 20);
 			this.Label51.TabIndex = 6;
-			this.Label51.Text = "Ch A r2a";
+			this.Label51.Text = "Ch B a";
 			// 
 			// chbr5a
 			// 
-			this.chbr5a.Location = new System.Drawing.Point(132, 265);
+			this.chbr5a.Location = new System.Drawing.Point(364, 157);
 			this.chbr5a.Name = "chbr5a";
 			this.chbr5a.Size = new System.Drawing.Size(112, 21);
 			this.chbr5a.TabIndex = 7;
 			// 
 			// Label53
 			// 
-			this.Label53.Location = new System.Drawing.Point(256, 52);
+			this.Label53.Location = new System.Drawing.Point(480, 22);
 			this.Label53.Name = "Label53";
-			this.Label53.Size = new System.Drawing.Size(118, 20);
+			this.Label53.Size = new System.Drawing.Size(112, 20);
 			this.Label53.TabIndex = 8;
-			this.Label53.Text = "Ch A r2m";
+			this.Label53.Text = "Ch B m";
 			// 
 			// Label54
 			// 
-			this.Label54.Location = new System.Drawing.Point(12, 79);
+			this.Label54.Location = new System.Drawing.Point(12, 52);
 			this.Label54.Name = "Label54";
 			this.Label54.Size = new System.Drawing.Size(118, 20);
 			this.Label54.TabIndex = 9;
-			this.Label54.Text = "Ch A r3a";
+			this.Label54.Text = "Point 1";
 			// 
 			// chbr5m
 			// 
-			this.chbr5m.Location = new System.Drawing.Point(376, 265);
+			this.chbr5m.Location = new System.Drawing.Point(480, 157);
 			this.chbr5m.Name = "chbr5m";
 			this.chbr5m.Size = new System.Drawing.Size(112, 21);
 			this.chbr5m.TabIndex = 10;
 			// 
 			// char5a
 			// 
-			this.char5a.Location = new System.Drawing.Point(132, 130);
+			this.char5a.Location = new System.Drawing.Point(132, 157);
 			this.char5a.Name = "char5a";
 			this.char5a.Size = new System.Drawing.Size(112, 21);
 			this.char5a.TabIndex = 11;
 			// 
 			// Label52
 			// 
-			this.Label52.Location = new System.Drawing.Point(256, 79);
+			this.Label52.Location = new System.Drawing.Point(12, 79);
 			this.Label52.Name = "Label52";
 			this.Label52.Size = new System.Drawing.Size(118, 20);
 			this.Label52.TabIndex = 12;
-			this.Label52.Text = "Ch A r3m";
+			this.Label52.Text = "Point 2";
 			// 
 			// char5m
 			// 
-			this.char5m.Location = new System.Drawing.Point(376, 130);
+			this.char5m.Location = new System.Drawing.Point(248, 157);
 			this.char5m.Name = "char5m";
 			this.char5m.Size = new System.Drawing.Size(112, 21);
 			this.char5m.TabIndex = 13;
@@ -5727,128 +5727,128 @@ namespace M200_DRALAVO
 			this.Label39.Name = "Label39";
 			this.Label39.Size = new System.Drawing.Size(118, 20);
 			this.Label39.TabIndex = 14;
-			this.Label39.Text = "Ch A r4a";
+			this.Label39.Text = "Point 3";
 			// 
 			// Label40
 			// 
-			this.Label40.Location = new System.Drawing.Point(256, 106);
+			this.Label40.Location = new System.Drawing.Point(12, 133);
 			this.Label40.Name = "Label40";
 			this.Label40.Size = new System.Drawing.Size(118, 20);
 			this.Label40.TabIndex = 15;
-			this.Label40.Text = "Ch A r4m";
+			this.Label40.Text = "Point 4";
 			// 
 			// chbr4a
 			// 
-			this.chbr4a.Location = new System.Drawing.Point(132, 238);
+			this.chbr4a.Location = new System.Drawing.Point(364, 130);
 			this.chbr4a.Name = "chbr4a";
 			this.chbr4a.Size = new System.Drawing.Size(112, 21);
 			this.chbr4a.TabIndex = 16;
 			// 
 			// chbr4m
 			// 
-			this.chbr4m.Location = new System.Drawing.Point(376, 238);
+			this.chbr4m.Location = new System.Drawing.Point(480, 130);
 			this.chbr4m.Name = "chbr4m";
 			this.chbr4m.Size = new System.Drawing.Size(112, 21);
 			this.chbr4m.TabIndex = 17;
 			// 
 			// chbr1a
 			// 
-			this.chbr1a.Location = new System.Drawing.Point(132, 157);
+			this.chbr1a.Location = new System.Drawing.Point(364, 49);
 			this.chbr1a.Name = "chbr1a";
 			this.chbr1a.Size = new System.Drawing.Size(112, 21);
 			this.chbr1a.TabIndex = 18;
 			// 
 			// char4m
 			// 
-			this.char4m.Location = new System.Drawing.Point(376, 103);
+			this.char4m.Location = new System.Drawing.Point(248, 130);
 			this.char4m.Name = "char4m";
 			this.char4m.Size = new System.Drawing.Size(112, 21);
 			this.char4m.TabIndex = 19;
 			// 
 			// char1a
 			// 
-			this.char1a.Location = new System.Drawing.Point(132, 22);
+			this.char1a.Location = new System.Drawing.Point(132, 49);
 			this.char1a.Name = "char1a";
 			this.char1a.Size = new System.Drawing.Size(112, 21);
 			this.char1a.TabIndex = 20;
 			// 
 			// Label41
 			// 
-			this.Label41.Location = new System.Drawing.Point(12, 133);
+			this.Label41.Location = new System.Drawing.Point(12, 160);
 			this.Label41.Name = "Label41";
 			this.Label41.Size = new System.Drawing.Size(118, 20);
 			this.Label41.TabIndex = 21;
-			this.Label41.Text = "Ch A r5a";
+			this.Label41.Text = "Point 5";
 			// 
 			// Label42
 			// 
-			this.Label42.Location = new System.Drawing.Point(256, 133);
+			this.Label42.Location = new System.Drawing.Point(600, 52);
 			this.Label42.Name = "Label42";
 			this.Label42.Size = new System.Drawing.Size(118, 20);
 			this.Label42.TabIndex = 22;
-			this.Label42.Text = "Ch A r5m";
+			this.Label42.Text = "Point 1";
 			// 
 			// chbr3a
 			// 
-			this.chbr3a.Location = new System.Drawing.Point(132, 211);
+			this.chbr3a.Location = new System.Drawing.Point(364, 103);
 			this.chbr3a.Name = "chbr3a";
 			this.chbr3a.Size = new System.Drawing.Size(112, 21);
 			this.chbr3a.TabIndex = 23;
 			// 
 			// char3m
 			// 
-			this.char3m.Location = new System.Drawing.Point(376, 76);
+			this.char3m.Location = new System.Drawing.Point(248, 103);
 			this.char3m.Name = "char3m";
 			this.char3m.Size = new System.Drawing.Size(112, 21);
 			this.char3m.TabIndex = 24;
 			// 
 			// Label47
 			// 
-			this.Label47.Location = new System.Drawing.Point(12, 160);
+			this.Label47.Location = new System.Drawing.Point(600, 79);
 			this.Label47.Name = "Label47";
 			this.Label47.Size = new System.Drawing.Size(118, 20);
 			this.Label47.TabIndex = 25;
-			this.Label47.Text = "Ch B r1a";
+			this.Label47.Text = "Point 2";
 			// 
 			// Label48
 			// 
-			this.Label48.Location = new System.Drawing.Point(256, 160);
+			this.Label48.Location = new System.Drawing.Point(600, 106);
 			this.Label48.Name = "Label48";
 			this.Label48.Size = new System.Drawing.Size(118, 20);
 			this.Label48.TabIndex = 26;
-			this.Label48.Text = "Ch B r1m";
+			this.Label48.Text = "Point 3";
 			// 
 			// chbr2a
 			// 
-			this.chbr2a.Location = new System.Drawing.Point(132, 184);
+			this.chbr2a.Location = new System.Drawing.Point(364, 76);
 			this.chbr2a.Name = "chbr2a";
 			this.chbr2a.Size = new System.Drawing.Size(112, 21);
 			this.chbr2a.TabIndex = 27;
 			// 
 			// chbr2m
 			// 
-			this.chbr2m.Location = new System.Drawing.Point(376, 184);
+			this.chbr2m.Location = new System.Drawing.Point(480, 76);
 			this.chbr2m.Name = "chbr2m";
 			this.chbr2m.Size = new System.Drawing.Size(112, 21);
 			this.chbr2m.TabIndex = 28;
 			// 
 			// char2a
 			// 
-			this.char2a.Location = new System.Drawing.Point(132, 49);
+			this.char2a.Location = new System.Drawing.Point(132, 76);
 			this.char2a.Name = "char2a";
 			this.char2a.Size = new System.Drawing.Size(112, 21);
 			this.char2a.TabIndex = 29;
 			// 
 			// char2m
 			// 
-			this.char2m.Location = new System.Drawing.Point(376, 49);
+			this.char2m.Location = new System.Drawing.Point(248, 76);
 			this.char2m.Name = "char2m";
 			this.char2m.Size = new System.Drawing.Size(112, 21);
 			this.char2m.TabIndex = 30;
 			// 
 			// chbr3m
 			// 
-			this.chbr3m.Location = new System.Drawing.Point(376, 211);
+			this.chbr3m.Location = new System.Drawing.Point(480, 103);
 			this.chbr3m.Name = "chbr3m";
 			this.chbr3m.Size = new System.Drawing.Size(112, 21);
 			this.chbr3m.TabIndex = 31;
@@ -6211,546 +6211,546 @@ namespace M200_DRALAVO
 			// GroupBox4
 			// 
 			this.GroupBox4.Controls.Add(this.Label410);
-			this.GroupBox4.Controls.Add(this.fsp1relay);
 			this.GroupBox4.Controls.Add(this.Label411);
-			this.GroupBox4.Controls.Add(this.fsp1rs);
 			this.GroupBox4.Controls.Add(this.Label412);
-			this.GroupBox4.Controls.Add(this.fsp1sig);
 			this.GroupBox4.Controls.Add(this.Label413);
-			this.GroupBox4.Controls.Add(this.fsp1status);
 			this.GroupBox4.Controls.Add(this.Label405);
-			this.GroupBox4.Controls.Add(this.fsp1type);
 			this.GroupBox4.Controls.Add(this.Label406);
-			this.GroupBox4.Controls.Add(this.fsp2relay);
 			this.GroupBox4.Controls.Add(this.Label407);
-			this.GroupBox4.Controls.Add(this.fsp2rs);
 			this.GroupBox4.Controls.Add(this.Label408);
-			this.GroupBox4.Controls.Add(this.fsp2sig);
 			this.GroupBox4.Controls.Add(this.Label409);
-			this.GroupBox4.Controls.Add(this.fsp2status);
 			this.GroupBox4.Controls.Add(this.Label252);
-			this.GroupBox4.Controls.Add(this.fsp2type);
 			this.GroupBox4.Controls.Add(this.Label253);
-			this.GroupBox4.Controls.Add(this.fsp3relay);
 			this.GroupBox4.Controls.Add(this.Label277);
-			this.GroupBox4.Controls.Add(this.fsp3rs);
 			this.GroupBox4.Controls.Add(this.Label305);
+			this.GroupBox4.Controls.Add(this.fsp1sig);
+			this.GroupBox4.Controls.Add(this.fsp1type);
+			this.GroupBox4.Controls.Add(this.fsp1relay);
+			this.GroupBox4.Controls.Add(this.fsp1rs);
+			this.GroupBox4.Controls.Add(this.fsp1status);
+			this.GroupBox4.Controls.Add(this.fsp2sig);
+			this.GroupBox4.Controls.Add(this.fsp2type);
+			this.GroupBox4.Controls.Add(this.fsp2relay);
+			this.GroupBox4.Controls.Add(this.fsp2rs);
+			this.GroupBox4.Controls.Add(this.fsp2status);
 			this.GroupBox4.Controls.Add(this.fsp3sig);
-			this.GroupBox4.Controls.Add(this.Label306);
-			this.GroupBox4.Controls.Add(this.fsp3status);
-			this.GroupBox4.Controls.Add(this.Label307);
 			this.GroupBox4.Controls.Add(this.fsp3type);
-			this.GroupBox4.Controls.Add(this.Label308);
-			this.GroupBox4.Controls.Add(this.fsp4relay);
-			this.GroupBox4.Controls.Add(this.Label309);
-			this.GroupBox4.Controls.Add(this.fsp4rs);
-			this.GroupBox4.Controls.Add(this.Label310);
+			this.GroupBox4.Controls.Add(this.fsp3relay);
+			this.GroupBox4.Controls.Add(this.fsp3rs);
+			this.GroupBox4.Controls.Add(this.fsp3status);
 			this.GroupBox4.Controls.Add(this.fsp4sig);
-			this.GroupBox4.Controls.Add(this.Label311);
-			this.GroupBox4.Controls.Add(this.fsp4status);
 			this.GroupBox4.Controls.Add(this.fsp4type);
+			this.GroupBox4.Controls.Add(this.fsp4relay);
+			this.GroupBox4.Controls.Add(this.fsp4rs);
+			this.GroupBox4.Controls.Add(this.fsp4status);
+			this.GroupBox4.Controls.Add(this.fsp5sig);
+			this.GroupBox4.Controls.Add(this.fsp5type);
 			this.GroupBox4.Controls.Add(this.fsp5relay);
 			this.GroupBox4.Controls.Add(this.fsp5rs);
-			this.GroupBox4.Controls.Add(this.fsp5sig);
 			this.GroupBox4.Controls.Add(this.fsp5status);
-			this.GroupBox4.Controls.Add(this.fsp5type);
+			this.GroupBox4.Controls.Add(this.fsp6sig);
+			this.GroupBox4.Controls.Add(this.fsp6type);
 			this.GroupBox4.Controls.Add(this.fsp6relay);
 			this.GroupBox4.Controls.Add(this.fsp6rs);
-			this.GroupBox4.Controls.Add(this.fsp6sig);
 			this.GroupBox4.Controls.Add(this.fsp6status);
-			this.GroupBox4.Controls.Add(this.fsp6type);
+			this.GroupBox4.Controls.Add(this.fsp7sig);
+			this.GroupBox4.Controls.Add(this.fsp7type);
 			this.GroupBox4.Controls.Add(this.fsp7relay);
 			this.GroupBox4.Controls.Add(this.fsp7rs);
-			this.GroupBox4.Controls.Add(this.fsp7sig);
 			this.GroupBox4.Controls.Add(this.fsp7status);
-			this.GroupBox4.Controls.Add(this.fsp7type);
+			this.GroupBox4.Controls.Add(this.fsp8sig);
+			this.GroupBox4.Controls.Add(this.fsp8type);
 			this.GroupBox4.Controls.Add(this.fsp8relay);
 			this.GroupBox4.Controls.Add(this.fsp8rs);
-			this.GroupBox4.Controls.Add(this.fsp8sig);
 			this.GroupBox4.Controls.Add(this.fsp8status);
-			this.GroupBox4.Controls.Add(this.fsp8type);
+			this.GroupBox4.Controls.Add(this.Label306);
+			this.GroupBox4.Controls.Add(this.Label307);
+			this.GroupBox4.Controls.Add(this.Label308);
+			this.GroupBox4.Controls.Add(this.Label309);
+			this.GroupBox4.Controls.Add(this.Label310);
+			this.GroupBox4.Controls.Add(this.Label311);
 			this.GroupBox4.Location = new System.Drawing.Point(6, 262);
 			this.GroupBox4.Name = "GroupBox4";
-			this.GroupBox4.Size = new System.Drawing.Size(998, 302);
+			this.GroupBox4.Size = new System.Drawing.Size(846, 281);
 			this.GroupBox4.TabIndex = 3;
 			this.GroupBox4.Text = "Setpoints";
 			// 
 			// Label410
 			// 
-			this.Label410.Location = new System.Drawing.Point(12, 25);
+			this.Label410.Location = new System.Drawing.Point(132, 22);
 			this.Label410.Name = "Label410";
-			this.Label410.Size = new System.Drawing.Size(118, 20);
+			this.Label410.Size = new System.Drawing.Size(112, 20);
 			this.Label410.TabIndex = 0;
-			this.Label410.Text = "SP1 relay";
+			this.Label410.Text = "Signal";
 			// 
 			// Label411
 			// 
-			this.Label411.Location = new System.Drawing.Point(256, 25);
+			this.Label411.Location = new System.Drawing.Point(248, 22);
 			this.Label411.Name = "Label411";
-			this.Label411.Size = new System.Drawing.Size(118, 20);
+			this.Label411.Size = new System.Drawing.Size(112, 20);
 			this.Label411.TabIndex = 1;
-			this.Label411.Text = "SP1 relay status";
+			this.Label411.Text = "Type";
 			// 
 			// Label412
 			// 
-			this.Label412.Location = new System.Drawing.Point(500, 25);
+			this.Label412.Location = new System.Drawing.Point(364, 22);
 			this.Label412.Name = "Label412";
-			this.Label412.Size = new System.Drawing.Size(118, 20);
+			this.Label412.Size = new System.Drawing.Size(112, 20);
 			this.Label412.TabIndex = 2;
-			this.Label412.Text = "SP1 signal";
+			this.Label412.Text = "Relay";
 			// 
 			// Label413
 			// 
-			this.Label413.Location = new System.Drawing.Point(744, 25);
+			this.Label413.Location = new System.Drawing.Point(480, 22);
 			this.Label413.Name = "Label413";
-			this.Label413.Size = new System.Drawing.Size(118, 20);
+			this.Label413.Size = new System.Drawing.Size(112, 20);
 			this.Label413.TabIndex = 3;
-			this.Label413.Text = "SP1 status";
+			this.Label413.Text = "Relay state";
 			// 
 			// Label405
 			// 
-			this.Label405.Location = new System.Drawing.Point(12, 52);
+			this.Label405.Location = new System.Drawing.Point(596, 22);
 			this.Label405.Name = "Label405";
-			this.Label405.Size = new System.Drawing.Size(118, 20);
+			this.Label405.Size = new System.Drawing.Size(112, 20);
 			this.Label405.TabIndex = 4;
-			this.Label405.Text = "SP1 type";
+			this.Label405.Text = "Status";
 			// 
 			// Label406
 			// 
-			this.Label406.Location = new System.Drawing.Point(256, 52);
+			this.Label406.Location = new System.Drawing.Point(12, 52);
 			this.Label406.Name = "Label406";
 			this.Label406.Size = new System.Drawing.Size(118, 20);
 			this.Label406.TabIndex = 5;
-			this.Label406.Text = "SP2 relay";
+			this.Label406.Text = "SP1";
 			// 
 			// Label407
 			// 
-			this.Label407.Location = new System.Drawing.Point(500, 52);
+			this.Label407.Location = new System.Drawing.Point(12, 79);
 			this.Label407.Name = "Label407";
 			this.Label407.Size = new System.Drawing.Size(118, 20);
 			this.Label407.TabIndex = 6;
-			this.Label407.Text = "SP2 relay status";
+			this.Label407.Text = "SP2";
 			// 
 			// Label408
 			// 
-			this.Label408.Location = new System.Drawing.Point(744, 52);
+			this.Label408.Location = new System.Drawing.Point(12, 106);
 			this.Label408.Name = "Label408";
 			this.Label408.Size = new System.Drawing.Size(118, 20);
 			this.Label408.TabIndex = 7;
-			this.Label408.Text = "SP2 signal";
+			this.Label408.Text = "SP3";
 			// 
 			// Label409
 			// 
-			this.Label409.Location = new System.Drawing.Point(12, 79);
+			this.Label409.Location = new System.Drawing.Point(12, 133);
 			this.Label409.Name = "Label409";
 			this.Label409.Size = new System.Drawing.Size(118, 20);
 			this.Label409.TabIndex = 8;
-			this.Label409.Text = "SP2 status";
+			this.Label409.Text = "SP4";
 			// 
 			// fsp8rs
 			// 
-			this.fsp8rs.Location = new System.Drawing.Point(132, 265);
+			this.fsp8rs.Location = new System.Drawing.Point(480, 238);
 			this.fsp8rs.Name = "fsp8rs";
-			this.fsp8rs.Size = new System.Drawing.Size(112, 20);
+			this.fsp8rs.Size = new System.Drawing.Size(112, 21);
 			this.fsp8rs.TabIndex = 9;
 			// 
 			// fsp7rs
 			// 
-			this.fsp7rs.Location = new System.Drawing.Point(864, 211);
+			this.fsp7rs.Location = new System.Drawing.Point(480, 211);
 			this.fsp7rs.Name = "fsp7rs";
-			this.fsp7rs.Size = new System.Drawing.Size(112, 20);
+			this.fsp7rs.Size = new System.Drawing.Size(112, 21);
 			this.fsp7rs.TabIndex = 10;
 			// 
 			// fsp6rs
 			// 
-			this.fsp6rs.Location = new System.Drawing.Point(620, 184);
+			this.fsp6rs.Location = new System.Drawing.Point(480, 184);
 			this.fsp6rs.Name = "fsp6rs";
-			this.fsp6rs.Size = new System.Drawing.Size(112, 20);
+			this.fsp6rs.Size = new System.Drawing.Size(112, 21);
 			this.fsp6rs.TabIndex = 11;
 			// 
 			// fsp5rs
 			// 
-			this.fsp5rs.Location = new System.Drawing.Point(376, 157);
+			this.fsp5rs.Location = new System.Drawing.Point(480, 157);
 			this.fsp5rs.Name = "fsp5rs";
-			this.fsp5rs.Size = new System.Drawing.Size(112, 20);
+			this.fsp5rs.Size = new System.Drawing.Size(112, 21);
 			this.fsp5rs.TabIndex = 12;
 			// 
 			// fsp5sig
 			// 
-			this.fsp5sig.Location = new System.Drawing.Point(620, 157);
+			this.fsp5sig.Location = new System.Drawing.Point(132, 157);
 			this.fsp5sig.Name = "fsp5sig";
-			this.fsp5sig.Size = new System.Drawing.Size(112, 20);
+			this.fsp5sig.Size = new System.Drawing.Size(112, 21);
 			this.fsp5sig.TabIndex = 13;
 			// 
 			// fsp8sig
 			// 
-			this.fsp8sig.Location = new System.Drawing.Point(376, 265);
+			this.fsp8sig.Location = new System.Drawing.Point(132, 238);
 			this.fsp8sig.Name = "fsp8sig";
-			this.fsp8sig.Size = new System.Drawing.Size(112, 20);
+			this.fsp8sig.Size = new System.Drawing.Size(112, 21);
 			this.fsp8sig.TabIndex = 14;
 			// 
 			// fsp6sig
 			// 
-			this.fsp6sig.Location = new System.Drawing.Point(864, 184);
+			this.fsp6sig.Location = new System.Drawing.Point(132, 184);
 			this.fsp6sig.Name = "fsp6sig";
-			this.fsp6sig.Size = new System.Drawing.Size(112, 20);
+			this.fsp6sig.Size = new System.Drawing.Size(112, 21);
 			this.fsp6sig.TabIndex = 15;
 			// 
 			// fsp7sig
 			// 
-			this.fsp7sig.Location = new System.Drawing.Point(132, 238);
+			this.fsp7sig.Location = new System.Drawing.Point(132, 211);
 			this.fsp7sig.Name = "fsp7sig";
-			this.fsp7sig.Size = new System.Drawing.Size(112, 20);
+			this.fsp7sig.Size = new System.Drawing.Size(112, 21);
 			this.fsp7sig.TabIndex = 16;
 			// 
 			// fsp5type
 			// 
-			this.fsp5type.Location = new System.Drawing.Point(132, 184);
+			this.fsp5type.Location = new System.Drawing.Point(248, 157);
 			this.fsp5type.Name = "fsp5type";
-			this.fsp5type.Size = new System.Drawing.Size(112, 20);
+			this.fsp5type.Size = new System.Drawing.Size(112, 21);
 			this.fsp5type.TabIndex = 17;
 			// 
 			// fsp6type
 			// 
-			this.fsp6type.Location = new System.Drawing.Point(376, 211);
+			this.fsp6type.Location = new System.Drawing.Point(248, 184);
 			this.fsp6type.Name = "fsp6type";
-			this.fsp6type.Size = new System.Drawing.Size(112, 20);
+			this.fsp6type.Size = new System.Drawing.Size(112, 21);
 			this.fsp6type.TabIndex = 18;
 			// 
 			// fsp7type
 			// 
-			this.fsp7type.Location = new System.Drawing.Point(620, 238);
+			this.fsp7type.Location = new System.Drawing.Point(248, 211);
 			this.fsp7type.Name = "fsp7type";
-			this.fsp7type.Size = new System.Drawing.Size(112, 20);
+			this.fsp7type.Size = new System.Drawing.Size(112, 21);
 			this.fsp7type.TabIndex = 19;
 			// 
 			// fsp8type
 			// 
-			this.fsp8type.Location = new System.Drawing.Point(864, 265);
+			this.fsp8type.Location = new System.Drawing.Point(248, 238);
 			this.fsp8type.Name = "fsp8type";
-			this.fsp8type.Size = new System.Drawing.Size(112, 20);
+			this.fsp8type.Size = new System.Drawing.Size(112, 21);
 			this.fsp8type.TabIndex = 20;
 			// 
 			// fsp5status
 			// 
-			this.fsp5status.Location = new System.Drawing.Point(864, 157);
+			this.fsp5status.Location = new System.Drawing.Point(596, 157);
 			this.fsp5status.Name = "fsp5status";
-			this.fsp5status.Size = new System.Drawing.Size(112, 20);
+			this.fsp5status.Size = new System.Drawing.Size(112, 21);
 			this.fsp5status.TabIndex = 21;
 			// 
 			// fsp6status
 			// 
-			this.fsp6status.Location = new System.Drawing.Point(132, 211);
+			this.fsp6status.Location = new System.Drawing.Point(596, 184);
 			this.fsp6status.Name = "fsp6status";
-			this.fsp6status.Size = new System.Drawing.Size(112, 20);
+			this.fsp6status.Size = new System.Drawing.Size(112, 21);
 			this.fsp6status.TabIndex = 22;
 			// 
 			// fsp7status
 			// 
-			this.fsp7status.Location = new System.Drawing.Point(376, 238);
+			this.fsp7status.Location = new System.Drawing.Point(596, 211);
 			this.fsp7status.Name = "fsp7status";
-			this.fsp7status.Size = new System.Drawing.Size(112, 20);
+			this.fsp7status.Size = new System.Drawing.Size(112, 21);
 			this.fsp7status.TabIndex = 23;
 			// 
 			// fsp8status
 			// 
-			this.fsp8status.Location = new System.Drawing.Point(620, 265);
+			this.fsp8status.Location = new System.Drawing.Point(596, 238);
 			this.fsp8status.Name = "fsp8status";
-			this.fsp8status.Size = new System.Drawing.Size(112, 20);
+			this.fsp8status.Size = new System.Drawing.Size(112, 21);
 			this.fsp8status.TabIndex = 24;
 			// 
 			// fsp5relay
 			// 
-			this.fsp5relay.Location = new System.Drawing.Point(132, 157);
+			this.fsp5relay.Location = new System.Drawing.Point(364, 157);
 			this.fsp5relay.Name = "fsp5relay";
-			this.fsp5relay.Size = new System.Drawing.Size(112, 20);
+			this.fsp5relay.Size = new System.Drawing.Size(112, 21);
 			this.fsp5relay.TabIndex = 25;
 			// 
 			// fsp6relay
 			// 
-			this.fsp6relay.Location = new System.Drawing.Point(376, 184);
+			this.fsp6relay.Location = new System.Drawing.Point(364, 184);
 			this.fsp6relay.Name = "fsp6relay";
-			this.fsp6relay.Size = new System.Drawing.Size(112, 20);
+			this.fsp6relay.Size = new System.Drawing.Size(112, 21);
 			this.fsp6relay.TabIndex = 26;
 			// 
 			// fsp7relay
 			// 
-			this.fsp7relay.Location = new System.Drawing.Point(620, 211);
+			this.fsp7relay.Location = new System.Drawing.Point(364, 211);
 			this.fsp7relay.Name = "fsp7relay";
-			this.fsp7relay.Size = new System.Drawing.Size(112, 20);
+			this.fsp7relay.Size = new System.Drawing.Size(112, 21);
 			this.fsp7relay.TabIndex = 27;
 			// 
 			// fsp8relay
 			// 
-			this.fsp8relay.Location = new System.Drawing.Point(864, 238);
+			this.fsp8relay.Location = new System.Drawing.Point(364, 238);
 			this.fsp8relay.Name = "fsp8relay";
-			this.fsp8relay.Size = new System.Drawing.Size(112, 20);
+			this.fsp8relay.Size = new System.Drawing.Size(112, 21);
 			this.fsp8relay.TabIndex = 28;
 			// 
 			// Label252
 			// 
-			this.Label252.Location = new System.Drawing.Point(256, 79);
+			this.Label252.Location = new System.Drawing.Point(12, 160);
 			this.Label252.Name = "Label252";
 			this.Label252.Size = new System.Drawing.Size(118, 20);
 			this.Label252.TabIndex = 29;
-			this.Label252.Text = "SP2 type";
+			this.Label252.Text = "SP5";
 			// 
 			// Label253
 			// 
-			this.Label253.Location = new System.Drawing.Point(500, 79);
+			this.Label253.Location = new System.Drawing.Point(12, 187);
 			this.Label253.Name = "Label253";
 			this.Label253.Size = new System.Drawing.Size(118, 20);
 			this.Label253.TabIndex = 30;
-			this.Label253.Text = "SP3 relay";
+			this.Label253.Text = "SP6";
 			// 
 			// fsp4rs
 			// 
-			this.fsp4rs.Location = new System.Drawing.Point(132, 130);
+			this.fsp4rs.Location = new System.Drawing.Point(480, 130);
 			this.fsp4rs.Name = "fsp4rs";
-			this.fsp4rs.Size = new System.Drawing.Size(112, 20);
+			this.fsp4rs.Size = new System.Drawing.Size(112, 21);
 			this.fsp4rs.TabIndex = 31;
 			// 
 			// fsp3rs
 			// 
-			this.fsp3rs.Location = new System.Drawing.Point(864, 76);
+			this.fsp3rs.Location = new System.Drawing.Point(480, 103);
 			this.fsp3rs.Name = "fsp3rs";
-			this.fsp3rs.Size = new System.Drawing.Size(112, 20);
+			this.fsp3rs.Size = new System.Drawing.Size(112, 21);
 			this.fsp3rs.TabIndex = 32;
 			// 
 			// fsp2rs
 			// 
-			this.fsp2rs.Location = new System.Drawing.Point(620, 49);
+			this.fsp2rs.Location = new System.Drawing.Point(480, 76);
 			this.fsp2rs.Name = "fsp2rs";
-			this.fsp2rs.Size = new System.Drawing.Size(112, 20);
+			this.fsp2rs.Size = new System.Drawing.Size(112, 21);
 			this.fsp2rs.TabIndex = 33;
 			// 
 			// fsp1rs
 			// 
-			this.fsp1rs.Location = new System.Drawing.Point(376, 22);
+			this.fsp1rs.Location = new System.Drawing.Point(480, 49);
 			this.fsp1rs.Name = "fsp1rs";
-			this.fsp1rs.Size = new System.Drawing.Size(112, 20);
+			this.fsp1rs.Size = new System.Drawing.Size(112, 21);
 			this.fsp1rs.TabIndex = 34;
 			// 
 			// Label277
 			// 
-			this.Label277.Location = new System.Drawing.Point(744, 79);
+			this.Label277.Location = new System.Drawing.Point(12, 214);
 			this.Label277.Name = "Label277";
 			this.Label277.Size = new System.Drawing.Size(118, 20);
 			this.Label277.TabIndex = 35;
-			this.Label277.Text = "SP3 relay status";
+			this.Label277.Text = "SP7";
 			// 
 			// Label305
 			// 
-			this.Label305.Location = new System.Drawing.Point(12, 106);
+			this.Label305.Location = new System.Drawing.Point(12, 241);
 			this.Label305.Name = "Label305";
 			this.Label305.Size = new System.Drawing.Size(118, 20);
 			this.Label305.TabIndex = 36;
-			this.Label305.Text = "SP3 signal";
+			this.Label305.Text = "SP8";
 			// 
 			// Label306
 			// 
-			this.Label306.Location = new System.Drawing.Point(256, 106);
+			this.Label306.Location = new System.Drawing.Point(716, 52);
 			this.Label306.Name = "Label306";
 			this.Label306.Size = new System.Drawing.Size(118, 20);
 			this.Label306.TabIndex = 37;
-			this.Label306.Text = "SP3 status";
+			this.Label306.Text = "SP1";
 			// 
 			// Label307
 			// 
-			this.Label307.Location = new System.Drawing.Point(500, 106);
+			this.Label307.Location = new System.Drawing.Point(716, 79);
 			this.Label307.Name = "Label307";
 			this.Label307.Size = new System.Drawing.Size(118, 20);
 			this.Label307.TabIndex = 38;
-			this.Label307.Text = "SP3 type";
+			this.Label307.Text = "SP2";
 			// 
 			// Label308
 			// 
-			this.Label308.Location = new System.Drawing.Point(744, 106);
+			this.Label308.Location = new System.Drawing.Point(716, 106);
 			this.Label308.Name = "Label308";
 			this.Label308.Size = new System.Drawing.Size(118, 20);
 			this.Label308.TabIndex = 39;
-			this.Label308.Text = "SP4 relay";
+			this.Label308.Text = "SP3";
 			// 
 			// Label309
 			// 
-			this.Label309.Location = new System.Drawing.Point(12, 133);
+			this.Label309.Location = new System.Drawing.Point(716, 133);
 			this.Label309.Name = "Label309";
 			this.Label309.Size = new System.Drawing.Size(118, 20);
 			this.Label309.TabIndex = 40;
-			this.Label309.Text = "SP4 relay status";
+			this.Label309.Text = "SP4";
 			// 
 			// Label310
 			// 
-			this.Label310.Location = new System.Drawing.Point(256, 133);
+			this.Label310.Location = new System.Drawing.Point(716, 160);
 			this.Label310.Name = "Label310";
 			this.Label310.Size = new System.Drawing.Size(118, 20);
 			this.Label310.TabIndex = 41;
-			this.Label310.Text = "SP4 signal";
+			this.Label310.Text = "SP5";
 			// 
 			// Label311
 			// 
-			this.Label311.Location = new System.Drawing.Point(500, 133);
+			this.Label311.Location = new System.Drawing.Point(716, 187);
 			this.Label311.Name = "Label311";
 			this.Label311.Size = new System.Drawing.Size(118, 20);
 			this.Label311.TabIndex = 42;
-			this.Label311.Text = "SP4 status";
+			this.Label311.Text = "SP6";
 			// 
 			// fsp1sig
 			// 
-			this.fsp1sig.Location = new System.Drawing.Point(620, 22);
+			this.fsp1sig.Location = new System.Drawing.Point(132, 49);
 			this.fsp1sig.Name = "fsp1sig";
-			this.fsp1sig.Size = new System.Drawing.Size(112, 20);
+			this.fsp1sig.Size = new System.Drawing.Size(112, 21);
 			this.fsp1sig.TabIndex = 43;
 			// 
 			// fsp4sig
 			// 
-			this.fsp4sig.Location = new System.Drawing.Point(376, 130);
+			this.fsp4sig.Location = new System.Drawing.Point(132, 130);
 			this.fsp4sig.Name = "fsp4sig";
-			this.fsp4sig.Size = new System.Drawing.Size(112, 20);
+			this.fsp4sig.Size = new System.Drawing.Size(112, 21);
 			this.fsp4sig.TabIndex = 44;
 			// 
 			// fsp2sig
 			// 
-			this.fsp2sig.Location = new System.Drawing.Point(864, 49);
+			this.fsp2sig.Location = new System.Drawing.Point(132, 76);
 			this.fsp2sig.Name = "fsp2sig";
-			this.fsp2sig.Size = new System.Drawing.Size(112, 20);
+			this.fsp2sig.Size = new System.Drawing.Size(112, 21);
 			this.fsp2sig.TabIndex = 45;
 			// 
 			// fsp3sig
 			// 
 			this.fsp3sig.Location = new System.Drawing.Point(132, 103);
 			this.fsp3sig.Name = "fsp3sig";
-			this.fsp3sig.Size = new System.Drawing.Size(112, 20);
+			this.fsp3sig.Size = new System.Drawing.Size(112, 21);
 			this.fsp3sig.TabIndex = 46;
 			// 
 			// fsp1type
 			// 
-			this.fsp1type.Location = new System.Drawing.Point(132, 49);
+			this.fsp1type.Location = new System.Drawing.Point(248, 49);
 			this.fsp1type.Name = "fsp1type";
-			this.fsp1type.Size = new System.Drawing.Size(112, 20);
+			this.fsp1type.Size = new System.Drawing.Size(112, 21);
 			this.fsp1type.TabIndex = 47;
 			// 
 			// fsp2type
 			// 
-			this.fsp2type.Location = new System.Drawing.Point(376, 76);
+			this.fsp2type.Location = new System.Drawing.Point(248, 76);
 			this.fsp2type.Name = "fsp2type";
-			this.fsp2type.Size = new System.Drawing.Size(112, 20);
+			this.fsp2type.Size = new System.Drawing.Size(112, 21);
 			this.fsp2type.TabIndex = 48;
 			// 
 			// fsp3type
 			// 
-			this.fsp3type.Location = new System.Drawing.Point(620, 103);
+			this.fsp3type.Location = new System.Drawing.Point(248, 103);
 			this.fsp3type.Name = "fsp3type";
-			this.fsp3type.Size = new System.Drawing.Size(112, 20);
+			this.fsp3type.Size = new System.Drawing.Size(112, 21);
 			this.fsp3type.TabIndex = 49;
 			// 
 			// fsp4type
 			// 
-			this.fsp4type.Location = new System.Drawing.Point(864, 130);
+			this.fsp4type.Location = new System.Drawing.Point(248, 130);
 			this.fsp4type.Name = "fsp4type";
-			this.fsp4type.Size = new System.Drawing.Size(112, 20);
+			this.fsp4type.Size = new System.Drawing.Size(112, 21);
 			this.fsp4type.TabIndex = 50;
 			// 
 			// fsp1status
 			// 
-			this.fsp1status.Location = new System.Drawing.Point(864, 22);
+			this.fsp1status.Location = new System.Drawing.Point(596, 49);
 			this.fsp1status.Name = "fsp1status";
-			this.fsp1status.Size = new System.Drawing.Size(112, 20);
+			this.fsp1status.Size = new System.Drawing.Size(112, 21);
 			this.fsp1status.TabIndex = 51;
 			// 
 			// fsp2status
 			// 
-			this.fsp2status.Location = new System.Drawing.Point(132, 76);
+			this.fsp2status.Location = new System.Drawing.Point(596, 76);
 			this.fsp2status.Name = "fsp2status";
-			this.fsp2status.Size = new System.Drawing.Size(112, 20);
+			this.fsp2status.Size = new System.Drawing.Size(112, 21);
 			this.fsp2status.TabIndex = 52;
 			// 
 			// fsp3status
 			// 
-			this.fsp3status.Location = new System.Drawing.Point(376, 103);
+			this.fsp3status.Location = new System.Drawing.Point(596, 103);
 			this.fsp3status.Name = "fsp3status";
-			this.fsp3status.Size = new System.Drawing.Size(112, 20);
+			this.fsp3status.Size = new System.Drawing.Size(112, 21);
 			this.fsp3status.TabIndex = 53;
 			// 
 			// fsp4status
 			// 
-			this.fsp4status.Location = new System.Drawing.Point(620, 130);
+			this.fsp4status.Location = new System.Drawing.Point(596, 130);
 			this.fsp4status.Name = "fsp4status";
-			this.fsp4status.Size = new System.Drawing.Size(112, 20);
+			this.fsp4status.Size = new System.Drawing.Size(112, 21);
 			this.fsp4status.TabIndex = 54;
 			// 
 			// fsp1relay
 			// 
-			this.fsp1relay.Location = new System.Drawing.Point(132, 22);
+			this.fsp1relay.Location = new System.Drawing.Point(364, 49);
 			this.fsp1relay.Name = "fsp1relay";
-			this.fsp1relay.Size = new System.Drawing.Size(112, 20);
+			this.fsp1relay.Size = new System.Drawing.Size(112, 21);
 			this.fsp1relay.TabIndex = 55;
 			// 
 			// fsp2relay
 			// 
-			this.fsp2relay.Location = new System.Drawing.Point(376, 49);
+			this.fsp2relay.Location = new System.Drawing.Point(364, 76);
 			this.fsp2relay.Name = "fsp2relay";
-			this.fsp2relay.Size = new System.Drawing.Size(112, 20);
+			this.fsp2relay.Size = new System.Drawing.Size(112, 21);
 			this.fsp2relay.TabIndex = 56;
 			// 
 			// fsp3relay
 			// 
-			this.fsp3relay.Location = new System.Drawing.Point(620, 76);
+			this.fsp3relay.Location = new System.Drawing.Point(364, 103);
 			this.fsp3relay.Name = "fsp3relay";
-			this.fsp3relay.Size = new System.Drawing.Size(112, 20);
+			this.fsp3relay.Size = new System.Drawing.Size(112, 21);
 			this.fsp3relay.TabIndex = 57;
 			// 
 			// fsp4relay
 			// 
-			this.fsp4relay.Location = new System.Drawing.Point(864, 103);
+			this.fsp4relay.Location = new System.Drawing.Point(364, 130);
 			this.fsp4relay.Name = "fsp4relay";
-			this.fsp4relay.Size = new System.Drawing.Size(112, 20);
+			this.fsp4relay.Size = new System.Drawing.Size(112, 21);
 			this.fsp4relay.TabIndex = 58;
 			// 
 			// flowchannelgroup
 			// 
 			this.flowchannelgroup.Controls.Add(this.Label201);
-			this.flowchannelgroup.Controls.Add(this.apipeunit);
 			this.flowchannelgroup.Controls.Add(this.Label202);
-			this.flowchannelgroup.Controls.Add(this.bpipeunit);
 			this.flowchannelgroup.Controls.Add(this.Label190);
-			this.flowchannelgroup.Controls.Add(this.cpipeunit);
 			this.flowchannelgroup.Controls.Add(this.Label191);
-			this.flowchannelgroup.Controls.Add(this.dpipeunit);
 			this.flowchannelgroup.Controls.Add(this.Label196);
-			this.flowchannelgroup.Controls.Add(this.faa);
 			this.flowchannelgroup.Controls.Add(this.Label197);
-			this.flowchannelgroup.Controls.Add(this.faexreset);
 			this.flowchannelgroup.Controls.Add(this.Label198);
-			this.flowchannelgroup.Controls.Add(this.fam);
 			this.flowchannelgroup.Controls.Add(this.Label175);
-			this.flowchannelgroup.Controls.Add(this.fapipe);
 			this.flowchannelgroup.Controls.Add(this.Label176);
 			this.flowchannelgroup.Controls.Add(this.fareset);
-			this.flowchannelgroup.Controls.Add(this.fba);
-			this.flowchannelgroup.Controls.Add(this.fbexreset);
-			this.flowchannelgroup.Controls.Add(this.fbm);
-			this.flowchannelgroup.Controls.Add(this.fbpipe);
 			this.flowchannelgroup.Controls.Add(this.fbreset);
-			this.flowchannelgroup.Controls.Add(this.fca);
+			this.flowchannelgroup.Controls.Add(this.fcreset);
+			this.flowchannelgroup.Controls.Add(this.fdreset);
+			this.flowchannelgroup.Controls.Add(this.faexreset);
+			this.flowchannelgroup.Controls.Add(this.fbexreset);
 			this.flowchannelgroup.Controls.Add(this.fcexreset);
+			this.flowchannelgroup.Controls.Add(this.fdexreset);
+			this.flowchannelgroup.Controls.Add(this.fapipe);
+			this.flowchannelgroup.Controls.Add(this.fbpipe);
+			this.flowchannelgroup.Controls.Add(this.fcpipe);
+			this.flowchannelgroup.Controls.Add(this.fdpipe);
+			this.flowchannelgroup.Controls.Add(this.faa);
+			this.flowchannelgroup.Controls.Add(this.fba);
+			this.flowchannelgroup.Controls.Add(this.fca);
+			this.flowchannelgroup.Controls.Add(this.fda);
+			this.flowchannelgroup.Controls.Add(this.fam);
+			this.flowchannelgroup.Controls.Add(this.fbm);
+			this.flowchannelgroup.Controls.Add(this.fcm);
+			this.flowchannelgroup.Controls.Add(this.fdm);
+			this.flowchannelgroup.Controls.Add(this.apipeunit);
+			this.flowchannelgroup.Controls.Add(this.bpipeunit);
+			this.flowchannelgroup.Controls.Add(this.cpipeunit);
+			this.flowchannelgroup.Controls.Add(this.dpipeunit);
 			this.flowchannelgroup.Controls.Add(this.fchatype);
 			this.flowchannelgroup.Controls.Add(this.fchbtype);
 			this.flowchannelgroup.Controls.Add(this.fchctype);
 			this.flowchannelgroup.Controls.Add(this.fchdtype);
-			this.flowchannelgroup.Controls.Add(this.fcm);
-			this.flowchannelgroup.Controls.Add(this.fcpipe);
-			this.flowchannelgroup.Controls.Add(this.fcreset);
-			this.flowchannelgroup.Controls.Add(this.fda);
-			this.flowchannelgroup.Controls.Add(this.fdexreset);
-			this.flowchannelgroup.Controls.Add(this.fdm);
-			this.flowchannelgroup.Controls.Add(this.fdpipe);
-			this.flowchannelgroup.Controls.Add(this.fdreset);
 			this.flowchannelgroup.Controls.Add(this.fchannelget);
 			this.flowchannelgroup.Controls.Add(this.fchannelsend);
 			this.flowchannelgroup.Location = new System.Drawing.Point(6, 6);
 			this.flowchannelgroup.Name = "flowchannelgroup";
-			this.flowchannelgroup.Size = new System.Drawing.Size(754, 333);
+			this.flowchannelgroup.Size = new System.Drawing.Size(606, 285);
 			this.flowchannelgroup.TabIndex = 0;
 			this.flowchannelgroup.Text = "Channels";
 			// 
@@ -6759,7 +6759,7 @@ namespace M200_DRALAVO
 			this.fdreset.Items.AddRange(new object[] {
             "No",
             "Yes"});
-			this.fdreset.Location = new System.Drawing.Point(132, 265);
+			this.fdreset.Location = new System.Drawing.Point(480, 49);
 			this.fdreset.Name = "fdreset";
 			this.fdreset.Size = new System.Drawing.Size(112, 21);
 			this.fdreset.TabIndex = 0;
@@ -6769,7 +6769,7 @@ namespace M200_DRALAVO
 			this.fcreset.Items.AddRange(new object[] {
             "No",
             "Yes"});
-			this.fcreset.Location = new System.Drawing.Point(376, 211);
+			this.fcreset.Location = new System.Drawing.Point(364, 49);
 			this.fcreset.Name = "fcreset";
 			this.fcreset.Size = new System.Drawing.Size(112, 21);
 			this.fcreset.TabIndex = 1;
@@ -6779,7 +6779,7 @@ namespace M200_DRALAVO
 			this.fbreset.Items.AddRange(new object[] {
             "No",
             "Yes"});
-			this.fbreset.Location = new System.Drawing.Point(376, 130);
+			this.fbreset.Location = new System.Drawing.Point(248, 49);
 			this.fbreset.Name = "fbreset";
 			this.fbreset.Size = new System.Drawing.Size(112, 21);
 			this.fbreset.TabIndex = 2;
@@ -6789,7 +6789,7 @@ namespace M200_DRALAVO
 			this.fareset.Items.AddRange(new object[] {
             "No",
             "Yes"});
-			this.fareset.Location = new System.Drawing.Point(620, 76);
+			this.fareset.Location = new System.Drawing.Point(132, 49);
 			this.fareset.Name = "fareset";
 			this.fareset.Size = new System.Drawing.Size(112, 21);
 			this.fareset.TabIndex = 3;
@@ -6799,7 +6799,7 @@ namespace M200_DRALAVO
 			this.dpipeunit.Items.AddRange(new object[] {
             "in",
             "mm"});
-			this.dpipeunit.Location = new System.Drawing.Point(132, 49);
+			this.dpipeunit.Location = new System.Drawing.Point(480, 184);
 			this.dpipeunit.Name = "dpipeunit";
 			this.dpipeunit.Size = new System.Drawing.Size(112, 21);
 			this.dpipeunit.TabIndex = 4;
@@ -6809,7 +6809,7 @@ namespace M200_DRALAVO
 			this.cpipeunit.Items.AddRange(new object[] {
             "in",
             "mm"});
-			this.cpipeunit.Location = new System.Drawing.Point(620, 22);
+			this.cpipeunit.Location = new System.Drawing.Point(364, 184);
 			this.cpipeunit.Name = "cpipeunit";
 			this.cpipeunit.Size = new System.Drawing.Size(112, 21);
 			this.cpipeunit.TabIndex = 5;
@@ -6819,7 +6819,7 @@ namespace M200_DRALAVO
 			this.bpipeunit.Items.AddRange(new object[] {
             "in",
             "mm"});
-			this.bpipeunit.Location = new System.Drawing.Point(376, 22);
+			this.bpipeunit.Location = new System.Drawing.Point(248, 184);
 			this.bpipeunit.Name = "bpipeunit";
 			this.bpipeunit.Size = new System.Drawing.Size(112, 21);
 			this.bpipeunit.TabIndex = 6;
@@ -6829,7 +6829,7 @@ namespace M200_DRALAVO
 			this.apipeunit.Items.AddRange(new object[] {
             "in",
             "mm"});
-			this.apipeunit.Location = new System.Drawing.Point(132, 22);
+			this.apipeunit.Location = new System.Drawing.Point(132, 184);
 			this.apipeunit.Name = "apipeunit";
 			this.apipeunit.Size = new System.Drawing.Size(112, 21);
 			this.apipeunit.TabIndex = 7;
@@ -6840,7 +6840,7 @@ namespace M200_DRALAVO
             "Type 1",
             "Type 2",
             "Type 2M"});
-			this.fchdtype.Location = new System.Drawing.Point(376, 184);
+			this.fchdtype.Location = new System.Drawing.Point(480, 211);
 			this.fchdtype.Name = "fchdtype";
 			this.fchdtype.Size = new System.Drawing.Size(112, 21);
 			this.fchdtype.TabIndex = 8;
@@ -6852,7 +6852,7 @@ namespace M200_DRALAVO
             "Type 1",
             "Type 2",
             "Type 2M"});
-			this.fchctype.Location = new System.Drawing.Point(132, 184);
+			this.fchctype.Location = new System.Drawing.Point(364, 211);
 			this.fchctype.Name = "fchctype";
 			this.fchctype.Size = new System.Drawing.Size(112, 21);
 			this.fchctype.TabIndex = 9;
@@ -6864,7 +6864,7 @@ namespace M200_DRALAVO
             "Type 1",
             "Type 2",
             "Type 2M"});
-			this.fchbtype.Location = new System.Drawing.Point(620, 157);
+			this.fchbtype.Location = new System.Drawing.Point(248, 211);
 			this.fchbtype.Name = "fchbtype";
 			this.fchbtype.Size = new System.Drawing.Size(112, 21);
 			this.fchbtype.TabIndex = 10;
@@ -6876,7 +6876,7 @@ namespace M200_DRALAVO
             "Type 1",
             "Type 2",
             "Type 2M"});
-			this.fchatype.Location = new System.Drawing.Point(376, 157);
+			this.fchatype.Location = new System.Drawing.Point(132, 211);
 			this.fchatype.Name = "fchatype";
 			this.fchatype.Size = new System.Drawing.Size(112, 21);
 			this.fchatype.TabIndex = 11;
@@ -6884,151 +6884,151 @@ namespace M200_DRALAVO
 			// 
 			// fdexreset
 			// 
-			this.fdexreset.Location = new System.Drawing.Point(132, 238);
+			this.fdexreset.Location = new System.Drawing.Point(480, 76);
 			this.fdexreset.Name = "fdexreset";
 			this.fdexreset.Size = new System.Drawing.Size(112, 21);
 			this.fdexreset.TabIndex = 12;
 			// 
 			// fdpipe
 			// 
-			this.fdpipe.Location = new System.Drawing.Point(620, 238);
+			this.fdpipe.Location = new System.Drawing.Point(480, 103);
 			this.fdpipe.Name = "fdpipe";
 			this.fdpipe.Size = new System.Drawing.Size(112, 21);
 			this.fdpipe.TabIndex = 13;
 			// 
 			// fda
 			// 
-			this.fda.Location = new System.Drawing.Point(620, 211);
+			this.fda.Location = new System.Drawing.Point(480, 130);
 			this.fda.Name = "fda";
 			this.fda.Size = new System.Drawing.Size(112, 21);
 			this.fda.TabIndex = 14;
 			// 
 			// fdm
 			// 
-			this.fdm.Location = new System.Drawing.Point(376, 238);
+			this.fdm.Location = new System.Drawing.Point(480, 157);
 			this.fdm.Name = "fdm";
 			this.fdm.Size = new System.Drawing.Size(112, 21);
 			this.fdm.TabIndex = 15;
 			// 
 			// Label201
 			// 
-			this.Label201.Location = new System.Drawing.Point(12, 25);
+			this.Label201.Location = new System.Drawing.Point(132, 22);
 			this.Label201.Name = "Label201";
-			this.Label201.Size = new System.Drawing.Size(118, 20);
+			this.Label201.Size = new System.Drawing.Size(112, 20);
 			this.Label201.TabIndex = 16;
-			this.Label201.Text = "Ch A ID unit";
+			this.Label201.Text = "Ch A";
 			// 
 			// fcexreset
 			// 
-			this.fcexreset.Location = new System.Drawing.Point(132, 157);
+			this.fcexreset.Location = new System.Drawing.Point(364, 76);
 			this.fcexreset.Name = "fcexreset";
 			this.fcexreset.Size = new System.Drawing.Size(112, 21);
 			this.fcexreset.TabIndex = 17;
 			// 
 			// fcpipe
 			// 
-			this.fcpipe.Location = new System.Drawing.Point(132, 211);
+			this.fcpipe.Location = new System.Drawing.Point(364, 103);
 			this.fcpipe.Name = "fcpipe";
 			this.fcpipe.Size = new System.Drawing.Size(112, 21);
 			this.fcpipe.TabIndex = 18;
 			// 
 			// fca
 			// 
-			this.fca.Location = new System.Drawing.Point(620, 130);
+			this.fca.Location = new System.Drawing.Point(364, 130);
 			this.fca.Name = "fca";
 			this.fca.Size = new System.Drawing.Size(112, 21);
 			this.fca.TabIndex = 19;
 			// 
 			// fcm
 			// 
-			this.fcm.Location = new System.Drawing.Point(620, 184);
+			this.fcm.Location = new System.Drawing.Point(364, 157);
 			this.fcm.Name = "fcm";
 			this.fcm.Size = new System.Drawing.Size(112, 21);
 			this.fcm.TabIndex = 20;
 			// 
 			// Label202
 			// 
-			this.Label202.Location = new System.Drawing.Point(256, 25);
+			this.Label202.Location = new System.Drawing.Point(248, 22);
 			this.Label202.Name = "Label202";
-			this.Label202.Size = new System.Drawing.Size(118, 20);
+			this.Label202.Size = new System.Drawing.Size(112, 20);
 			this.Label202.TabIndex = 21;
-			this.Label202.Text = "Ch B ID unit";
+			this.Label202.Text = "Ch B";
 			// 
 			// Label190
 			// 
-			this.Label190.Location = new System.Drawing.Point(500, 25);
+			this.Label190.Location = new System.Drawing.Point(364, 22);
 			this.Label190.Name = "Label190";
-			this.Label190.Size = new System.Drawing.Size(118, 20);
+			this.Label190.Size = new System.Drawing.Size(112, 20);
 			this.Label190.TabIndex = 22;
-			this.Label190.Text = "Ch C ID unit";
+			this.Label190.Text = "Ch C";
 			// 
 			// fbexreset
 			// 
-			this.fbexreset.Location = new System.Drawing.Point(376, 103);
+			this.fbexreset.Location = new System.Drawing.Point(248, 76);
 			this.fbexreset.Name = "fbexreset";
 			this.fbexreset.Size = new System.Drawing.Size(112, 21);
 			this.fbexreset.TabIndex = 23;
 			// 
 			// fbpipe
 			// 
-			this.fbpipe.Location = new System.Drawing.Point(132, 130);
+			this.fbpipe.Location = new System.Drawing.Point(248, 103);
 			this.fbpipe.Name = "fbpipe";
 			this.fbpipe.Size = new System.Drawing.Size(112, 21);
 			this.fbpipe.TabIndex = 24;
 			// 
 			// fba
 			// 
-			this.fba.Location = new System.Drawing.Point(132, 103);
+			this.fba.Location = new System.Drawing.Point(248, 130);
 			this.fba.Name = "fba";
 			this.fba.Size = new System.Drawing.Size(112, 21);
 			this.fba.TabIndex = 25;
 			// 
 			// fbm
 			// 
-			this.fbm.Location = new System.Drawing.Point(620, 103);
+			this.fbm.Location = new System.Drawing.Point(248, 157);
 			this.fbm.Name = "fbm";
 			this.fbm.Size = new System.Drawing.Size(112, 21);
 			this.fbm.TabIndex = 26;
 			// 
 			// Label191
 			// 
-			this.Label191.Location = new System.Drawing.Point(12, 52);
+			this.Label191.Location = new System.Drawing.Point(480, 22);
 			this.Label191.Name = "Label191";
-			this.Label191.Size = new System.Drawing.Size(118, 20);
+			this.Label191.Size = new System.Drawing.Size(112, 20);
 			this.Label191.TabIndex = 27;
-			this.Label191.Text = "Ch D ID unit";
+			this.Label191.Text = "Ch D";
 			// 
 			// faexreset
 			// 
-			this.faexreset.Location = new System.Drawing.Point(620, 49);
+			this.faexreset.Location = new System.Drawing.Point(132, 76);
 			this.faexreset.Name = "faexreset";
 			this.faexreset.Size = new System.Drawing.Size(112, 21);
 			this.faexreset.TabIndex = 28;
 			// 
 			// fapipe
 			// 
-			this.fapipe.Location = new System.Drawing.Point(376, 76);
+			this.fapipe.Location = new System.Drawing.Point(132, 103);
 			this.fapipe.Name = "fapipe";
 			this.fapipe.Size = new System.Drawing.Size(112, 21);
 			this.fapipe.TabIndex = 29;
 			// 
 			// faa
 			// 
-			this.faa.Location = new System.Drawing.Point(376, 49);
+			this.faa.Location = new System.Drawing.Point(132, 130);
 			this.faa.Name = "faa";
 			this.faa.Size = new System.Drawing.Size(112, 21);
 			this.faa.TabIndex = 30;
 			// 
 			// fam
 			// 
-			this.fam.Location = new System.Drawing.Point(132, 76);
+			this.fam.Location = new System.Drawing.Point(132, 157);
 			this.fam.Name = "fam";
 			this.fam.Size = new System.Drawing.Size(112, 21);
 			this.fam.TabIndex = 31;
 			// 
 			// fchannelget
 			// 
-			this.fchannelget.Location = new System.Drawing.Point(12, 294);
+			this.fchannelget.Location = new System.Drawing.Point(12, 246);
 			this.fchannelget.Name = "fchannelget";
 			this.fchannelget.Size = new System.Drawing.Size(94, 25);
 			this.fchannelget.TabIndex = 32;
@@ -7037,7 +7037,7 @@ namespace M200_DRALAVO
 			// 
 			// fchannelsend
 			// 
-			this.fchannelsend.Location = new System.Drawing.Point(112, 294);
+			this.fchannelsend.Location = new System.Drawing.Point(112, 246);
 			this.fchannelsend.Name = "fchannelsend";
 			this.fchannelsend.Size = new System.Drawing.Size(94, 25);
 			this.fchannelsend.TabIndex = 33;
@@ -7046,43 +7046,43 @@ namespace M200_DRALAVO
 			// 
 			// Label196
 			// 
-			this.Label196.Location = new System.Drawing.Point(256, 52);
+			this.Label196.Location = new System.Drawing.Point(12, 52);
 			this.Label196.Name = "Label196";
 			this.Label196.Size = new System.Drawing.Size(118, 20);
 			this.Label196.TabIndex = 34;
-			this.Label196.Text = "Ch A factor A";
+			this.Label196.Text = "Ext reset";
 			// 
 			// Label197
 			// 
-			this.Label197.Location = new System.Drawing.Point(500, 52);
+			this.Label197.Location = new System.Drawing.Point(12, 79);
 			this.Label197.Name = "Label197";
 			this.Label197.Size = new System.Drawing.Size(118, 20);
 			this.Label197.TabIndex = 35;
-			this.Label197.Text = "Ch A reset input";
+			this.Label197.Text = "Reset input";
 			// 
 			// Label198
 			// 
-			this.Label198.Location = new System.Drawing.Point(12, 79);
+			this.Label198.Location = new System.Drawing.Point(12, 106);
 			this.Label198.Name = "Label198";
 			this.Label198.Size = new System.Drawing.Size(118, 20);
 			this.Label198.TabIndex = 36;
-			this.Label198.Text = "Ch A factor M";
+			this.Label198.Text = "Pipe ID";
 			// 
 			// Label175
 			// 
-			this.Label175.Location = new System.Drawing.Point(256, 79);
+			this.Label175.Location = new System.Drawing.Point(12, 133);
 			this.Label175.Name = "Label175";
 			this.Label175.Size = new System.Drawing.Size(118, 20);
 			this.Label175.TabIndex = 37;
-			this.Label175.Text = "Ch A pipe ID";
+			this.Label175.Text = "Factor A";
 			// 
 			// Label176
 			// 
-			this.Label176.Location = new System.Drawing.Point(500, 79);
+			this.Label176.Location = new System.Drawing.Point(12, 160);
 			this.Label176.Name = "Label176";
 			this.Label176.Size = new System.Drawing.Size(118, 20);
 			this.Label176.TabIndex = 38;
-			this.Label176.Text = "Ch A ext reset";
+			this.Label176.Text = "Factor M";
 			// 
 			// flowdisplaygroup
 			// 
@@ -7117,7 +7117,7 @@ namespace M200_DRALAVO
 			this.flowdisplaygroup.Controls.Add(this.Label242);
 			this.flowdisplaygroup.Controls.Add(this.fdisplayget);
 			this.flowdisplaygroup.Controls.Add(this.fdisplaysend);
-			this.flowdisplaygroup.Location = new System.Drawing.Point(6, 347);
+			this.flowdisplaygroup.Location = new System.Drawing.Point(620, 6);
 			this.flowdisplaygroup.Name = "flowdisplaygroup";
 			this.flowdisplaygroup.Size = new System.Drawing.Size(510, 279);
 			this.flowdisplaygroup.TabIndex = 1;
@@ -7407,69 +7407,69 @@ namespace M200_DRALAVO
 			// flowmeasuregroup
 			// 
 			this.flowmeasuregroup.Controls.Add(this.Label187);
-			this.flowmeasuregroup.Controls.Add(this.fapaverage);
 			this.flowmeasuregroup.Controls.Add(this.Label188);
-			this.flowmeasuregroup.Controls.Add(this.fapmode);
 			this.flowmeasuregroup.Controls.Add(this.Label200);
-			this.flowmeasuregroup.Controls.Add(this.faprange);
 			this.flowmeasuregroup.Controls.Add(this.Label203);
-			this.flowmeasuregroup.Controls.Add(this.fapReject);
 			this.flowmeasuregroup.Controls.Add(this.Label186);
-			this.flowmeasuregroup.Controls.Add(this.fapresolution);
 			this.flowmeasuregroup.Controls.Add(this.Label189);
-			this.flowmeasuregroup.Controls.Add(this.fasaverage);
 			this.flowmeasuregroup.Controls.Add(this.Label192);
-			this.flowmeasuregroup.Controls.Add(this.fasmode);
 			this.flowmeasuregroup.Controls.Add(this.Label193);
-			this.flowmeasuregroup.Controls.Add(this.fasrange);
 			this.flowmeasuregroup.Controls.Add(this.Label194);
-			this.flowmeasuregroup.Controls.Add(this.fasReject);
 			this.flowmeasuregroup.Controls.Add(this.Label195);
-			this.flowmeasuregroup.Controls.Add(this.fasresolution);
 			this.flowmeasuregroup.Controls.Add(this.Label199);
-			this.flowmeasuregroup.Controls.Add(this.fbpaverage);
 			this.flowmeasuregroup.Controls.Add(this.Label237);
-			this.flowmeasuregroup.Controls.Add(this.fbpmode);
 			this.flowmeasuregroup.Controls.Add(this.label61);
+			this.flowmeasuregroup.Controls.Add(this.faprange);
+			this.flowmeasuregroup.Controls.Add(this.fapmode);
+			this.flowmeasuregroup.Controls.Add(this.fapaverage);
+			this.flowmeasuregroup.Controls.Add(this.fapresolution);
+			this.flowmeasuregroup.Controls.Add(this.fapReject);
+			this.flowmeasuregroup.Controls.Add(this.fasrange);
+			this.flowmeasuregroup.Controls.Add(this.fasmode);
+			this.flowmeasuregroup.Controls.Add(this.fasaverage);
+			this.flowmeasuregroup.Controls.Add(this.fasresolution);
+			this.flowmeasuregroup.Controls.Add(this.fasReject);
 			this.flowmeasuregroup.Controls.Add(this.fbprange);
-			this.flowmeasuregroup.Controls.Add(this.fbpReject);
+			this.flowmeasuregroup.Controls.Add(this.fbpmode);
+			this.flowmeasuregroup.Controls.Add(this.fbpaverage);
 			this.flowmeasuregroup.Controls.Add(this.fbpresolution);
-			this.flowmeasuregroup.Controls.Add(this.fbsaverage);
-			this.flowmeasuregroup.Controls.Add(this.fbsmode);
+			this.flowmeasuregroup.Controls.Add(this.fbpReject);
 			this.flowmeasuregroup.Controls.Add(this.fbsrange);
-			this.flowmeasuregroup.Controls.Add(this.fbsReject);
+			this.flowmeasuregroup.Controls.Add(this.fbsmode);
+			this.flowmeasuregroup.Controls.Add(this.fbsaverage);
 			this.flowmeasuregroup.Controls.Add(this.fbsresolution);
-			this.flowmeasuregroup.Controls.Add(this.fcpaverage);
-			this.flowmeasuregroup.Controls.Add(this.fcpmode);
+			this.flowmeasuregroup.Controls.Add(this.fbsReject);
 			this.flowmeasuregroup.Controls.Add(this.fcprange);
-			this.flowmeasuregroup.Controls.Add(this.fcpReject);
+			this.flowmeasuregroup.Controls.Add(this.fcpmode);
+			this.flowmeasuregroup.Controls.Add(this.fcpaverage);
 			this.flowmeasuregroup.Controls.Add(this.fcpresolution);
-			this.flowmeasuregroup.Controls.Add(this.fcsaverage);
-			this.flowmeasuregroup.Controls.Add(this.fcsmode);
+			this.flowmeasuregroup.Controls.Add(this.fcpReject);
 			this.flowmeasuregroup.Controls.Add(this.fcsrange);
-			this.flowmeasuregroup.Controls.Add(this.fcsReject);
+			this.flowmeasuregroup.Controls.Add(this.fcsmode);
+			this.flowmeasuregroup.Controls.Add(this.fcsaverage);
 			this.flowmeasuregroup.Controls.Add(this.fcsresolution);
-			this.flowmeasuregroup.Controls.Add(this.fdpaverage);
-			this.flowmeasuregroup.Controls.Add(this.fdpmode);
+			this.flowmeasuregroup.Controls.Add(this.fcsReject);
 			this.flowmeasuregroup.Controls.Add(this.fdprange);
-			this.flowmeasuregroup.Controls.Add(this.fdpReject);
+			this.flowmeasuregroup.Controls.Add(this.fdpmode);
+			this.flowmeasuregroup.Controls.Add(this.fdpaverage);
 			this.flowmeasuregroup.Controls.Add(this.fdpresolution);
-			this.flowmeasuregroup.Controls.Add(this.fdsaverage);
-			this.flowmeasuregroup.Controls.Add(this.fdsmode);
+			this.flowmeasuregroup.Controls.Add(this.fdpReject);
 			this.flowmeasuregroup.Controls.Add(this.fdsrange);
-			this.flowmeasuregroup.Controls.Add(this.fdsReject);
+			this.flowmeasuregroup.Controls.Add(this.fdsmode);
+			this.flowmeasuregroup.Controls.Add(this.fdsaverage);
 			this.flowmeasuregroup.Controls.Add(this.fdsresolution);
+			this.flowmeasuregroup.Controls.Add(this.fdsReject);
 			this.flowmeasuregroup.Controls.Add(this.fmoderangeget);
 			this.flowmeasuregroup.Controls.Add(this.fmoderangesend);
-			this.flowmeasuregroup.Location = new System.Drawing.Point(6, 634);
+			this.flowmeasuregroup.Location = new System.Drawing.Point(6, 299);
 			this.flowmeasuregroup.Name = "flowmeasuregroup";
-			this.flowmeasuregroup.Size = new System.Drawing.Size(998, 333);
+			this.flowmeasuregroup.Size = new System.Drawing.Size(722, 312);
 			this.flowmeasuregroup.TabIndex = 2;
 			this.flowmeasuregroup.Text = "Measurements";
 			// 
 			// fapmode
 			// 
-			this.fapmode.Location = new System.Drawing.Point(376, 22);
+			this.fapmode.Location = new System.Drawing.Point(248, 49);
 			this.fapmode.Name = "fapmode";
 			this.fapmode.Size = new System.Drawing.Size(112, 21);
 			this.fapmode.TabIndex = 0;
@@ -7477,7 +7477,7 @@ namespace M200_DRALAVO
 			// 
 			// fasmode
 			// 
-			this.fasmode.Location = new System.Drawing.Point(620, 49);
+			this.fasmode.Location = new System.Drawing.Point(248, 76);
 			this.fasmode.Name = "fasmode";
 			this.fasmode.Size = new System.Drawing.Size(112, 21);
 			this.fasmode.TabIndex = 1;
@@ -7491,21 +7491,21 @@ namespace M200_DRALAVO
             "Medium",
             "High",
             "Special"});
-			this.fdsaverage.Location = new System.Drawing.Point(864, 238);
+			this.fdsaverage.Location = new System.Drawing.Point(364, 238);
 			this.fdsaverage.Name = "fdsaverage";
 			this.fdsaverage.Size = new System.Drawing.Size(112, 21);
 			this.fdsaverage.TabIndex = 2;
 			// 
 			// fdsrange
 			// 
-			this.fdsrange.Location = new System.Drawing.Point(376, 265);
+			this.fdsrange.Location = new System.Drawing.Point(132, 238);
 			this.fdsrange.Name = "fdsrange";
 			this.fdsrange.Size = new System.Drawing.Size(112, 21);
 			this.fdsrange.TabIndex = 3;
 			// 
 			// fdsmode
 			// 
-			this.fdsmode.Location = new System.Drawing.Point(132, 265);
+			this.fdsmode.Location = new System.Drawing.Point(248, 238);
 			this.fdsmode.Name = "fdsmode";
 			this.fdsmode.Size = new System.Drawing.Size(112, 21);
 			this.fdsmode.TabIndex = 4;
@@ -7519,21 +7519,21 @@ namespace M200_DRALAVO
             "Medium",
             "High",
             "Special"});
-			this.fcsaverage.Location = new System.Drawing.Point(376, 184);
+			this.fcsaverage.Location = new System.Drawing.Point(364, 184);
 			this.fcsaverage.Name = "fcsaverage";
 			this.fcsaverage.Size = new System.Drawing.Size(112, 21);
 			this.fcsaverage.TabIndex = 5;
 			// 
 			// fcsrange
 			// 
-			this.fcsrange.Location = new System.Drawing.Point(864, 184);
+			this.fcsrange.Location = new System.Drawing.Point(132, 184);
 			this.fcsrange.Name = "fcsrange";
 			this.fcsrange.Size = new System.Drawing.Size(112, 21);
 			this.fcsrange.TabIndex = 6;
 			// 
 			// fcsmode
 			// 
-			this.fcsmode.Location = new System.Drawing.Point(620, 184);
+			this.fcsmode.Location = new System.Drawing.Point(248, 184);
 			this.fcsmode.Name = "fcsmode";
 			this.fcsmode.Size = new System.Drawing.Size(112, 21);
 			this.fcsmode.TabIndex = 7;
@@ -7547,21 +7547,21 @@ namespace M200_DRALAVO
             "Medium",
             "High",
             "Special"});
-			this.fbsaverage.Location = new System.Drawing.Point(864, 103);
+			this.fbsaverage.Location = new System.Drawing.Point(364, 130);
 			this.fbsaverage.Name = "fbsaverage";
 			this.fbsaverage.Size = new System.Drawing.Size(112, 21);
 			this.fbsaverage.TabIndex = 8;
 			// 
 			// fbsrange
 			// 
-			this.fbsrange.Location = new System.Drawing.Point(376, 130);
+			this.fbsrange.Location = new System.Drawing.Point(132, 130);
 			this.fbsrange.Name = "fbsrange";
 			this.fbsrange.Size = new System.Drawing.Size(112, 21);
 			this.fbsrange.TabIndex = 9;
 			// 
 			// fbsmode
 			// 
-			this.fbsmode.Location = new System.Drawing.Point(132, 130);
+			this.fbsmode.Location = new System.Drawing.Point(248, 130);
 			this.fbsmode.Name = "fbsmode";
 			this.fbsmode.Size = new System.Drawing.Size(112, 21);
 			this.fbsmode.TabIndex = 10;
@@ -7575,49 +7575,49 @@ namespace M200_DRALAVO
             "Medium",
             "High",
             "Special"});
-			this.fasaverage.Location = new System.Drawing.Point(376, 49);
+			this.fasaverage.Location = new System.Drawing.Point(364, 76);
 			this.fasaverage.Name = "fasaverage";
 			this.fasaverage.Size = new System.Drawing.Size(112, 21);
 			this.fasaverage.TabIndex = 11;
 			// 
 			// fasrange
 			// 
-			this.fasrange.Location = new System.Drawing.Point(864, 49);
+			this.fasrange.Location = new System.Drawing.Point(132, 76);
 			this.fasrange.Name = "fasrange";
 			this.fasrange.Size = new System.Drawing.Size(112, 21);
 			this.fasrange.TabIndex = 12;
 			// 
 			// Label187
 			// 
-			this.Label187.Location = new System.Drawing.Point(12, 25);
+			this.Label187.Location = new System.Drawing.Point(132, 22);
 			this.Label187.Name = "Label187";
-			this.Label187.Size = new System.Drawing.Size(118, 20);
+			this.Label187.Size = new System.Drawing.Size(112, 20);
 			this.Label187.TabIndex = 13;
-			this.Label187.Text = "A averaging";
+			this.Label187.Text = "Range";
 			// 
 			// Label188
 			// 
-			this.Label188.Location = new System.Drawing.Point(256, 25);
+			this.Label188.Location = new System.Drawing.Point(248, 22);
 			this.Label188.Name = "Label188";
-			this.Label188.Size = new System.Drawing.Size(118, 20);
+			this.Label188.Size = new System.Drawing.Size(112, 20);
 			this.Label188.TabIndex = 14;
-			this.Label188.Text = "A mode";
+			this.Label188.Text = "Mode";
 			// 
 			// Label200
 			// 
-			this.Label200.Location = new System.Drawing.Point(500, 25);
+			this.Label200.Location = new System.Drawing.Point(364, 22);
 			this.Label200.Name = "Label200";
-			this.Label200.Size = new System.Drawing.Size(118, 20);
+			this.Label200.Size = new System.Drawing.Size(112, 20);
 			this.Label200.TabIndex = 15;
-			this.Label200.Text = "A range";
+			this.Label200.Text = "Averaging";
 			// 
 			// Label203
 			// 
-			this.Label203.Location = new System.Drawing.Point(744, 25);
+			this.Label203.Location = new System.Drawing.Point(480, 22);
 			this.Label203.Name = "Label203";
-			this.Label203.Size = new System.Drawing.Size(118, 20);
+			this.Label203.Size = new System.Drawing.Size(112, 20);
 			this.Label203.TabIndex = 16;
-			this.Label203.Text = "A reject";
+			this.Label203.Text = "Resolution";
 			// 
 			// fdpaverage
 			// 
@@ -7627,21 +7627,21 @@ namespace M200_DRALAVO
             "Medium",
             "High",
             "Special"});
-			this.fdpaverage.Location = new System.Drawing.Point(620, 211);
+			this.fdpaverage.Location = new System.Drawing.Point(364, 211);
 			this.fdpaverage.Name = "fdpaverage";
 			this.fdpaverage.Size = new System.Drawing.Size(112, 21);
 			this.fdpaverage.TabIndex = 17;
 			// 
 			// fdprange
 			// 
-			this.fdprange.Location = new System.Drawing.Point(132, 238);
+			this.fdprange.Location = new System.Drawing.Point(132, 211);
 			this.fdprange.Name = "fdprange";
 			this.fdprange.Size = new System.Drawing.Size(112, 21);
 			this.fdprange.TabIndex = 18;
 			// 
 			// fdpmode
 			// 
-			this.fdpmode.Location = new System.Drawing.Point(864, 211);
+			this.fdpmode.Location = new System.Drawing.Point(248, 211);
 			this.fdpmode.Name = "fdpmode";
 			this.fdpmode.Size = new System.Drawing.Size(112, 21);
 			this.fdpmode.TabIndex = 19;
@@ -7655,21 +7655,21 @@ namespace M200_DRALAVO
             "Medium",
             "High",
             "Special"});
-			this.fcpaverage.Location = new System.Drawing.Point(132, 157);
+			this.fcpaverage.Location = new System.Drawing.Point(364, 157);
 			this.fcpaverage.Name = "fcpaverage";
 			this.fcpaverage.Size = new System.Drawing.Size(112, 21);
 			this.fcpaverage.TabIndex = 20;
 			// 
 			// fcprange
 			// 
-			this.fcprange.Location = new System.Drawing.Point(620, 157);
+			this.fcprange.Location = new System.Drawing.Point(132, 157);
 			this.fcprange.Name = "fcprange";
 			this.fcprange.Size = new System.Drawing.Size(112, 21);
 			this.fcprange.TabIndex = 21;
 			// 
 			// fcpmode
 			// 
-			this.fcpmode.Location = new System.Drawing.Point(376, 157);
+			this.fcpmode.Location = new System.Drawing.Point(248, 157);
 			this.fcpmode.Name = "fcpmode";
 			this.fcpmode.Size = new System.Drawing.Size(112, 21);
 			this.fcpmode.TabIndex = 22;
@@ -7683,7 +7683,7 @@ namespace M200_DRALAVO
             "Medium",
             "High",
             "Special"});
-			this.fbpaverage.Location = new System.Drawing.Point(620, 76);
+			this.fbpaverage.Location = new System.Drawing.Point(364, 103);
 			this.fbpaverage.Name = "fbpaverage";
 			this.fbpaverage.Size = new System.Drawing.Size(112, 21);
 			this.fbpaverage.TabIndex = 23;
@@ -7697,7 +7697,7 @@ namespace M200_DRALAVO
 			// 
 			// fbpmode
 			// 
-			this.fbpmode.Location = new System.Drawing.Point(864, 76);
+			this.fbpmode.Location = new System.Drawing.Point(248, 103);
 			this.fbpmode.Name = "fbpmode";
 			this.fbpmode.Size = new System.Drawing.Size(112, 21);
 			this.fbpmode.TabIndex = 25;
@@ -7705,7 +7705,7 @@ namespace M200_DRALAVO
 			// 
 			// fmoderangeget
 			// 
-			this.fmoderangeget.Location = new System.Drawing.Point(12, 294);
+			this.fmoderangeget.Location = new System.Drawing.Point(12, 273);
 			this.fmoderangeget.Name = "fmoderangeget";
 			this.fmoderangeget.Size = new System.Drawing.Size(94, 25);
 			this.fmoderangeget.TabIndex = 26;
@@ -7714,7 +7714,7 @@ namespace M200_DRALAVO
 			// 
 			// fmoderangesend
 			// 
-			this.fmoderangesend.Location = new System.Drawing.Point(112, 294);
+			this.fmoderangesend.Location = new System.Drawing.Point(112, 273);
 			this.fmoderangesend.Name = "fmoderangesend";
 			this.fmoderangesend.Size = new System.Drawing.Size(94, 25);
 			this.fmoderangesend.TabIndex = 27;
@@ -7729,73 +7729,73 @@ namespace M200_DRALAVO
             "Medium",
             "High",
             "Special"});
-			this.fapaverage.Location = new System.Drawing.Point(132, 22);
+			this.fapaverage.Location = new System.Drawing.Point(364, 49);
 			this.fapaverage.Name = "fapaverage";
 			this.fapaverage.Size = new System.Drawing.Size(112, 21);
 			this.fapaverage.TabIndex = 28;
 			// 
 			// faprange
 			// 
-			this.faprange.Location = new System.Drawing.Point(620, 22);
+			this.faprange.Location = new System.Drawing.Point(132, 49);
 			this.faprange.Name = "faprange";
 			this.faprange.Size = new System.Drawing.Size(112, 21);
 			this.faprange.TabIndex = 29;
 			// 
 			// Label186
 			// 
-			this.Label186.Location = new System.Drawing.Point(12, 52);
+			this.Label186.Location = new System.Drawing.Point(596, 22);
 			this.Label186.Name = "Label186";
-			this.Label186.Size = new System.Drawing.Size(118, 20);
+			this.Label186.Size = new System.Drawing.Size(112, 20);
 			this.Label186.TabIndex = 30;
-			this.Label186.Text = "A resolution";
+			this.Label186.Text = "Reject";
 			// 
 			// Label189
 			// 
-			this.Label189.Location = new System.Drawing.Point(256, 52);
+			this.Label189.Location = new System.Drawing.Point(12, 52);
 			this.Label189.Name = "Label189";
 			this.Label189.Size = new System.Drawing.Size(118, 20);
 			this.Label189.TabIndex = 31;
-			this.Label189.Text = "A sec. averaging";
+			this.Label189.Text = "Ch A";
 			// 
 			// Label192
 			// 
-			this.Label192.Location = new System.Drawing.Point(500, 52);
+			this.Label192.Location = new System.Drawing.Point(12, 79);
 			this.Label192.Name = "Label192";
 			this.Label192.Size = new System.Drawing.Size(118, 20);
 			this.Label192.TabIndex = 32;
-			this.Label192.Text = "A sec. mode";
+			this.Label192.Text = "Ch A sec.";
 			// 
 			// Label193
 			// 
-			this.Label193.Location = new System.Drawing.Point(744, 52);
+			this.Label193.Location = new System.Drawing.Point(12, 106);
 			this.Label193.Name = "Label193";
 			this.Label193.Size = new System.Drawing.Size(118, 20);
 			this.Label193.TabIndex = 33;
-			this.Label193.Text = "A sec. range";
+			this.Label193.Text = "Ch B";
 			// 
 			// Label194
 			// 
-			this.Label194.Location = new System.Drawing.Point(12, 79);
+			this.Label194.Location = new System.Drawing.Point(12, 133);
 			this.Label194.Name = "Label194";
 			this.Label194.Size = new System.Drawing.Size(118, 20);
 			this.Label194.TabIndex = 34;
-			this.Label194.Text = "A sec. reject";
+			this.Label194.Text = "Ch B sec.";
 			// 
 			// Label195
 			// 
-			this.Label195.Location = new System.Drawing.Point(256, 79);
+			this.Label195.Location = new System.Drawing.Point(12, 160);
 			this.Label195.Name = "Label195";
 			this.Label195.Size = new System.Drawing.Size(118, 20);
 			this.Label195.TabIndex = 35;
-			this.Label195.Text = "A sec. resolution";
+			this.Label195.Text = "Ch C";
 			// 
 			// Label199
 			// 
-			this.Label199.Location = new System.Drawing.Point(500, 79);
+			this.Label199.Location = new System.Drawing.Point(12, 187);
 			this.Label199.Name = "Label199";
 			this.Label199.Size = new System.Drawing.Size(118, 20);
 			this.Label199.TabIndex = 36;
-			this.Label199.Text = "B averaging";
+			this.Label199.Text = "Ch C sec.";
 			// 
 			// fdsresolution
 			// 
@@ -7805,7 +7805,7 @@ namespace M200_DRALAVO
             "0.1",
             "0.01",
             "0.001"});
-			this.fdsresolution.Location = new System.Drawing.Point(864, 265);
+			this.fdsresolution.Location = new System.Drawing.Point(480, 238);
 			this.fdsresolution.Name = "fdsresolution";
 			this.fdsresolution.Size = new System.Drawing.Size(112, 21);
 			this.fdsresolution.TabIndex = 37;
@@ -7818,7 +7818,7 @@ namespace M200_DRALAVO
             "0.1",
             "0.01",
             "0.001"});
-			this.fcsresolution.Location = new System.Drawing.Point(376, 211);
+			this.fcsresolution.Location = new System.Drawing.Point(480, 184);
 			this.fcsresolution.Name = "fcsresolution";
 			this.fcsresolution.Size = new System.Drawing.Size(112, 21);
 			this.fcsresolution.TabIndex = 38;
@@ -7831,7 +7831,7 @@ namespace M200_DRALAVO
             "0.1",
             "0.01",
             "0.001"});
-			this.fbsresolution.Location = new System.Drawing.Point(864, 130);
+			this.fbsresolution.Location = new System.Drawing.Point(480, 130);
 			this.fbsresolution.Name = "fbsresolution";
 			this.fbsresolution.Size = new System.Drawing.Size(112, 21);
 			this.fbsresolution.TabIndex = 39;
@@ -7844,7 +7844,7 @@ namespace M200_DRALAVO
             "0.1",
             "0.01",
             "0.001"});
-			this.fasresolution.Location = new System.Drawing.Point(376, 76);
+			this.fasresolution.Location = new System.Drawing.Point(480, 76);
 			this.fasresolution.Name = "fasresolution";
 			this.fasresolution.Size = new System.Drawing.Size(112, 21);
 			this.fasresolution.TabIndex = 40;
@@ -7857,7 +7857,7 @@ namespace M200_DRALAVO
             "0.1",
             "0.01",
             "0.001"});
-			this.fdpresolution.Location = new System.Drawing.Point(620, 238);
+			this.fdpresolution.Location = new System.Drawing.Point(480, 211);
 			this.fdpresolution.Name = "fdpresolution";
 			this.fdpresolution.Size = new System.Drawing.Size(112, 21);
 			this.fdpresolution.TabIndex = 41;
@@ -7870,7 +7870,7 @@ namespace M200_DRALAVO
             "0.1",
             "0.01",
             "0.001"});
-			this.fcpresolution.Location = new System.Drawing.Point(132, 184);
+			this.fcpresolution.Location = new System.Drawing.Point(480, 157);
 			this.fcpresolution.Name = "fcpresolution";
 			this.fcpresolution.Size = new System.Drawing.Size(112, 21);
 			this.fcpresolution.TabIndex = 42;
@@ -7883,7 +7883,7 @@ namespace M200_DRALAVO
             "0.1",
             "0.01",
             "0.001"});
-			this.fbpresolution.Location = new System.Drawing.Point(620, 103);
+			this.fbpresolution.Location = new System.Drawing.Point(480, 103);
 			this.fbpresolution.Name = "fbpresolution";
 			this.fbpresolution.Size = new System.Drawing.Size(112, 21);
 			this.fbpresolution.TabIndex = 43;
@@ -7896,137 +7896,137 @@ namespace M200_DRALAVO
             "0.1",
             "0.01",
             "0.001"});
-			this.fapresolution.Location = new System.Drawing.Point(132, 49);
+			this.fapresolution.Location = new System.Drawing.Point(480, 49);
 			this.fapresolution.Name = "fapresolution";
 			this.fapresolution.Size = new System.Drawing.Size(112, 21);
 			this.fapresolution.TabIndex = 44;
 			// 
 			// Label237
 			// 
-			this.Label237.Location = new System.Drawing.Point(744, 79);
+			this.Label237.Location = new System.Drawing.Point(12, 214);
 			this.Label237.Name = "Label237";
 			this.Label237.Size = new System.Drawing.Size(118, 20);
 			this.Label237.TabIndex = 45;
-			this.Label237.Text = "B mode";
+			this.Label237.Text = "Ch D";
 			// 
 			// kfgroup
 			// 
 			this.kfgroup.Controls.Add(this.Label416);
-			this.kfgroup.Controls.Add(this.af1);
 			this.kfgroup.Controls.Add(this.Label227);
-			this.kfgroup.Controls.Add(this.af2);
 			this.kfgroup.Controls.Add(this.Label229);
-			this.kfgroup.Controls.Add(this.af3);
 			this.kfgroup.Controls.Add(this.Label225);
-			this.kfgroup.Controls.Add(this.af4);
 			this.kfgroup.Controls.Add(this.Label226);
-			this.kfgroup.Controls.Add(this.af5);
 			this.kfgroup.Controls.Add(this.Label223);
-			this.kfgroup.Controls.Add(this.af6);
 			this.kfgroup.Controls.Add(this.Label224);
-			this.kfgroup.Controls.Add(this.ak1);
 			this.kfgroup.Controls.Add(this.Label221);
-			this.kfgroup.Controls.Add(this.ak2);
 			this.kfgroup.Controls.Add(this.Label222);
-			this.kfgroup.Controls.Add(this.ak3);
 			this.kfgroup.Controls.Add(this.Label215);
-			this.kfgroup.Controls.Add(this.ak4);
 			this.kfgroup.Controls.Add(this.Label220);
-			this.kfgroup.Controls.Add(this.ak5);
 			this.kfgroup.Controls.Add(this.Label213);
-			this.kfgroup.Controls.Add(this.ak6);
 			this.kfgroup.Controls.Add(this.Label214);
-			this.kfgroup.Controls.Add(this.bf1);
 			this.kfgroup.Controls.Add(this.Label216);
-			this.kfgroup.Controls.Add(this.bf2);
 			this.kfgroup.Controls.Add(this.Label217);
-			this.kfgroup.Controls.Add(this.bf3);
 			this.kfgroup.Controls.Add(this.Label218);
-			this.kfgroup.Controls.Add(this.bf4);
 			this.kfgroup.Controls.Add(this.Label219);
-			this.kfgroup.Controls.Add(this.bf5);
-			this.kfgroup.Controls.Add(this.bf6);
-			this.kfgroup.Controls.Add(this.bk1);
-			this.kfgroup.Controls.Add(this.bk2);
-			this.kfgroup.Controls.Add(this.bk3);
-			this.kfgroup.Controls.Add(this.bk4);
-			this.kfgroup.Controls.Add(this.bk5);
-			this.kfgroup.Controls.Add(this.bk6);
-			this.kfgroup.Controls.Add(this.cf1);
-			this.kfgroup.Controls.Add(this.cf2);
-			this.kfgroup.Controls.Add(this.cf3);
-			this.kfgroup.Controls.Add(this.cf4);
-			this.kfgroup.Controls.Add(this.cf5);
-			this.kfgroup.Controls.Add(this.cf6);
-			this.kfgroup.Controls.Add(this.ck1);
-			this.kfgroup.Controls.Add(this.ck2);
-			this.kfgroup.Controls.Add(this.ck3);
-			this.kfgroup.Controls.Add(this.ck4);
-			this.kfgroup.Controls.Add(this.ck5);
-			this.kfgroup.Controls.Add(this.ck6);
-			this.kfgroup.Controls.Add(this.df1);
-			this.kfgroup.Controls.Add(this.df2);
-			this.kfgroup.Controls.Add(this.df3);
-			this.kfgroup.Controls.Add(this.df4);
-			this.kfgroup.Controls.Add(this.df5);
-			this.kfgroup.Controls.Add(this.df6);
-			this.kfgroup.Controls.Add(this.dk1);
-			this.kfgroup.Controls.Add(this.dk2);
-			this.kfgroup.Controls.Add(this.dk3);
-			this.kfgroup.Controls.Add(this.dk4);
-			this.kfgroup.Controls.Add(this.dk5);
-			this.kfgroup.Controls.Add(this.dk6);
 			this.kfgroup.Controls.Add(this.t2am);
 			this.kfgroup.Controls.Add(this.t2bm);
 			this.kfgroup.Controls.Add(this.t2cm);
 			this.kfgroup.Controls.Add(this.t2dm);
+			this.kfgroup.Controls.Add(this.ak1);
+			this.kfgroup.Controls.Add(this.bk1);
+			this.kfgroup.Controls.Add(this.ck1);
+			this.kfgroup.Controls.Add(this.dk1);
+			this.kfgroup.Controls.Add(this.af1);
+			this.kfgroup.Controls.Add(this.bf1);
+			this.kfgroup.Controls.Add(this.cf1);
+			this.kfgroup.Controls.Add(this.df1);
+			this.kfgroup.Controls.Add(this.ak2);
+			this.kfgroup.Controls.Add(this.bk2);
+			this.kfgroup.Controls.Add(this.ck2);
+			this.kfgroup.Controls.Add(this.dk2);
+			this.kfgroup.Controls.Add(this.af2);
+			this.kfgroup.Controls.Add(this.bf2);
+			this.kfgroup.Controls.Add(this.cf2);
+			this.kfgroup.Controls.Add(this.df2);
+			this.kfgroup.Controls.Add(this.ak3);
+			this.kfgroup.Controls.Add(this.bk3);
+			this.kfgroup.Controls.Add(this.ck3);
+			this.kfgroup.Controls.Add(this.dk3);
+			this.kfgroup.Controls.Add(this.af3);
+			this.kfgroup.Controls.Add(this.bf3);
+			this.kfgroup.Controls.Add(this.cf3);
+			this.kfgroup.Controls.Add(this.df3);
+			this.kfgroup.Controls.Add(this.ak4);
+			this.kfgroup.Controls.Add(this.bk4);
+			this.kfgroup.Controls.Add(this.ck4);
+			this.kfgroup.Controls.Add(this.dk4);
+			this.kfgroup.Controls.Add(this.af4);
+			this.kfgroup.Controls.Add(this.bf4);
+			this.kfgroup.Controls.Add(this.cf4);
+			this.kfgroup.Controls.Add(this.df4);
+			this.kfgroup.Controls.Add(this.ak5);
+			this.kfgroup.Controls.Add(this.bk5);
+			this.kfgroup.Controls.Add(this.ck5);
+			this.kfgroup.Controls.Add(this.dk5);
+			this.kfgroup.Controls.Add(this.af5);
+			this.kfgroup.Controls.Add(this.bf5);
+			this.kfgroup.Controls.Add(this.cf5);
+			this.kfgroup.Controls.Add(this.df5);
+			this.kfgroup.Controls.Add(this.ak6);
+			this.kfgroup.Controls.Add(this.bk6);
+			this.kfgroup.Controls.Add(this.ck6);
+			this.kfgroup.Controls.Add(this.dk6);
+			this.kfgroup.Controls.Add(this.af6);
+			this.kfgroup.Controls.Add(this.bf6);
+			this.kfgroup.Controls.Add(this.cf6);
+			this.kfgroup.Controls.Add(this.df6);
 			this.kfgroup.Controls.Add(this.kfget);
 			this.kfgroup.Controls.Add(this.kfsend);
-			this.kfgroup.Location = new System.Drawing.Point(6, 975);
+			this.kfgroup.Location = new System.Drawing.Point(6, 619);
 			this.kfgroup.Name = "kfgroup";
-			this.kfgroup.Size = new System.Drawing.Size(998, 414);
+			this.kfgroup.Size = new System.Drawing.Size(606, 447);
 			this.kfgroup.TabIndex = 3;
 			this.kfgroup.Text = "K and F factors";
 			// 
 			// t2dm
 			// 
-			this.t2dm.Location = new System.Drawing.Point(864, 346);
+			this.t2dm.Location = new System.Drawing.Point(480, 49);
 			this.t2dm.Name = "t2dm";
 			this.t2dm.Size = new System.Drawing.Size(112, 21);
 			this.t2dm.TabIndex = 0;
 			// 
 			// t2cm
 			// 
-			this.t2cm.Location = new System.Drawing.Point(620, 346);
+			this.t2cm.Location = new System.Drawing.Point(364, 49);
 			this.t2cm.Name = "t2cm";
 			this.t2cm.Size = new System.Drawing.Size(112, 21);
 			this.t2cm.TabIndex = 1;
 			// 
 			// t2bm
 			// 
-			this.t2bm.Location = new System.Drawing.Point(376, 346);
+			this.t2bm.Location = new System.Drawing.Point(248, 49);
 			this.t2bm.Name = "t2bm";
 			this.t2bm.Size = new System.Drawing.Size(112, 21);
 			this.t2bm.TabIndex = 2;
 			// 
 			// t2am
 			// 
-			this.t2am.Location = new System.Drawing.Point(132, 346);
+			this.t2am.Location = new System.Drawing.Point(132, 49);
 			this.t2am.Name = "t2am";
 			this.t2am.Size = new System.Drawing.Size(112, 21);
 			this.t2am.TabIndex = 3;
 			// 
 			// Label416
 			// 
-			this.Label416.Location = new System.Drawing.Point(12, 25);
+			this.Label416.Location = new System.Drawing.Point(132, 22);
 			this.Label416.Name = "Label416";
-			this.Label416.Size = new System.Drawing.Size(118, 20);
+			this.Label416.Size = new System.Drawing.Size(112, 20);
 			this.Label416.TabIndex = 4;
-			this.Label416.Text = "A F1";
+			this.Label416.Text = "Ch A";
 			// 
 			// kfget
 			// 
-			this.kfget.Location = new System.Drawing.Point(12, 375);
+			this.kfget.Location = new System.Drawing.Point(12, 408);
 			this.kfget.Name = "kfget";
 			this.kfget.Size = new System.Drawing.Size(94, 25);
 			this.kfget.TabIndex = 5;
@@ -8035,7 +8035,7 @@ namespace M200_DRALAVO
 			// 
 			// kfsend
 			// 
-			this.kfsend.Location = new System.Drawing.Point(112, 375);
+			this.kfsend.Location = new System.Drawing.Point(112, 408);
 			this.kfsend.Name = "kfsend";
 			this.kfsend.Size = new System.Drawing.Size(94, 25);
 			this.kfsend.TabIndex = 6;
@@ -8044,139 +8044,139 @@ namespace M200_DRALAVO
 			// 
 			// df6
 			// 
-			this.df6.Location = new System.Drawing.Point(376, 292);
+			this.df6.Location = new System.Drawing.Point(480, 373);
 			this.df6.Name = "df6";
 			this.df6.Size = new System.Drawing.Size(112, 21);
 			this.df6.TabIndex = 7;
 			// 
 			// dk6
 			// 
-			this.dk6.Location = new System.Drawing.Point(864, 319);
+			this.dk6.Location = new System.Drawing.Point(480, 346);
 			this.dk6.Name = "dk6";
 			this.dk6.Size = new System.Drawing.Size(112, 21);
 			this.dk6.TabIndex = 8;
 			// 
 			// cf6
 			// 
-			this.cf6.Location = new System.Drawing.Point(376, 211);
+			this.cf6.Location = new System.Drawing.Point(364, 373);
 			this.cf6.Name = "cf6";
 			this.cf6.Size = new System.Drawing.Size(112, 21);
 			this.cf6.TabIndex = 9;
 			// 
 			// ck6
 			// 
-			this.ck6.Location = new System.Drawing.Point(864, 238);
+			this.ck6.Location = new System.Drawing.Point(364, 346);
 			this.ck6.Name = "ck6";
 			this.ck6.Size = new System.Drawing.Size(112, 21);
 			this.ck6.TabIndex = 10;
 			// 
 			// bf6
 			// 
-			this.bf6.Location = new System.Drawing.Point(376, 130);
+			this.bf6.Location = new System.Drawing.Point(248, 373);
 			this.bf6.Name = "bf6";
 			this.bf6.Size = new System.Drawing.Size(112, 21);
 			this.bf6.TabIndex = 11;
 			// 
 			// bk6
 			// 
-			this.bk6.Location = new System.Drawing.Point(864, 157);
+			this.bk6.Location = new System.Drawing.Point(248, 346);
 			this.bk6.Name = "bk6";
 			this.bk6.Size = new System.Drawing.Size(112, 21);
 			this.bk6.TabIndex = 12;
 			// 
 			// af6
 			// 
-			this.af6.Location = new System.Drawing.Point(376, 49);
+			this.af6.Location = new System.Drawing.Point(132, 373);
 			this.af6.Name = "af6";
 			this.af6.Size = new System.Drawing.Size(112, 21);
 			this.af6.TabIndex = 13;
 			// 
 			// ak6
 			// 
-			this.ak6.Location = new System.Drawing.Point(864, 76);
+			this.ak6.Location = new System.Drawing.Point(132, 346);
 			this.ak6.Name = "ak6";
 			this.ak6.Size = new System.Drawing.Size(112, 21);
 			this.ak6.TabIndex = 14;
 			// 
 			// Label227
 			// 
-			this.Label227.Location = new System.Drawing.Point(256, 25);
+			this.Label227.Location = new System.Drawing.Point(248, 22);
 			this.Label227.Name = "Label227";
-			this.Label227.Size = new System.Drawing.Size(118, 20);
+			this.Label227.Size = new System.Drawing.Size(112, 20);
 			this.Label227.TabIndex = 15;
-			this.Label227.Text = "A F2";
+			this.Label227.Text = "Ch B";
 			// 
 			// Label229
 			// 
-			this.Label229.Location = new System.Drawing.Point(500, 25);
+			this.Label229.Location = new System.Drawing.Point(364, 22);
 			this.Label229.Name = "Label229";
-			this.Label229.Size = new System.Drawing.Size(118, 20);
+			this.Label229.Size = new System.Drawing.Size(112, 20);
 			this.Label229.TabIndex = 16;
-			this.Label229.Text = "A F3";
+			this.Label229.Text = "Ch C";
 			// 
 			// df5
 			// 
-			this.df5.Location = new System.Drawing.Point(132, 292);
+			this.df5.Location = new System.Drawing.Point(480, 319);
 			this.df5.Name = "df5";
 			this.df5.Size = new System.Drawing.Size(112, 21);
 			this.df5.TabIndex = 17;
 			// 
 			// dk5
 			// 
-			this.dk5.Location = new System.Drawing.Point(620, 319);
+			this.dk5.Location = new System.Drawing.Point(480, 292);
 			this.dk5.Name = "dk5";
 			this.dk5.Size = new System.Drawing.Size(112, 21);
 			this.dk5.TabIndex = 18;
 			// 
 			// cf5
 			// 
-			this.cf5.Location = new System.Drawing.Point(132, 211);
+			this.cf5.Location = new System.Drawing.Point(364, 319);
 			this.cf5.Name = "cf5";
 			this.cf5.Size = new System.Drawing.Size(112, 21);
 			this.cf5.TabIndex = 19;
 			// 
 			// ck5
 			// 
-			this.ck5.Location = new System.Drawing.Point(620, 238);
+			this.ck5.Location = new System.Drawing.Point(364, 292);
 			this.ck5.Name = "ck5";
 			this.ck5.Size = new System.Drawing.Size(112, 21);
 			this.ck5.TabIndex = 20;
 			// 
 			// bf5
 			// 
-			this.bf5.Location = new System.Drawing.Point(132, 130);
+			this.bf5.Location = new System.Drawing.Point(248, 319);
 			this.bf5.Name = "bf5";
 			this.bf5.Size = new System.Drawing.Size(112, 21);
 			this.bf5.TabIndex = 21;
 			// 
 			// bk5
 			// 
-			this.bk5.Location = new System.Drawing.Point(620, 157);
+			this.bk5.Location = new System.Drawing.Point(248, 292);
 			this.bk5.Name = "bk5";
 			this.bk5.Size = new System.Drawing.Size(112, 21);
 			this.bk5.TabIndex = 22;
 			// 
 			// af5
 			// 
-			this.af5.Location = new System.Drawing.Point(132, 49);
+			this.af5.Location = new System.Drawing.Point(132, 319);
 			this.af5.Name = "af5";
 			this.af5.Size = new System.Drawing.Size(112, 21);
 			this.af5.TabIndex = 23;
 			// 
 			// ak5
 			// 
-			this.ak5.Location = new System.Drawing.Point(620, 76);
+			this.ak5.Location = new System.Drawing.Point(132, 292);
 			this.ak5.Name = "ak5";
 			this.ak5.Size = new System.Drawing.Size(112, 21);
 			this.ak5.TabIndex = 24;
 			// 
 			// Label225
 			// 
-			this.Label225.Location = new System.Drawing.Point(744, 25);
+			this.Label225.Location = new System.Drawing.Point(480, 22);
 			this.Label225.Name = "Label225";
-			this.Label225.Size = new System.Drawing.Size(118, 20);
+			this.Label225.Size = new System.Drawing.Size(112, 20);
 			this.Label225.TabIndex = 25;
-			this.Label225.Text = "A F4";
+			this.Label225.Text = "Ch D";
 			// 
 			// Label226
 			// 
@@ -8184,327 +8184,327 @@ namespace M200_DRALAVO
 			this.Label226.Name = "Label226";
 			this.Label226.Size = new System.Drawing.Size(118, 20);
 			this.Label226.TabIndex = 26;
-			this.Label226.Text = "A F5";
+			this.Label226.Text = "Type 2 M";
 			// 
 			// df4
 			// 
-			this.df4.Location = new System.Drawing.Point(864, 265);
+			this.df4.Location = new System.Drawing.Point(480, 265);
 			this.df4.Name = "df4";
 			this.df4.Size = new System.Drawing.Size(112, 21);
 			this.df4.TabIndex = 27;
 			// 
 			// dk4
 			// 
-			this.dk4.Location = new System.Drawing.Point(376, 319);
+			this.dk4.Location = new System.Drawing.Point(480, 238);
 			this.dk4.Name = "dk4";
 			this.dk4.Size = new System.Drawing.Size(112, 21);
 			this.dk4.TabIndex = 28;
 			// 
 			// cf4
 			// 
-			this.cf4.Location = new System.Drawing.Point(864, 184);
+			this.cf4.Location = new System.Drawing.Point(364, 265);
 			this.cf4.Name = "cf4";
 			this.cf4.Size = new System.Drawing.Size(112, 21);
 			this.cf4.TabIndex = 29;
 			// 
 			// ck4
 			// 
-			this.ck4.Location = new System.Drawing.Point(376, 238);
+			this.ck4.Location = new System.Drawing.Point(364, 238);
 			this.ck4.Name = "ck4";
 			this.ck4.Size = new System.Drawing.Size(112, 21);
 			this.ck4.TabIndex = 30;
 			// 
 			// bf4
 			// 
-			this.bf4.Location = new System.Drawing.Point(864, 103);
+			this.bf4.Location = new System.Drawing.Point(248, 265);
 			this.bf4.Name = "bf4";
 			this.bf4.Size = new System.Drawing.Size(112, 21);
 			this.bf4.TabIndex = 31;
 			// 
 			// bk4
 			// 
-			this.bk4.Location = new System.Drawing.Point(376, 157);
+			this.bk4.Location = new System.Drawing.Point(248, 238);
 			this.bk4.Name = "bk4";
 			this.bk4.Size = new System.Drawing.Size(112, 21);
 			this.bk4.TabIndex = 32;
 			// 
 			// af4
 			// 
-			this.af4.Location = new System.Drawing.Point(864, 22);
+			this.af4.Location = new System.Drawing.Point(132, 265);
 			this.af4.Name = "af4";
 			this.af4.Size = new System.Drawing.Size(112, 21);
 			this.af4.TabIndex = 33;
 			// 
 			// ak4
 			// 
-			this.ak4.Location = new System.Drawing.Point(376, 76);
+			this.ak4.Location = new System.Drawing.Point(132, 238);
 			this.ak4.Name = "ak4";
 			this.ak4.Size = new System.Drawing.Size(112, 21);
 			this.ak4.TabIndex = 34;
 			// 
 			// Label223
 			// 
-			this.Label223.Location = new System.Drawing.Point(256, 52);
+			this.Label223.Location = new System.Drawing.Point(12, 79);
 			this.Label223.Name = "Label223";
 			this.Label223.Size = new System.Drawing.Size(118, 20);
 			this.Label223.TabIndex = 35;
-			this.Label223.Text = "A F6";
+			this.Label223.Text = "K1";
 			// 
 			// Label224
 			// 
-			this.Label224.Location = new System.Drawing.Point(500, 52);
+			this.Label224.Location = new System.Drawing.Point(12, 106);
 			this.Label224.Name = "Label224";
 			this.Label224.Size = new System.Drawing.Size(118, 20);
 			this.Label224.TabIndex = 36;
-			this.Label224.Text = "A K1";
+			this.Label224.Text = "F1";
 			// 
 			// df3
 			// 
-			this.df3.Location = new System.Drawing.Point(620, 265);
+			this.df3.Location = new System.Drawing.Point(480, 211);
 			this.df3.Name = "df3";
 			this.df3.Size = new System.Drawing.Size(112, 21);
 			this.df3.TabIndex = 37;
 			// 
 			// dk3
 			// 
-			this.dk3.Location = new System.Drawing.Point(132, 319);
+			this.dk3.Location = new System.Drawing.Point(480, 184);
 			this.dk3.Name = "dk3";
 			this.dk3.Size = new System.Drawing.Size(112, 21);
 			this.dk3.TabIndex = 38;
 			// 
 			// cf3
 			// 
-			this.cf3.Location = new System.Drawing.Point(620, 184);
+			this.cf3.Location = new System.Drawing.Point(364, 211);
 			this.cf3.Name = "cf3";
 			this.cf3.Size = new System.Drawing.Size(112, 21);
 			this.cf3.TabIndex = 39;
 			// 
 			// ck3
 			// 
-			this.ck3.Location = new System.Drawing.Point(132, 238);
+			this.ck3.Location = new System.Drawing.Point(364, 184);
 			this.ck3.Name = "ck3";
 			this.ck3.Size = new System.Drawing.Size(112, 21);
 			this.ck3.TabIndex = 40;
 			// 
 			// bf3
 			// 
-			this.bf3.Location = new System.Drawing.Point(620, 103);
+			this.bf3.Location = new System.Drawing.Point(248, 211);
 			this.bf3.Name = "bf3";
 			this.bf3.Size = new System.Drawing.Size(112, 21);
 			this.bf3.TabIndex = 41;
 			// 
 			// bk3
 			// 
-			this.bk3.Location = new System.Drawing.Point(132, 157);
+			this.bk3.Location = new System.Drawing.Point(248, 184);
 			this.bk3.Name = "bk3";
 			this.bk3.Size = new System.Drawing.Size(112, 21);
 			this.bk3.TabIndex = 42;
 			// 
 			// af3
 			// 
-			this.af3.Location = new System.Drawing.Point(620, 22);
+			this.af3.Location = new System.Drawing.Point(132, 211);
 			this.af3.Name = "af3";
 			this.af3.Size = new System.Drawing.Size(112, 21);
 			this.af3.TabIndex = 43;
 			// 
 			// ak3
 			// 
-			this.ak3.Location = new System.Drawing.Point(132, 76);
+			this.ak3.Location = new System.Drawing.Point(132, 184);
 			this.ak3.Name = "ak3";
 			this.ak3.Size = new System.Drawing.Size(112, 21);
 			this.ak3.TabIndex = 44;
 			// 
 			// Label221
 			// 
-			this.Label221.Location = new System.Drawing.Point(744, 52);
+			this.Label221.Location = new System.Drawing.Point(12, 133);
 			this.Label221.Name = "Label221";
 			this.Label221.Size = new System.Drawing.Size(118, 20);
 			this.Label221.TabIndex = 45;
-			this.Label221.Text = "A K2";
+			this.Label221.Text = "K2";
 			// 
 			// Label222
 			// 
-			this.Label222.Location = new System.Drawing.Point(12, 79);
+			this.Label222.Location = new System.Drawing.Point(12, 160);
 			this.Label222.Name = "Label222";
 			this.Label222.Size = new System.Drawing.Size(118, 20);
 			this.Label222.TabIndex = 46;
-			this.Label222.Text = "A K3";
+			this.Label222.Text = "F2";
 			// 
 			// df2
 			// 
-			this.df2.Location = new System.Drawing.Point(376, 265);
+			this.df2.Location = new System.Drawing.Point(480, 157);
 			this.df2.Name = "df2";
 			this.df2.Size = new System.Drawing.Size(112, 21);
 			this.df2.TabIndex = 47;
 			// 
 			// dk2
 			// 
-			this.dk2.Location = new System.Drawing.Point(864, 292);
+			this.dk2.Location = new System.Drawing.Point(480, 130);
 			this.dk2.Name = "dk2";
 			this.dk2.Size = new System.Drawing.Size(112, 21);
 			this.dk2.TabIndex = 48;
 			// 
 			// cf2
 			// 
-			this.cf2.Location = new System.Drawing.Point(376, 184);
+			this.cf2.Location = new System.Drawing.Point(364, 157);
 			this.cf2.Name = "cf2";
 			this.cf2.Size = new System.Drawing.Size(112, 21);
 			this.cf2.TabIndex = 49;
 			// 
 			// ck2
 			// 
-			this.ck2.Location = new System.Drawing.Point(864, 211);
+			this.ck2.Location = new System.Drawing.Point(364, 130);
 			this.ck2.Name = "ck2";
 			this.ck2.Size = new System.Drawing.Size(112, 21);
 			this.ck2.TabIndex = 50;
 			// 
 			// bf2
 			// 
-			this.bf2.Location = new System.Drawing.Point(376, 103);
+			this.bf2.Location = new System.Drawing.Point(248, 157);
 			this.bf2.Name = "bf2";
 			this.bf2.Size = new System.Drawing.Size(112, 21);
 			this.bf2.TabIndex = 51;
 			// 
 			// bk2
 			// 
-			this.bk2.Location = new System.Drawing.Point(864, 130);
+			this.bk2.Location = new System.Drawing.Point(248, 130);
 			this.bk2.Name = "bk2";
 			this.bk2.Size = new System.Drawing.Size(112, 21);
 			this.bk2.TabIndex = 52;
 			// 
 			// af2
 			// 
-			this.af2.Location = new System.Drawing.Point(376, 22);
+			this.af2.Location = new System.Drawing.Point(132, 157);
 			this.af2.Name = "af2";
 			this.af2.Size = new System.Drawing.Size(112, 21);
 			this.af2.TabIndex = 53;
 			// 
 			// ak2
 			// 
-			this.ak2.Location = new System.Drawing.Point(864, 49);
+			this.ak2.Location = new System.Drawing.Point(132, 130);
 			this.ak2.Name = "ak2";
 			this.ak2.Size = new System.Drawing.Size(112, 21);
 			this.ak2.TabIndex = 54;
 			// 
 			// Label215
 			// 
-			this.Label215.Location = new System.Drawing.Point(256, 79);
+			this.Label215.Location = new System.Drawing.Point(12, 187);
 			this.Label215.Name = "Label215";
 			this.Label215.Size = new System.Drawing.Size(118, 20);
 			this.Label215.TabIndex = 55;
-			this.Label215.Text = "A K4";
+			this.Label215.Text = "K3";
 			// 
 			// Label220
 			// 
-			this.Label220.Location = new System.Drawing.Point(500, 79);
+			this.Label220.Location = new System.Drawing.Point(12, 214);
 			this.Label220.Name = "Label220";
 			this.Label220.Size = new System.Drawing.Size(118, 20);
 			this.Label220.TabIndex = 56;
-			this.Label220.Text = "A K5";
+			this.Label220.Text = "F3";
 			// 
 			// df1
 			// 
-			this.df1.Location = new System.Drawing.Point(132, 265);
+			this.df1.Location = new System.Drawing.Point(480, 103);
 			this.df1.Name = "df1";
 			this.df1.Size = new System.Drawing.Size(112, 21);
 			this.df1.TabIndex = 57;
 			// 
 			// dk1
 			// 
-			this.dk1.Location = new System.Drawing.Point(620, 292);
+			this.dk1.Location = new System.Drawing.Point(480, 76);
 			this.dk1.Name = "dk1";
 			this.dk1.Size = new System.Drawing.Size(112, 21);
 			this.dk1.TabIndex = 58;
 			// 
 			// Label213
 			// 
-			this.Label213.Location = new System.Drawing.Point(744, 79);
+			this.Label213.Location = new System.Drawing.Point(12, 241);
 			this.Label213.Name = "Label213";
 			this.Label213.Size = new System.Drawing.Size(118, 20);
 			this.Label213.TabIndex = 59;
-			this.Label213.Text = "A K6";
+			this.Label213.Text = "K4";
 			// 
 			// cf1
 			// 
-			this.cf1.Location = new System.Drawing.Point(132, 184);
+			this.cf1.Location = new System.Drawing.Point(364, 103);
 			this.cf1.Name = "cf1";
 			this.cf1.Size = new System.Drawing.Size(112, 21);
 			this.cf1.TabIndex = 60;
 			// 
 			// ck1
 			// 
-			this.ck1.Location = new System.Drawing.Point(620, 211);
+			this.ck1.Location = new System.Drawing.Point(364, 76);
 			this.ck1.Name = "ck1";
 			this.ck1.Size = new System.Drawing.Size(112, 21);
 			this.ck1.TabIndex = 61;
 			// 
 			// Label214
 			// 
-			this.Label214.Location = new System.Drawing.Point(12, 106);
+			this.Label214.Location = new System.Drawing.Point(12, 268);
 			this.Label214.Name = "Label214";
 			this.Label214.Size = new System.Drawing.Size(118, 20);
 			this.Label214.TabIndex = 62;
-			this.Label214.Text = "B F1";
+			this.Label214.Text = "F4";
 			// 
 			// bf1
 			// 
-			this.bf1.Location = new System.Drawing.Point(132, 103);
+			this.bf1.Location = new System.Drawing.Point(248, 103);
 			this.bf1.Name = "bf1";
 			this.bf1.Size = new System.Drawing.Size(112, 21);
 			this.bf1.TabIndex = 63;
 			// 
 			// bk1
 			// 
-			this.bk1.Location = new System.Drawing.Point(620, 130);
+			this.bk1.Location = new System.Drawing.Point(248, 76);
 			this.bk1.Name = "bk1";
 			this.bk1.Size = new System.Drawing.Size(112, 21);
 			this.bk1.TabIndex = 64;
 			// 
 			// Label216
 			// 
-			this.Label216.Location = new System.Drawing.Point(256, 106);
+			this.Label216.Location = new System.Drawing.Point(12, 295);
 			this.Label216.Name = "Label216";
 			this.Label216.Size = new System.Drawing.Size(118, 20);
 			this.Label216.TabIndex = 65;
-			this.Label216.Text = "B F2";
+			this.Label216.Text = "K5";
 			// 
 			// af1
 			// 
-			this.af1.Location = new System.Drawing.Point(132, 22);
+			this.af1.Location = new System.Drawing.Point(132, 103);
 			this.af1.Name = "af1";
 			this.af1.Size = new System.Drawing.Size(112, 21);
 			this.af1.TabIndex = 66;
 			// 
 			// ak1
 			// 
-			this.ak1.Location = new System.Drawing.Point(620, 49);
+			this.ak1.Location = new System.Drawing.Point(132, 76);
 			this.ak1.Name = "ak1";
 			this.ak1.Size = new System.Drawing.Size(112, 21);
 			this.ak1.TabIndex = 67;
 			// 
 			// Label217
 			// 
-			this.Label217.Location = new System.Drawing.Point(500, 106);
+			this.Label217.Location = new System.Drawing.Point(12, 322);
 			this.Label217.Name = "Label217";
 			this.Label217.Size = new System.Drawing.Size(118, 20);
 			this.Label217.TabIndex = 68;
-			this.Label217.Text = "B F3";
+			this.Label217.Text = "F5";
 			// 
 			// Label218
 			// 
-			this.Label218.Location = new System.Drawing.Point(744, 106);
+			this.Label218.Location = new System.Drawing.Point(12, 349);
 			this.Label218.Name = "Label218";
 			this.Label218.Size = new System.Drawing.Size(118, 20);
 			this.Label218.TabIndex = 69;
-			this.Label218.Text = "B F4";
+			this.Label218.Text = "K6";
 			// 
 			// Label219
 			// 
-			this.Label219.Location = new System.Drawing.Point(12, 133);
+			this.Label219.Location = new System.Drawing.Point(12, 376);
 			this.Label219.Name = "Label219";
 			this.Label219.Size = new System.Drawing.Size(118, 20);
 			this.Label219.TabIndex = 70;
-			this.Label219.Text = "B F5";
+			this.Label219.Text = "F6";
 			// 
 			// GroupBox12
 			// 
@@ -8516,7 +8516,7 @@ namespace M200_DRALAVO
 			this.GroupBox12.Controls.Add(this.flowSerialNumber);
 			this.GroupBox12.Controls.Add(this.Label89);
 			this.GroupBox12.Controls.Add(this.flowPartNumber);
-			this.GroupBox12.Location = new System.Drawing.Point(6, 1397);
+			this.GroupBox12.Location = new System.Drawing.Point(620, 619);
 			this.GroupBox12.Name = "GroupBox12";
 			this.GroupBox12.Size = new System.Drawing.Size(266, 140);
 			this.GroupBox12.TabIndex = 4;
@@ -8587,7 +8587,7 @@ namespace M200_DRALAVO
 			this.totalflowgroup.Controls.Add(this.ButCh3FlowReset);
 			this.totalflowgroup.Controls.Add(this.ButCh2FlowReset);
 			this.totalflowgroup.Controls.Add(this.ButCh1FlowReset);
-			this.totalflowgroup.Location = new System.Drawing.Point(280, 1397);
+			this.totalflowgroup.Location = new System.Drawing.Point(6, 1074);
 			this.totalflowgroup.Name = "totalflowgroup";
 			this.totalflowgroup.Size = new System.Drawing.Size(422, 63);
 			this.totalflowgroup.TabIndex = 5;
@@ -8639,7 +8639,7 @@ namespace M200_DRALAVO
 			this.falarmgroup.Controls.Add(this.fsoftwaref);
 			this.falarmgroup.Controls.Add(this.falarmget);
 			this.falarmgroup.Controls.Add(this.falarmsend);
-			this.falarmgroup.Location = new System.Drawing.Point(710, 1397);
+			this.falarmgroup.Location = new System.Drawing.Point(436, 1074);
 			this.falarmgroup.Name = "falarmgroup";
 			this.falarmgroup.Size = new System.Drawing.Size(266, 144);
 			this.falarmgroup.TabIndex = 6;
@@ -9567,23 +9567,23 @@ namespace M200_DRALAVO
 			// 
 			// label96
 			// 
-			this.label96.Location = new System.Drawing.Point(12, 106);
+			this.label96.Location = new System.Drawing.Point(12, 160);
 			this.label96.Name = "label96";
 			this.label96.Size = new System.Drawing.Size(118, 20);
 			this.label96.TabIndex = 20;
-			this.label96.Text = "Atm. unit B";
+			this.label96.Text = "Atm. unit";
 			// 
 			// label73
 			// 
-			this.label73.Location = new System.Drawing.Point(256, 106);
+			this.label73.Location = new System.Drawing.Point(12, 187);
 			this.label73.Name = "label73";
 			this.label73.Size = new System.Drawing.Size(118, 20);
 			this.label73.TabIndex = 21;
-			this.label73.Text = "Process unit B";
+			this.label73.Text = "Process unit";
 			// 
 			// doDriftCHB
 			// 
-			this.doDriftCHB.Location = new System.Drawing.Point(376, 211);
+			this.doDriftCHB.Location = new System.Drawing.Point(248, 49);
 			this.doDriftCHB.Name = "doDriftCHB";
 			this.doDriftCHB.Size = new System.Drawing.Size(112, 21);
 			this.doDriftCHB.TabIndex = 22;
@@ -9591,7 +9591,7 @@ namespace M200_DRALAVO
 			// 
 			// doDriftCHA
 			// 
-			this.doDriftCHA.Location = new System.Drawing.Point(132, 211);
+			this.doDriftCHA.Location = new System.Drawing.Point(132, 49);
 			this.doDriftCHA.Name = "doDriftCHA";
 			this.doDriftCHA.Size = new System.Drawing.Size(112, 21);
 			this.doDriftCHA.TabIndex = 23;
@@ -9599,63 +9599,63 @@ namespace M200_DRALAVO
 			// 
 			// label98
 			// 
-			this.label98.Location = new System.Drawing.Point(12, 133);
+			this.label98.Location = new System.Drawing.Point(368, 52);
 			this.label98.Name = "label98";
 			this.label98.Size = new System.Drawing.Size(118, 20);
 			this.label98.TabIndex = 22;
-			this.label98.Text = "Fixed cal temp A";
+			this.label98.Text = "Buffer";
 			// 
 			// calSlope
 			// 
-			this.calSlope.Location = new System.Drawing.Point(376, 22);
+			this.calSlope.Location = new System.Drawing.Point(132, 244);
 			this.calSlope.Name = "calSlope";
 			this.calSlope.Size = new System.Drawing.Size(112, 21);
 			this.calSlope.TabIndex = 23;
 			// 
 			// label109
 			// 
-			this.label109.Location = new System.Drawing.Point(256, 133);
+			this.label109.Location = new System.Drawing.Point(12, 220);
 			this.label109.Name = "label109";
 			this.label109.Size = new System.Drawing.Size(118, 20);
 			this.label109.TabIndex = 24;
-			this.label109.Text = "Fixed cal temp B";
+			this.label109.Text = "Offset unit";
 			// 
 			// calOffset
 			// 
-			this.calOffset.Location = new System.Drawing.Point(132, 22);
+			this.calOffset.Location = new System.Drawing.Point(132, 217);
 			this.calOffset.Name = "calOffset";
 			this.calOffset.Size = new System.Drawing.Size(112, 21);
 			this.calOffset.TabIndex = 25;
 			// 
 			// label108
 			// 
-			this.label108.Location = new System.Drawing.Point(12, 160);
+			this.label108.Location = new System.Drawing.Point(12, 247);
 			this.label108.Name = "label108";
 			this.label108.Size = new System.Drawing.Size(118, 20);
 			this.label108.TabIndex = 26;
-			this.label108.Text = "Buffer A";
+			this.label108.Text = "Slope unit";
 			// 
 			// chBprocCalPres
 			// 
-			this.chBprocCalPres.Location = new System.Drawing.Point(376, 184);
+			this.chBprocCalPres.Location = new System.Drawing.Point(248, 76);
 			this.chBprocCalPres.Name = "chBprocCalPres";
 			this.chBprocCalPres.Size = new System.Drawing.Size(112, 21);
 			this.chBprocCalPres.TabIndex = 24;
 			// 
 			// chAprocCalPres
 			// 
-			this.chAprocCalPres.Location = new System.Drawing.Point(132, 184);
+			this.chAprocCalPres.Location = new System.Drawing.Point(132, 76);
 			this.chAprocCalPres.Name = "chAprocCalPres";
 			this.chAprocCalPres.Size = new System.Drawing.Size(112, 21);
 			this.chAprocCalPres.TabIndex = 25;
 			// 
 			// label110
 			// 
-			this.label110.Location = new System.Drawing.Point(12, 133);
+			this.label110.Location = new System.Drawing.Point(12, 214);
 			this.label110.Name = "label110";
 			this.label110.Size = new System.Drawing.Size(118, 20);
 			this.label110.TabIndex = 26;
-			this.label110.Text = "Humidity A";
+			this.label110.Text = "Atm. pressure";
 			// 
 			// metercalreset
 			// 
@@ -9848,105 +9848,105 @@ namespace M200_DRALAVO
 			// 
 			// tableLayoutPanel4
 			// 
-			this.tableLayoutPanel4.Controls.Add(this.Label19, 0, 0);
-			this.tableLayoutPanel4.Controls.Add(this.a1_unit, 1, 0);
+			this.tableLayoutPanel4.Controls.Add(this.Label19, 1, 0);
 			this.tableLayoutPanel4.Controls.Add(this.Label20, 2, 0);
-			this.tableLayoutPanel4.Controls.Add(this.a1decade, 3, 0);
-			this.tableLayoutPanel4.Controls.Add(this.Label21, 4, 0);
-			this.tableLayoutPanel4.Controls.Add(this.a1err, 5, 0);
-			this.tableLayoutPanel4.Controls.Add(this.Label24, 6, 0);
-			this.tableLayoutPanel4.Controls.Add(this.a1fixedvalue, 7, 0);
+			this.tableLayoutPanel4.Controls.Add(this.Label21, 3, 0);
+			this.tableLayoutPanel4.Controls.Add(this.Label24, 4, 0);
 			this.tableLayoutPanel4.Controls.Add(this.Label22, 0, 1);
-			this.tableLayoutPanel4.Controls.Add(this.a1hold, 1, 1);
-			this.tableLayoutPanel4.Controls.Add(this.Label25, 2, 1);
-			this.tableLayoutPanel4.Controls.Add(this.a1max, 3, 1);
-			this.tableLayoutPanel4.Controls.Add(this.Label26, 4, 1);
-			this.tableLayoutPanel4.Controls.Add(this.a1mid, 5, 1);
-			this.tableLayoutPanel4.Controls.Add(this.Label27, 6, 1);
-			this.tableLayoutPanel4.Controls.Add(this.a1min, 7, 1);
-			this.tableLayoutPanel4.Controls.Add(this.Decade, 0, 2);
-			this.tableLayoutPanel4.Controls.Add(this.a1range, 1, 2);
-			this.tableLayoutPanel4.Controls.Add(this.Label123, 2, 2);
-			this.tableLayoutPanel4.Controls.Add(this.a1sig, 3, 2);
-			this.tableLayoutPanel4.Controls.Add(this.Label124, 4, 2);
-			this.tableLayoutPanel4.Controls.Add(this.a1type, 5, 2);
-			this.tableLayoutPanel4.Controls.Add(this.Label17, 6, 2);
-			this.tableLayoutPanel4.Controls.Add(this.a2_unit, 7, 2);
-			this.tableLayoutPanel4.Controls.Add(this.Label18, 0, 3);
-			this.tableLayoutPanel4.Controls.Add(this.a2decade, 1, 3);
-			this.tableLayoutPanel4.Controls.Add(this.Label265, 2, 3);
-			this.tableLayoutPanel4.Controls.Add(this.a2err, 3, 3);
-			this.tableLayoutPanel4.Controls.Add(this.Label264, 4, 3);
-			this.tableLayoutPanel4.Controls.Add(this.a2fixedvalue, 5, 3);
-			this.tableLayoutPanel4.Controls.Add(this.a2hold, 7, 3);
-			this.tableLayoutPanel4.Controls.Add(this.a2max, 1, 4);
-			this.tableLayoutPanel4.Controls.Add(this.a2mid, 3, 4);
-			this.tableLayoutPanel4.Controls.Add(this.a2min, 5, 4);
-			this.tableLayoutPanel4.Controls.Add(this.a2range, 7, 4);
-			this.tableLayoutPanel4.Controls.Add(this.a2sig, 1, 5);
-			this.tableLayoutPanel4.Controls.Add(this.a2type, 3, 5);
-			this.tableLayoutPanel4.Controls.Add(this.a3_unit, 5, 5);
-			this.tableLayoutPanel4.Controls.Add(this.a3decade, 7, 5);
-			this.tableLayoutPanel4.Controls.Add(this.a3err, 1, 6);
-			this.tableLayoutPanel4.Controls.Add(this.a3fixedvalue, 3, 6);
-			this.tableLayoutPanel4.Controls.Add(this.a3hold, 5, 6);
-			this.tableLayoutPanel4.Controls.Add(this.a3max, 7, 6);
-			this.tableLayoutPanel4.Controls.Add(this.a3mid, 1, 7);
-			this.tableLayoutPanel4.Controls.Add(this.a3min, 3, 7);
-			this.tableLayoutPanel4.Controls.Add(this.a3range, 5, 7);
-			this.tableLayoutPanel4.Controls.Add(this.a3sig, 7, 7);
-			this.tableLayoutPanel4.Controls.Add(this.a3type, 1, 8);
-			this.tableLayoutPanel4.Controls.Add(this.a4_unit, 3, 8);
-			this.tableLayoutPanel4.Controls.Add(this.a4decade, 5, 8);
-			this.tableLayoutPanel4.Controls.Add(this.a4err, 7, 8);
-			this.tableLayoutPanel4.Controls.Add(this.a4fixedvalue, 1, 9);
-			this.tableLayoutPanel4.Controls.Add(this.a4hold, 3, 9);
-			this.tableLayoutPanel4.Controls.Add(this.a4max, 5, 9);
-			this.tableLayoutPanel4.Controls.Add(this.a4mid, 7, 9);
-			this.tableLayoutPanel4.Controls.Add(this.a4min, 1, 10);
-			this.tableLayoutPanel4.Controls.Add(this.a4range, 3, 10);
-			this.tableLayoutPanel4.Controls.Add(this.a4sig, 5, 10);
-			this.tableLayoutPanel4.Controls.Add(this.a4type, 7, 10);
-			this.tableLayoutPanel4.Controls.Add(this.aoutsend, 0, 11);
-			this.tableLayoutPanel4.Controls.Add(this.aoutget, 1, 11);
+			this.tableLayoutPanel4.Controls.Add(this.Label25, 0, 2);
+			this.tableLayoutPanel4.Controls.Add(this.Label26, 0, 3);
+			this.tableLayoutPanel4.Controls.Add(this.Label27, 0, 4);
+			this.tableLayoutPanel4.Controls.Add(this.Decade, 0, 5);
+			this.tableLayoutPanel4.Controls.Add(this.Label123, 0, 6);
+			this.tableLayoutPanel4.Controls.Add(this.Label124, 0, 7);
+			this.tableLayoutPanel4.Controls.Add(this.Label17, 0, 8);
+			this.tableLayoutPanel4.Controls.Add(this.Label18, 0, 9);
+			this.tableLayoutPanel4.Controls.Add(this.Label265, 0, 10);
+			this.tableLayoutPanel4.Controls.Add(this.Label264, 0, 11);
+			this.tableLayoutPanel4.Controls.Add(this.a1sig, 1, 1);
+			this.tableLayoutPanel4.Controls.Add(this.a2sig, 2, 1);
+			this.tableLayoutPanel4.Controls.Add(this.a3sig, 3, 1);
+			this.tableLayoutPanel4.Controls.Add(this.a4sig, 4, 1);
+			this.tableLayoutPanel4.Controls.Add(this.a1type, 1, 2);
+			this.tableLayoutPanel4.Controls.Add(this.a2type, 2, 2);
+			this.tableLayoutPanel4.Controls.Add(this.a3type, 3, 2);
+			this.tableLayoutPanel4.Controls.Add(this.a4type, 4, 2);
+			this.tableLayoutPanel4.Controls.Add(this.a1_unit, 1, 3);
+			this.tableLayoutPanel4.Controls.Add(this.a2_unit, 2, 3);
+			this.tableLayoutPanel4.Controls.Add(this.a3_unit, 3, 3);
+			this.tableLayoutPanel4.Controls.Add(this.a4_unit, 4, 3);
+			this.tableLayoutPanel4.Controls.Add(this.a1err, 1, 4);
+			this.tableLayoutPanel4.Controls.Add(this.a2err, 2, 4);
+			this.tableLayoutPanel4.Controls.Add(this.a3err, 3, 4);
+			this.tableLayoutPanel4.Controls.Add(this.a4err, 4, 4);
+			this.tableLayoutPanel4.Controls.Add(this.a1range, 1, 5);
+			this.tableLayoutPanel4.Controls.Add(this.a2range, 2, 5);
+			this.tableLayoutPanel4.Controls.Add(this.a3range, 3, 5);
+			this.tableLayoutPanel4.Controls.Add(this.a4range, 4, 5);
+			this.tableLayoutPanel4.Controls.Add(this.a1min, 1, 6);
+			this.tableLayoutPanel4.Controls.Add(this.a2min, 2, 6);
+			this.tableLayoutPanel4.Controls.Add(this.a3min, 3, 6);
+			this.tableLayoutPanel4.Controls.Add(this.a4min, 4, 6);
+			this.tableLayoutPanel4.Controls.Add(this.a1mid, 1, 7);
+			this.tableLayoutPanel4.Controls.Add(this.a2mid, 2, 7);
+			this.tableLayoutPanel4.Controls.Add(this.a3mid, 3, 7);
+			this.tableLayoutPanel4.Controls.Add(this.a4mid, 4, 7);
+			this.tableLayoutPanel4.Controls.Add(this.a1max, 1, 8);
+			this.tableLayoutPanel4.Controls.Add(this.a2max, 2, 8);
+			this.tableLayoutPanel4.Controls.Add(this.a3max, 3, 8);
+			this.tableLayoutPanel4.Controls.Add(this.a4max, 4, 8);
+			this.tableLayoutPanel4.Controls.Add(this.a1decade, 1, 9);
+			this.tableLayoutPanel4.Controls.Add(this.a2decade, 2, 9);
+			this.tableLayoutPanel4.Controls.Add(this.a3decade, 3, 9);
+			this.tableLayoutPanel4.Controls.Add(this.a4decade, 4, 9);
+			this.tableLayoutPanel4.Controls.Add(this.a1hold, 1, 10);
+			this.tableLayoutPanel4.Controls.Add(this.a2hold, 2, 10);
+			this.tableLayoutPanel4.Controls.Add(this.a3hold, 3, 10);
+			this.tableLayoutPanel4.Controls.Add(this.a4hold, 4, 10);
+			this.tableLayoutPanel4.Controls.Add(this.a1fixedvalue, 1, 11);
+			this.tableLayoutPanel4.Controls.Add(this.a2fixedvalue, 2, 11);
+			this.tableLayoutPanel4.Controls.Add(this.a3fixedvalue, 3, 11);
+			this.tableLayoutPanel4.Controls.Add(this.a4fixedvalue, 4, 11);
+			this.tableLayoutPanel4.Controls.Add(this.aoutsend, 0, 12);
+			this.tableLayoutPanel4.Controls.Add(this.aoutget, 1, 12);
 			this.tableLayoutPanel4.Location = new System.Drawing.Point(12, 26);
 			this.tableLayoutPanel4.Name = "tableLayoutPanel4";
-			this.tableLayoutPanel4.Size = new System.Drawing.Size(976, 328);
+			this.tableLayoutPanel4.Size = new System.Drawing.Size(584, 361);
 			this.tableLayoutPanel4.TabIndex = 0;
-			this.tableLayoutPanel4.ColumnCount = 8;
-			this.tableLayoutPanel4.RowCount = 12;
+			this.tableLayoutPanel4.ColumnCount = 5;
+			this.tableLayoutPanel4.RowCount = 13;
 			// 
 			// Label19
 			// 
-			this.Label19.Location = new System.Drawing.Point(0, 3);
+			this.Label19.Location = new System.Drawing.Point(120, 0);
 			this.Label19.Name = "Label19";
-			this.Label19.Size = new System.Drawing.Size(118, 20);
+			this.Label19.Size = new System.Drawing.Size(112, 20);
 			this.Label19.TabIndex = 0;
-			this.Label19.Text = "Out1 unit";
+			this.Label19.Text = "Out 1";
 			// 
 			// Label20
 			// 
-			this.Label20.Location = new System.Drawing.Point(244, 3);
+			this.Label20.Location = new System.Drawing.Point(236, 0);
 			this.Label20.Name = "Label20";
-			this.Label20.Size = new System.Drawing.Size(118, 20);
+			this.Label20.Size = new System.Drawing.Size(112, 20);
 			this.Label20.TabIndex = 1;
-			this.Label20.Text = "Out1 decade";
+			this.Label20.Text = "Out 2";
 			// 
 			// Label21
 			// 
-			this.Label21.Location = new System.Drawing.Point(488, 3);
+			this.Label21.Location = new System.Drawing.Point(352, 0);
 			this.Label21.Name = "Label21";
-			this.Label21.Size = new System.Drawing.Size(118, 20);
+			this.Label21.Size = new System.Drawing.Size(112, 20);
 			this.Label21.TabIndex = 2;
-			this.Label21.Text = "Out1 alarm";
+			this.Label21.Text = "Out 3";
 			// 
 			// Label24
 			// 
-			this.Label24.Location = new System.Drawing.Point(732, 3);
+			this.Label24.Location = new System.Drawing.Point(468, 0);
 			this.Label24.Name = "Label24";
-			this.Label24.Size = new System.Drawing.Size(118, 20);
+			this.Label24.Size = new System.Drawing.Size(112, 20);
 			this.Label24.TabIndex = 3;
-			this.Label24.Text = "Out1 fixed value";
+			this.Label24.Text = "Out 4";
 			// 
 			// Label22
 			// 
@@ -9954,91 +9954,91 @@ namespace M200_DRALAVO
 			this.Label22.Name = "Label22";
 			this.Label22.Size = new System.Drawing.Size(118, 20);
 			this.Label22.TabIndex = 4;
-			this.Label22.Text = "Out1 hold";
+			this.Label22.Text = "Signal";
 			// 
 			// Label25
 			// 
-			this.Label25.Location = new System.Drawing.Point(244, 30);
+			this.Label25.Location = new System.Drawing.Point(0, 57);
 			this.Label25.Name = "Label25";
 			this.Label25.Size = new System.Drawing.Size(118, 20);
 			this.Label25.TabIndex = 5;
-			this.Label25.Text = "Out1 max";
+			this.Label25.Text = "Type";
 			// 
 			// Label26
 			// 
-			this.Label26.Location = new System.Drawing.Point(488, 30);
+			this.Label26.Location = new System.Drawing.Point(0, 84);
 			this.Label26.Name = "Label26";
 			this.Label26.Size = new System.Drawing.Size(118, 20);
 			this.Label26.TabIndex = 6;
-			this.Label26.Text = "Out1 mid";
+			this.Label26.Text = "Unit";
 			// 
 			// Label27
 			// 
-			this.Label27.Location = new System.Drawing.Point(732, 30);
+			this.Label27.Location = new System.Drawing.Point(0, 111);
 			this.Label27.Name = "Label27";
 			this.Label27.Size = new System.Drawing.Size(118, 20);
 			this.Label27.TabIndex = 7;
-			this.Label27.Text = "Out1 min";
+			this.Label27.Text = "Alarm";
 			// 
 			// Decade
 			// 
-			this.Decade.Location = new System.Drawing.Point(0, 57);
+			this.Decade.Location = new System.Drawing.Point(0, 138);
 			this.Decade.Name = "Decade";
 			this.Decade.Size = new System.Drawing.Size(118, 20);
 			this.Decade.TabIndex = 8;
-			this.Decade.Text = "Out1 range";
+			this.Decade.Text = "Range";
 			// 
 			// Label123
 			// 
-			this.Label123.Location = new System.Drawing.Point(244, 57);
+			this.Label123.Location = new System.Drawing.Point(0, 165);
 			this.Label123.Name = "Label123";
 			this.Label123.Size = new System.Drawing.Size(118, 20);
 			this.Label123.TabIndex = 9;
-			this.Label123.Text = "Out1 signal";
+			this.Label123.Text = "Min";
 			// 
 			// Label124
 			// 
-			this.Label124.Location = new System.Drawing.Point(488, 57);
+			this.Label124.Location = new System.Drawing.Point(0, 192);
 			this.Label124.Name = "Label124";
 			this.Label124.Size = new System.Drawing.Size(118, 20);
 			this.Label124.TabIndex = 10;
-			this.Label124.Text = "Out1 type";
+			this.Label124.Text = "Mid";
 			// 
 			// Label17
 			// 
-			this.Label17.Location = new System.Drawing.Point(732, 57);
+			this.Label17.Location = new System.Drawing.Point(0, 219);
 			this.Label17.Name = "Label17";
 			this.Label17.Size = new System.Drawing.Size(118, 20);
 			this.Label17.TabIndex = 11;
-			this.Label17.Text = "Out2 unit";
+			this.Label17.Text = "Max";
 			// 
 			// Label18
 			// 
-			this.Label18.Location = new System.Drawing.Point(0, 84);
+			this.Label18.Location = new System.Drawing.Point(0, 246);
 			this.Label18.Name = "Label18";
 			this.Label18.Size = new System.Drawing.Size(118, 20);
 			this.Label18.TabIndex = 12;
-			this.Label18.Text = "Out2 decade";
+			this.Label18.Text = "Decades";
 			// 
 			// Label265
 			// 
-			this.Label265.Location = new System.Drawing.Point(244, 84);
+			this.Label265.Location = new System.Drawing.Point(0, 273);
 			this.Label265.Name = "Label265";
 			this.Label265.Size = new System.Drawing.Size(118, 20);
 			this.Label265.TabIndex = 13;
-			this.Label265.Text = "Out2 alarm";
+			this.Label265.Text = "Hold";
 			// 
 			// Label264
 			// 
-			this.Label264.Location = new System.Drawing.Point(488, 84);
+			this.Label264.Location = new System.Drawing.Point(0, 300);
 			this.Label264.Name = "Label264";
 			this.Label264.Size = new System.Drawing.Size(118, 20);
 			this.Label264.TabIndex = 14;
-			this.Label264.Text = "Out2 fixed value";
+			this.Label264.Text = "Fixed value";
 			// 
 			// a1sig
 			// 
-			this.a1sig.Location = new System.Drawing.Point(364, 54);
+			this.a1sig.Location = new System.Drawing.Point(120, 27);
 			this.a1sig.Name = "a1sig";
 			this.a1sig.Size = new System.Drawing.Size(112, 21);
 			this.a1sig.TabIndex = 15;
@@ -10049,14 +10049,14 @@ namespace M200_DRALAVO
             "Off",
             "3.6 mA",
             "22.0 mA"});
-			this.a1err.Location = new System.Drawing.Point(608, 0);
+			this.a1err.Location = new System.Drawing.Point(120, 108);
 			this.a1err.Name = "a1err";
 			this.a1err.Size = new System.Drawing.Size(112, 21);
 			this.a1err.TabIndex = 16;
 			// 
 			// a1type
 			// 
-			this.a1type.Location = new System.Drawing.Point(608, 54);
+			this.a1type.Location = new System.Drawing.Point(120, 54);
 			this.a1type.Name = "a1type";
 			this.a1type.Size = new System.Drawing.Size(112, 21);
 			this.a1type.TabIndex = 17;
@@ -10067,28 +10067,28 @@ namespace M200_DRALAVO
 			this.a1range.Items.AddRange(new object[] {
             "4-20 mA",
             "0-20 mA"});
-			this.a1range.Location = new System.Drawing.Point(120, 54);
+			this.a1range.Location = new System.Drawing.Point(120, 135);
 			this.a1range.Name = "a1range";
 			this.a1range.Size = new System.Drawing.Size(112, 21);
 			this.a1range.TabIndex = 18;
 			// 
 			// a1min
 			// 
-			this.a1min.Location = new System.Drawing.Point(852, 27);
+			this.a1min.Location = new System.Drawing.Point(120, 162);
 			this.a1min.Name = "a1min";
 			this.a1min.Size = new System.Drawing.Size(112, 21);
 			this.a1min.TabIndex = 19;
 			// 
 			// a1mid
 			// 
-			this.a1mid.Location = new System.Drawing.Point(608, 27);
+			this.a1mid.Location = new System.Drawing.Point(120, 189);
 			this.a1mid.Name = "a1mid";
 			this.a1mid.Size = new System.Drawing.Size(112, 21);
 			this.a1mid.TabIndex = 20;
 			// 
 			// a1max
 			// 
-			this.a1max.Location = new System.Drawing.Point(364, 27);
+			this.a1max.Location = new System.Drawing.Point(120, 216);
 			this.a1max.Name = "a1max";
 			this.a1max.Size = new System.Drawing.Size(112, 21);
 			this.a1max.TabIndex = 21;
@@ -10106,7 +10106,7 @@ namespace M200_DRALAVO
             "ppm",
             "ppb",
             "ppt"});
-			this.a1_unit.Location = new System.Drawing.Point(120, 0);
+			this.a1_unit.Location = new System.Drawing.Point(120, 81);
 			this.a1_unit.Name = "a1_unit";
 			this.a1_unit.Size = new System.Drawing.Size(112, 21);
 			this.a1_unit.TabIndex = 22;
@@ -10118,7 +10118,7 @@ namespace M200_DRALAVO
             "2",
             "3",
             "4"});
-			this.a1decade.Location = new System.Drawing.Point(364, 0);
+			this.a1decade.Location = new System.Drawing.Point(120, 243);
 			this.a1decade.Name = "a1decade";
 			this.a1decade.Size = new System.Drawing.Size(112, 21);
 			this.a1decade.TabIndex = 23;
@@ -10129,7 +10129,7 @@ namespace M200_DRALAVO
             "Last Value",
             "Fixed Value",
             "Off"});
-			this.a1hold.Location = new System.Drawing.Point(120, 27);
+			this.a1hold.Location = new System.Drawing.Point(120, 270);
 			this.a1hold.Name = "a1hold";
 			this.a1hold.Size = new System.Drawing.Size(112, 21);
 			this.a1hold.TabIndex = 24;
@@ -10137,7 +10137,7 @@ namespace M200_DRALAVO
 			// 
 			// a1fixedvalue
 			// 
-			this.a1fixedvalue.Location = new System.Drawing.Point(852, 0);
+			this.a1fixedvalue.Location = new System.Drawing.Point(120, 297);
 			this.a1fixedvalue.Name = "a1fixedvalue";
 			this.a1fixedvalue.Size = new System.Drawing.Size(112, 21);
 			this.a1fixedvalue.TabIndex = 25;
@@ -10145,7 +10145,7 @@ namespace M200_DRALAVO
 			// 
 			// aoutsend
 			// 
-			this.aoutsend.Location = new System.Drawing.Point(0, 299);
+			this.aoutsend.Location = new System.Drawing.Point(0, 332);
 			this.aoutsend.Name = "aoutsend";
 			this.aoutsend.Size = new System.Drawing.Size(94, 25);
 			this.aoutsend.TabIndex = 26;
@@ -10154,7 +10154,7 @@ namespace M200_DRALAVO
 			// 
 			// a2sig
 			// 
-			this.a2sig.Location = new System.Drawing.Point(120, 135);
+			this.a2sig.Location = new System.Drawing.Point(236, 27);
 			this.a2sig.Name = "a2sig";
 			this.a2sig.Size = new System.Drawing.Size(112, 21);
 			this.a2sig.TabIndex = 27;
@@ -10165,14 +10165,14 @@ namespace M200_DRALAVO
             "Off",
             "3.6 mA",
             "22.0 mA"});
-			this.a2err.Location = new System.Drawing.Point(364, 81);
+			this.a2err.Location = new System.Drawing.Point(236, 108);
 			this.a2err.Name = "a2err";
 			this.a2err.Size = new System.Drawing.Size(112, 21);
 			this.a2err.TabIndex = 28;
 			// 
 			// a2type
 			// 
-			this.a2type.Location = new System.Drawing.Point(364, 135);
+			this.a2type.Location = new System.Drawing.Point(236, 54);
 			this.a2type.Name = "a2type";
 			this.a2type.Size = new System.Drawing.Size(112, 21);
 			this.a2type.TabIndex = 29;
@@ -10183,28 +10183,28 @@ namespace M200_DRALAVO
 			this.a2range.Items.AddRange(new object[] {
             "4-20 mA",
             "0-20 mA"});
-			this.a2range.Location = new System.Drawing.Point(852, 108);
+			this.a2range.Location = new System.Drawing.Point(236, 135);
 			this.a2range.Name = "a2range";
 			this.a2range.Size = new System.Drawing.Size(112, 21);
 			this.a2range.TabIndex = 30;
 			// 
 			// a2min
 			// 
-			this.a2min.Location = new System.Drawing.Point(608, 108);
+			this.a2min.Location = new System.Drawing.Point(236, 162);
 			this.a2min.Name = "a2min";
 			this.a2min.Size = new System.Drawing.Size(112, 21);
 			this.a2min.TabIndex = 31;
 			// 
 			// a2mid
 			// 
-			this.a2mid.Location = new System.Drawing.Point(364, 108);
+			this.a2mid.Location = new System.Drawing.Point(236, 189);
 			this.a2mid.Name = "a2mid";
 			this.a2mid.Size = new System.Drawing.Size(112, 21);
 			this.a2mid.TabIndex = 32;
 			// 
 			// a2max
 			// 
-			this.a2max.Location = new System.Drawing.Point(120, 108);
+			this.a2max.Location = new System.Drawing.Point(236, 216);
 			this.a2max.Name = "a2max";
 			this.a2max.Size = new System.Drawing.Size(112, 21);
 			this.a2max.TabIndex = 33;
@@ -10222,7 +10222,7 @@ namespace M200_DRALAVO
             "ppm",
             "ppb",
             "ppt"});
-			this.a2_unit.Location = new System.Drawing.Point(852, 54);
+			this.a2_unit.Location = new System.Drawing.Point(236, 81);
 			this.a2_unit.Name = "a2_unit";
 			this.a2_unit.Size = new System.Drawing.Size(112, 21);
 			this.a2_unit.TabIndex = 34;
@@ -10234,7 +10234,7 @@ namespace M200_DRALAVO
             "2",
             "3",
             "4"});
-			this.a2decade.Location = new System.Drawing.Point(120, 81);
+			this.a2decade.Location = new System.Drawing.Point(236, 243);
 			this.a2decade.Name = "a2decade";
 			this.a2decade.Size = new System.Drawing.Size(112, 21);
 			this.a2decade.TabIndex = 35;
@@ -10245,7 +10245,7 @@ namespace M200_DRALAVO
             "Last Value",
             "Fixed Value",
             "Off"});
-			this.a2hold.Location = new System.Drawing.Point(852, 81);
+			this.a2hold.Location = new System.Drawing.Point(236, 270);
 			this.a2hold.Name = "a2hold";
 			this.a2hold.Size = new System.Drawing.Size(112, 21);
 			this.a2hold.TabIndex = 36;
@@ -10253,7 +10253,7 @@ namespace M200_DRALAVO
 			// 
 			// a2fixedvalue
 			// 
-			this.a2fixedvalue.Location = new System.Drawing.Point(608, 81);
+			this.a2fixedvalue.Location = new System.Drawing.Point(236, 297);
 			this.a2fixedvalue.Name = "a2fixedvalue";
 			this.a2fixedvalue.Size = new System.Drawing.Size(112, 21);
 			this.a2fixedvalue.TabIndex = 37;
@@ -10261,7 +10261,7 @@ namespace M200_DRALAVO
 			// 
 			// a3sig
 			// 
-			this.a3sig.Location = new System.Drawing.Point(852, 189);
+			this.a3sig.Location = new System.Drawing.Point(352, 27);
 			this.a3sig.Name = "a3sig";
 			this.a3sig.Size = new System.Drawing.Size(112, 21);
 			this.a3sig.TabIndex = 38;
@@ -10272,14 +10272,14 @@ namespace M200_DRALAVO
             "Off",
             "3.6 mA",
             "22.0 mA"});
-			this.a3err.Location = new System.Drawing.Point(120, 162);
+			this.a3err.Location = new System.Drawing.Point(352, 108);
 			this.a3err.Name = "a3err";
 			this.a3err.Size = new System.Drawing.Size(112, 21);
 			this.a3err.TabIndex = 39;
 			// 
 			// a3type
 			// 
-			this.a3type.Location = new System.Drawing.Point(120, 216);
+			this.a3type.Location = new System.Drawing.Point(352, 54);
 			this.a3type.Name = "a3type";
 			this.a3type.Size = new System.Drawing.Size(112, 21);
 			this.a3type.TabIndex = 40;
@@ -10290,28 +10290,28 @@ namespace M200_DRALAVO
 			this.a3range.Items.AddRange(new object[] {
             "4-20 mA",
             "0-20 mA"});
-			this.a3range.Location = new System.Drawing.Point(608, 189);
+			this.a3range.Location = new System.Drawing.Point(352, 135);
 			this.a3range.Name = "a3range";
 			this.a3range.Size = new System.Drawing.Size(112, 21);
 			this.a3range.TabIndex = 41;
 			// 
 			// a3min
 			// 
-			this.a3min.Location = new System.Drawing.Point(364, 189);
+			this.a3min.Location = new System.Drawing.Point(352, 162);
 			this.a3min.Name = "a3min";
 			this.a3min.Size = new System.Drawing.Size(112, 21);
 			this.a3min.TabIndex = 42;
 			// 
 			// a3mid
 			// 
-			this.a3mid.Location = new System.Drawing.Point(120, 189);
+			this.a3mid.Location = new System.Drawing.Point(352, 189);
 			this.a3mid.Name = "a3mid";
 			this.a3mid.Size = new System.Drawing.Size(112, 21);
 			this.a3mid.TabIndex = 43;
 			// 
 			// a3max
 			// 
-			this.a3max.Location = new System.Drawing.Point(852, 162);
+			this.a3max.Location = new System.Drawing.Point(352, 216);
 			this.a3max.Name = "a3max";
 			this.a3max.Size = new System.Drawing.Size(112, 21);
 			this.a3max.TabIndex = 44;
@@ -10329,7 +10329,7 @@ namespace M200_DRALAVO
             "ppm",
             "ppb",
             "ppt"});
-			this.a3_unit.Location = new System.Drawing.Point(608, 135);
+			this.a3_unit.Location = new System.Drawing.Point(352, 81);
 			this.a3_unit.Name = "a3_unit";
 			this.a3_unit.Size = new System.Drawing.Size(112, 21);
 			this.a3_unit.TabIndex = 45;
@@ -10341,7 +10341,7 @@ namespace M200_DRALAVO
             "2",
             "3",
             "4"});
-			this.a3decade.Location = new System.Drawing.Point(852, 135);
+			this.a3decade.Location = new System.Drawing.Point(352, 243);
 			this.a3decade.Name = "a3decade";
 			this.a3decade.Size = new System.Drawing.Size(112, 21);
 			this.a3decade.TabIndex = 46;
@@ -10352,7 +10352,7 @@ namespace M200_DRALAVO
             "Last Value",
             "Fixed Value",
             "Off"});
-			this.a3hold.Location = new System.Drawing.Point(608, 162);
+			this.a3hold.Location = new System.Drawing.Point(352, 270);
 			this.a3hold.Name = "a3hold";
 			this.a3hold.Size = new System.Drawing.Size(112, 21);
 			this.a3hold.TabIndex = 47;
@@ -10360,7 +10360,7 @@ namespace M200_DRALAVO
 			// 
 			// a3fixedvalue
 			// 
-			this.a3fixedvalue.Location = new System.Drawing.Point(364, 162);
+			this.a3fixedvalue.Location = new System.Drawing.Point(352, 297);
 			this.a3fixedvalue.Name = "a3fixedvalue";
 			this.a3fixedvalue.Size = new System.Drawing.Size(112, 21);
 			this.a3fixedvalue.TabIndex = 48;
@@ -10368,7 +10368,7 @@ namespace M200_DRALAVO
 			// 
 			// a4sig
 			// 
-			this.a4sig.Location = new System.Drawing.Point(608, 270);
+			this.a4sig.Location = new System.Drawing.Point(468, 27);
 			this.a4sig.Name = "a4sig";
 			this.a4sig.Size = new System.Drawing.Size(112, 21);
 			this.a4sig.TabIndex = 49;
@@ -10379,14 +10379,14 @@ namespace M200_DRALAVO
             "Off",
             "3.6 mA",
             "22.0 mA"});
-			this.a4err.Location = new System.Drawing.Point(852, 216);
+			this.a4err.Location = new System.Drawing.Point(468, 108);
 			this.a4err.Name = "a4err";
 			this.a4err.Size = new System.Drawing.Size(112, 21);
 			this.a4err.TabIndex = 50;
 			// 
 			// a4type
 			// 
-			this.a4type.Location = new System.Drawing.Point(852, 270);
+			this.a4type.Location = new System.Drawing.Point(468, 54);
 			this.a4type.Name = "a4type";
 			this.a4type.Size = new System.Drawing.Size(112, 21);
 			this.a4type.TabIndex = 51;
@@ -10397,28 +10397,28 @@ namespace M200_DRALAVO
 			this.a4range.Items.AddRange(new object[] {
             "4-20 mA",
             "0-20 mA"});
-			this.a4range.Location = new System.Drawing.Point(364, 270);
+			this.a4range.Location = new System.Drawing.Point(468, 135);
 			this.a4range.Name = "a4range";
 			this.a4range.Size = new System.Drawing.Size(112, 21);
 			this.a4range.TabIndex = 52;
 			// 
 			// a4min
 			// 
-			this.a4min.Location = new System.Drawing.Point(120, 270);
+			this.a4min.Location = new System.Drawing.Point(468, 162);
 			this.a4min.Name = "a4min";
 			this.a4min.Size = new System.Drawing.Size(112, 21);
 			this.a4min.TabIndex = 53;
 			// 
 			// a4mid
 			// 
-			this.a4mid.Location = new System.Drawing.Point(852, 243);
+			this.a4mid.Location = new System.Drawing.Point(468, 189);
 			this.a4mid.Name = "a4mid";
 			this.a4mid.Size = new System.Drawing.Size(112, 21);
 			this.a4mid.TabIndex = 54;
 			// 
 			// a4max
 			// 
-			this.a4max.Location = new System.Drawing.Point(608, 243);
+			this.a4max.Location = new System.Drawing.Point(468, 216);
 			this.a4max.Name = "a4max";
 			this.a4max.Size = new System.Drawing.Size(112, 21);
 			this.a4max.TabIndex = 55;
@@ -10436,7 +10436,7 @@ namespace M200_DRALAVO
             "ppm",
             "ppb",
             "ppt"});
-			this.a4_unit.Location = new System.Drawing.Point(364, 216);
+			this.a4_unit.Location = new System.Drawing.Point(468, 81);
 			this.a4_unit.Name = "a4_unit";
 			this.a4_unit.Size = new System.Drawing.Size(112, 21);
 			this.a4_unit.TabIndex = 56;
@@ -10448,7 +10448,7 @@ namespace M200_DRALAVO
             "2",
             "3",
             "4"});
-			this.a4decade.Location = new System.Drawing.Point(608, 216);
+			this.a4decade.Location = new System.Drawing.Point(468, 243);
 			this.a4decade.Name = "a4decade";
 			this.a4decade.Size = new System.Drawing.Size(112, 21);
 			this.a4decade.TabIndex = 57;
@@ -10459,7 +10459,7 @@ namespace M200_DRALAVO
             "Last Value",
             "Fixed Value",
             "Off"});
-			this.a4hold.Location = new System.Drawing.Point(364, 243);
+			this.a4hold.Location = new System.Drawing.Point(468, 270);
 			this.a4hold.Name = "a4hold";
 			this.a4hold.Size = new System.Drawing.Size(112, 21);
 			this.a4hold.TabIndex = 58;
@@ -10467,7 +10467,7 @@ namespace M200_DRALAVO
 			// 
 			// a4fixedvalue
 			// 
-			this.a4fixedvalue.Location = new System.Drawing.Point(120, 243);
+			this.a4fixedvalue.Location = new System.Drawing.Point(468, 297);
 			this.a4fixedvalue.Name = "a4fixedvalue";
 			this.a4fixedvalue.Size = new System.Drawing.Size(112, 21);
 			this.a4fixedvalue.TabIndex = 59;
@@ -10475,7 +10475,7 @@ namespace M200_DRALAVO
 			// 
 			// aoutget
 			// 
-			this.aoutget.Location = new System.Drawing.Point(100, 299);
+			this.aoutget.Location = new System.Drawing.Point(100, 332);
 			this.aoutget.Name = "aoutget";
 			this.aoutget.Size = new System.Drawing.Size(94, 25);
 			this.aoutget.TabIndex = 60;
@@ -10484,86 +10484,86 @@ namespace M200_DRALAVO
 			// 
 			// tableLayoutPanel5
 			// 
-			this.tableLayoutPanel5.Controls.Add(this.Label34, 0, 0);
-			this.tableLayoutPanel5.Controls.Add(this.r1delay, 1, 0);
+			this.tableLayoutPanel5.Controls.Add(this.Label34, 1, 0);
 			this.tableLayoutPanel5.Controls.Add(this.Label33, 2, 0);
-			this.tableLayoutPanel5.Controls.Add(this.r1h, 3, 0);
-			this.tableLayoutPanel5.Controls.Add(this.Label178, 0, 1);
-			this.tableLayoutPanel5.Controls.Add(this.r1hold, 1, 1);
-			this.tableLayoutPanel5.Controls.Add(this.Label32, 2, 1);
-			this.tableLayoutPanel5.Controls.Add(this.r1state, 3, 1);
-			this.tableLayoutPanel5.Controls.Add(this.Label38, 0, 2);
-			this.tableLayoutPanel5.Controls.Add(this.r2delay, 1, 2);
-			this.tableLayoutPanel5.Controls.Add(this.Label37, 2, 2);
-			this.tableLayoutPanel5.Controls.Add(this.r2h, 3, 2);
+			this.tableLayoutPanel5.Controls.Add(this.Label178, 3, 0);
+			this.tableLayoutPanel5.Controls.Add(this.Label32, 4, 0);
+			this.tableLayoutPanel5.Controls.Add(this.Label38, 0, 1);
+			this.tableLayoutPanel5.Controls.Add(this.Label37, 0, 2);
 			this.tableLayoutPanel5.Controls.Add(this.Label36, 0, 3);
-			this.tableLayoutPanel5.Controls.Add(this.r2hold, 1, 3);
-			this.tableLayoutPanel5.Controls.Add(this.Label35, 2, 3);
-			this.tableLayoutPanel5.Controls.Add(this.r2state, 3, 3);
-			this.tableLayoutPanel5.Controls.Add(this.r3delay, 1, 4);
-			this.tableLayoutPanel5.Controls.Add(this.r3h, 3, 4);
-			this.tableLayoutPanel5.Controls.Add(this.r3hold, 1, 5);
-			this.tableLayoutPanel5.Controls.Add(this.r3state, 3, 5);
-			this.tableLayoutPanel5.Controls.Add(this.r4delay, 1, 6);
-			this.tableLayoutPanel5.Controls.Add(this.r4h, 3, 6);
-			this.tableLayoutPanel5.Controls.Add(this.r4hold, 1, 7);
-			this.tableLayoutPanel5.Controls.Add(this.r4state, 3, 7);
-			this.tableLayoutPanel5.Controls.Add(this.relaysend, 0, 8);
-			this.tableLayoutPanel5.Controls.Add(this.relayget, 1, 8);
-			this.tableLayoutPanel5.Location = new System.Drawing.Point(12, 161);
+			this.tableLayoutPanel5.Controls.Add(this.Label35, 0, 4);
+			this.tableLayoutPanel5.Controls.Add(this.r1hold, 1, 1);
+			this.tableLayoutPanel5.Controls.Add(this.r2hold, 2, 1);
+			this.tableLayoutPanel5.Controls.Add(this.r3hold, 3, 1);
+			this.tableLayoutPanel5.Controls.Add(this.r4hold, 4, 1);
+			this.tableLayoutPanel5.Controls.Add(this.r1delay, 1, 2);
+			this.tableLayoutPanel5.Controls.Add(this.r2delay, 2, 2);
+			this.tableLayoutPanel5.Controls.Add(this.r3delay, 3, 2);
+			this.tableLayoutPanel5.Controls.Add(this.r4delay, 4, 2);
+			this.tableLayoutPanel5.Controls.Add(this.r1h, 1, 3);
+			this.tableLayoutPanel5.Controls.Add(this.r2h, 2, 3);
+			this.tableLayoutPanel5.Controls.Add(this.r3h, 3, 3);
+			this.tableLayoutPanel5.Controls.Add(this.r4h, 4, 3);
+			this.tableLayoutPanel5.Controls.Add(this.r1state, 1, 4);
+			this.tableLayoutPanel5.Controls.Add(this.r2state, 2, 4);
+			this.tableLayoutPanel5.Controls.Add(this.r3state, 3, 4);
+			this.tableLayoutPanel5.Controls.Add(this.r4state, 4, 4);
+			this.tableLayoutPanel5.Controls.Add(this.relaysend, 0, 5);
+			this.tableLayoutPanel5.Controls.Add(this.relayget, 1, 5);
+			this.tableLayoutPanel5.Location = new System.Drawing.Point(12, 53);
 			this.tableLayoutPanel5.Name = "tableLayoutPanel5";
-			this.tableLayoutPanel5.Size = new System.Drawing.Size(488, 247);
+			this.tableLayoutPanel5.Size = new System.Drawing.Size(584, 172);
 			this.tableLayoutPanel5.TabIndex = 5;
-			this.tableLayoutPanel5.ColumnCount = 4;
-			this.tableLayoutPanel5.RowCount = 9;
+			this.tableLayoutPanel5.ColumnCount = 5;
+			this.tableLayoutPanel5.RowCount = 6;
 			// 
 			// Label34
 			// 
-			this.Label34.Location = new System.Drawing.Point(0, 3);
+			this.Label34.Location = new System.Drawing.Point(120, 0);
 			this.Label34.Name = "Label34";
-			this.Label34.Size = new System.Drawing.Size(118, 20);
+			this.Label34.Size = new System.Drawing.Size(112, 20);
 			this.Label34.TabIndex = 0;
-			this.Label34.Text = "Relay1 delay";
+			this.Label34.Text = "Relay 1";
 			// 
 			// Label33
 			// 
-			this.Label33.Location = new System.Drawing.Point(244, 3);
+			this.Label33.Location = new System.Drawing.Point(236, 0);
 			this.Label33.Name = "Label33";
-			this.Label33.Size = new System.Drawing.Size(118, 20);
+			this.Label33.Size = new System.Drawing.Size(112, 20);
 			this.Label33.TabIndex = 1;
-			this.Label33.Text = "Relay1 hysteresis";
+			this.Label33.Text = "Relay 2";
 			// 
 			// Label178
 			// 
-			this.Label178.Location = new System.Drawing.Point(0, 30);
+			this.Label178.Location = new System.Drawing.Point(352, 0);
 			this.Label178.Name = "Label178";
-			this.Label178.Size = new System.Drawing.Size(118, 20);
+			this.Label178.Size = new System.Drawing.Size(112, 20);
 			this.Label178.TabIndex = 2;
-			this.Label178.Text = "Relay1 hold";
+			this.Label178.Text = "Relay 3";
 			// 
 			// Label32
 			// 
-			this.Label32.Location = new System.Drawing.Point(244, 30);
+			this.Label32.Location = new System.Drawing.Point(468, 0);
 			this.Label32.Name = "Label32";
-			this.Label32.Size = new System.Drawing.Size(118, 20);
+			this.Label32.Size = new System.Drawing.Size(112, 20);
 			this.Label32.TabIndex = 3;
-			this.Label32.Text = "Relay1 state";
+			this.Label32.Text = "Relay 4";
 			// 
 			// Label38
 			// 
-			this.Label38.Location = new System.Drawing.Point(0, 57);
+			this.Label38.Location = new System.Drawing.Point(0, 30);
 			this.Label38.Name = "Label38";
 			this.Label38.Size = new System.Drawing.Size(118, 20);
 			this.Label38.TabIndex = 4;
-			this.Label38.Text = "Relay2 delay";
+			this.Label38.Text = "Hold";
 			// 
 			// Label37
 			// 
-			this.Label37.Location = new System.Drawing.Point(244, 57);
+			this.Label37.Location = new System.Drawing.Point(0, 57);
 			this.Label37.Name = "Label37";
 			this.Label37.Size = new System.Drawing.Size(118, 20);
 			this.Label37.TabIndex = 5;
-			this.Label37.Text = "Relay2 hysteresis";
+			this.Label37.Text = "Delay (s)";
 			// 
 			// Label36
 			// 
@@ -10571,19 +10571,19 @@ namespace M200_DRALAVO
 			this.Label36.Name = "Label36";
 			this.Label36.Size = new System.Drawing.Size(118, 20);
 			this.Label36.TabIndex = 6;
-			this.Label36.Text = "Relay2 hold";
+			this.Label36.Text = "Hysteresis";
 			// 
 			// Label35
 			// 
-			this.Label35.Location = new System.Drawing.Point(244, 84);
+			this.Label35.Location = new System.Drawing.Point(0, 111);
 			this.Label35.Name = "Label35";
 			this.Label35.Size = new System.Drawing.Size(118, 20);
 			this.Label35.TabIndex = 7;
-			this.Label35.Text = "Relay2 state";
+			this.Label35.Text = "State";
 			// 
 			// r1delay
 			// 
-			this.r1delay.Location = new System.Drawing.Point(120, 0);
+			this.r1delay.Location = new System.Drawing.Point(120, 54);
 			this.r1delay.Name = "r1delay";
 			this.r1delay.Size = new System.Drawing.Size(112, 21);
 			this.r1delay.TabIndex = 8;
@@ -10591,7 +10591,7 @@ namespace M200_DRALAVO
 			// 
 			// r1h
 			// 
-			this.r1h.Location = new System.Drawing.Point(364, 0);
+			this.r1h.Location = new System.Drawing.Point(120, 81);
 			this.r1h.Name = "r1h";
 			this.r1h.Size = new System.Drawing.Size(112, 21);
 			this.r1h.TabIndex = 9;
@@ -10613,14 +10613,14 @@ namespace M200_DRALAVO
 			this.r1state.Items.AddRange(new object[] {
             "Normal",
             "Inverted"});
-			this.r1state.Location = new System.Drawing.Point(364, 27);
+			this.r1state.Location = new System.Drawing.Point(120, 108);
 			this.r1state.Name = "r1state";
 			this.r1state.Size = new System.Drawing.Size(112, 21);
 			this.r1state.TabIndex = 11;
 			// 
 			// r2delay
 			// 
-			this.r2delay.Location = new System.Drawing.Point(120, 54);
+			this.r2delay.Location = new System.Drawing.Point(236, 54);
 			this.r2delay.Name = "r2delay";
 			this.r2delay.Size = new System.Drawing.Size(112, 21);
 			this.r2delay.TabIndex = 12;
@@ -10628,7 +10628,7 @@ namespace M200_DRALAVO
 			// 
 			// r2h
 			// 
-			this.r2h.Location = new System.Drawing.Point(364, 54);
+			this.r2h.Location = new System.Drawing.Point(236, 81);
 			this.r2h.Name = "r2h";
 			this.r2h.Size = new System.Drawing.Size(112, 21);
 			this.r2h.TabIndex = 13;
@@ -10636,7 +10636,7 @@ namespace M200_DRALAVO
 			// 
 			// r3delay
 			// 
-			this.r3delay.Location = new System.Drawing.Point(120, 108);
+			this.r3delay.Location = new System.Drawing.Point(352, 54);
 			this.r3delay.Name = "r3delay";
 			this.r3delay.Size = new System.Drawing.Size(112, 21);
 			this.r3delay.TabIndex = 14;
@@ -10644,7 +10644,7 @@ namespace M200_DRALAVO
 			// 
 			// r3h
 			// 
-			this.r3h.Location = new System.Drawing.Point(364, 108);
+			this.r3h.Location = new System.Drawing.Point(352, 81);
 			this.r3h.Name = "r3h";
 			this.r3h.Size = new System.Drawing.Size(112, 21);
 			this.r3h.TabIndex = 15;
@@ -10652,7 +10652,7 @@ namespace M200_DRALAVO
 			// 
 			// r4delay
 			// 
-			this.r4delay.Location = new System.Drawing.Point(120, 162);
+			this.r4delay.Location = new System.Drawing.Point(468, 54);
 			this.r4delay.Name = "r4delay";
 			this.r4delay.Size = new System.Drawing.Size(112, 21);
 			this.r4delay.TabIndex = 16;
@@ -10660,7 +10660,7 @@ namespace M200_DRALAVO
 			// 
 			// r4h
 			// 
-			this.r4h.Location = new System.Drawing.Point(364, 162);
+			this.r4h.Location = new System.Drawing.Point(468, 81);
 			this.r4h.Name = "r4h";
 			this.r4h.Size = new System.Drawing.Size(112, 21);
 			this.r4h.TabIndex = 17;
@@ -10672,7 +10672,7 @@ namespace M200_DRALAVO
             "Last",
             "On",
             "Off"});
-			this.r2hold.Location = new System.Drawing.Point(120, 81);
+			this.r2hold.Location = new System.Drawing.Point(236, 27);
 			this.r2hold.Name = "r2hold";
 			this.r2hold.Size = new System.Drawing.Size(112, 21);
 			this.r2hold.TabIndex = 18;
@@ -10682,14 +10682,14 @@ namespace M200_DRALAVO
 			this.r2state.Items.AddRange(new object[] {
             "Normal",
             "Inverted"});
-			this.r2state.Location = new System.Drawing.Point(364, 81);
+			this.r2state.Location = new System.Drawing.Point(236, 108);
 			this.r2state.Name = "r2state";
 			this.r2state.Size = new System.Drawing.Size(112, 21);
 			this.r2state.TabIndex = 19;
 			// 
 			// relaysend
 			// 
-			this.relaysend.Location = new System.Drawing.Point(0, 218);
+			this.relaysend.Location = new System.Drawing.Point(0, 143);
 			this.relaysend.Name = "relaysend";
 			this.relaysend.Size = new System.Drawing.Size(94, 25);
 			this.relaysend.TabIndex = 20;
@@ -10702,7 +10702,7 @@ namespace M200_DRALAVO
             "Last",
             "On",
             "Off"});
-			this.r3hold.Location = new System.Drawing.Point(120, 135);
+			this.r3hold.Location = new System.Drawing.Point(352, 27);
 			this.r3hold.Name = "r3hold";
 			this.r3hold.Size = new System.Drawing.Size(112, 21);
 			this.r3hold.TabIndex = 21;
@@ -10712,7 +10712,7 @@ namespace M200_DRALAVO
 			this.r3state.Items.AddRange(new object[] {
             "Normal",
             "Inverted"});
-			this.r3state.Location = new System.Drawing.Point(364, 135);
+			this.r3state.Location = new System.Drawing.Point(352, 108);
 			this.r3state.Name = "r3state";
 			this.r3state.Size = new System.Drawing.Size(112, 21);
 			this.r3state.TabIndex = 22;
@@ -10723,7 +10723,7 @@ namespace M200_DRALAVO
             "Last",
             "On",
             "Off"});
-			this.r4hold.Location = new System.Drawing.Point(120, 189);
+			this.r4hold.Location = new System.Drawing.Point(468, 27);
 			this.r4hold.Name = "r4hold";
 			this.r4hold.Size = new System.Drawing.Size(112, 21);
 			this.r4hold.TabIndex = 23;
@@ -10733,14 +10733,14 @@ namespace M200_DRALAVO
 			this.r4state.Items.AddRange(new object[] {
             "Normal",
             "Inverted"});
-			this.r4state.Location = new System.Drawing.Point(364, 189);
+			this.r4state.Location = new System.Drawing.Point(468, 108);
 			this.r4state.Name = "r4state";
 			this.r4state.Size = new System.Drawing.Size(112, 21);
 			this.r4state.TabIndex = 24;
 			// 
 			// relayget
 			// 
-			this.relayget.Location = new System.Drawing.Point(100, 218);
+			this.relayget.Location = new System.Drawing.Point(100, 143);
 			this.relayget.Name = "relayget";
 			this.relayget.Size = new System.Drawing.Size(94, 25);
 			this.relayget.TabIndex = 25;
@@ -10749,64 +10749,64 @@ namespace M200_DRALAVO
 			// 
 			// label61
 			// 
-			this.label61.Location = new System.Drawing.Point(12, 106);
+			this.label61.Location = new System.Drawing.Point(12, 241);
 			this.label61.Name = "label61";
 			this.label61.Size = new System.Drawing.Size(118, 20);
 			this.label61.TabIndex = 46;
-			this.label61.Text = "B range";
+			this.label61.Text = "Ch D sec.";
 			// 
 			// fdsReject
 			// 
-			this.fdsReject.Location = new System.Drawing.Point(620, 265);
+			this.fdsReject.Location = new System.Drawing.Point(596, 238);
 			this.fdsReject.Name = "fdsReject";
 			this.fdsReject.Size = new System.Drawing.Size(112, 21);
 			this.fdsReject.TabIndex = 47;
 			// 
 			// fbsReject
 			// 
-			this.fbsReject.Location = new System.Drawing.Point(620, 130);
+			this.fbsReject.Location = new System.Drawing.Point(596, 130);
 			this.fbsReject.Name = "fbsReject";
 			this.fbsReject.Size = new System.Drawing.Size(112, 21);
 			this.fbsReject.TabIndex = 48;
 			// 
 			// fasReject
 			// 
-			this.fasReject.Location = new System.Drawing.Point(132, 76);
+			this.fasReject.Location = new System.Drawing.Point(596, 76);
 			this.fasReject.Name = "fasReject";
 			this.fasReject.Size = new System.Drawing.Size(112, 21);
 			this.fasReject.TabIndex = 49;
 			// 
 			// fdpReject
 			// 
-			this.fdpReject.Location = new System.Drawing.Point(376, 238);
+			this.fdpReject.Location = new System.Drawing.Point(596, 211);
 			this.fdpReject.Name = "fdpReject";
 			this.fdpReject.Size = new System.Drawing.Size(112, 21);
 			this.fdpReject.TabIndex = 50;
 			// 
 			// fcpReject
 			// 
-			this.fcpReject.Location = new System.Drawing.Point(864, 157);
+			this.fcpReject.Location = new System.Drawing.Point(596, 157);
 			this.fcpReject.Name = "fcpReject";
 			this.fcpReject.Size = new System.Drawing.Size(112, 21);
 			this.fcpReject.TabIndex = 51;
 			// 
 			// fbpReject
 			// 
-			this.fbpReject.Location = new System.Drawing.Point(376, 103);
+			this.fbpReject.Location = new System.Drawing.Point(596, 103);
 			this.fbpReject.Name = "fbpReject";
 			this.fbpReject.Size = new System.Drawing.Size(112, 21);
 			this.fbpReject.TabIndex = 52;
 			// 
 			// fapReject
 			// 
-			this.fapReject.Location = new System.Drawing.Point(864, 22);
+			this.fapReject.Location = new System.Drawing.Point(596, 49);
 			this.fapReject.Name = "fapReject";
 			this.fapReject.Size = new System.Drawing.Size(112, 21);
 			this.fapReject.TabIndex = 53;
 			// 
 			// fcsReject
 			// 
-			this.fcsReject.Location = new System.Drawing.Point(132, 211);
+			this.fcsReject.Location = new System.Drawing.Point(596, 184);
 			this.fcsReject.Name = "fcsReject";
 			this.fcsReject.Size = new System.Drawing.Size(112, 21);
 			this.fcsReject.TabIndex = 54;
