@@ -111,6 +111,22 @@ namespace M200_DRALAVO.Tests
             timer.Start();
         }
 
+        /// <summary>Answers the next file dialog by typing this path into its file name box and accepting.</summary>
+        public static void AnswerFile(string path)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.AcceptButton != null
+                    && f.Controls.OfType<ComboBox>().Any(c => c.DropDownStyle == ComboBoxStyle.DropDown));
+                if (box == null) return;
+                timer.Dispose();
+                box.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                box.AcceptButton.PerformClick();
+            };
+            timer.Start();
+        }
+
         public static T Field<T>(M200_Config form, string name)
         {
             return (T)typeof(M200_Config).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
