@@ -404,23 +404,14 @@ namespace M200_DRALAVO
                 }
                 if (String.IsNullOrEmpty(fileName) == false)
                 {
-                    datalogButton.Text = "Datalog On";
-                    saveComments.Enabled = false;
-                    datalogButton.BackColor = Color.FromArgb(Convert.ToByte(192), Convert.ToByte(255), Convert.ToByte(192));
-                    cbDatalogFlag = true;
-                    iDataSaved = 0;
-                    TextBox1.Text = "";
-                    SendButton.Enabled = false;
-
                     int iIntervalVal = 0;
                     if (!string.IsNullOrEmpty(interval.Text))
                     {
                         try
                         {
                             // The interval box holds seconds; for example, "5" gives a 5000 ms
-                            // timer. Text that cannot be parsed stops the start, but by then the
-                            // button, flag and controls have already been switched to the "on"
-                            // state.
+                            // timer. Text that cannot be parsed stops the start before the
+                            // button, flag and controls are switched to the "on" state.
                             iIntervalVal = int.Parse(this.interval.Text);
                             dataLogTimer.Interval = iIntervalVal * 1000;
                         }
@@ -437,6 +428,13 @@ namespace M200_DRALAVO
                         dataLogTimer.Interval = 2000;
                         interval.Text = "2";
                     }
+                    datalogButton.Text = "Datalog On";
+                    saveComments.Enabled = false;
+                    datalogButton.BackColor = Color.FromArgb(Convert.ToByte(192), Convert.ToByte(255), Convert.ToByte(192));
+                    cbDatalogFlag = true;
+                    iDataSaved = 0;
+                    TextBox1.Text = "";
+                    SendButton.Enabled = false;
                     if (m_deviceManager.IsDeviceDetected)
                     {
                         if (AppendFlag)

@@ -105,17 +105,13 @@ namespace M200_DRALAVO.DeviceHandle
             {
                 return identify;
             }
-            if (command == "D")
+            if (command == "D" || command == "D*S")
             {
-                return isFlow ? FlowStatus(measurements) : AnalyticalStatus();
+                return Status(measurements);
             }
             if (command == "D*P")
             {
-                return FlowStatus(primaries);
-            }
-            if (command == "D*S")
-            {
-                return FlowStatus(measurements);
+                return Status(primaries);
             }
             if (command == "Fc")
             {
@@ -191,31 +187,19 @@ namespace M200_DRALAVO.DeviceHandle
         }
 
         /// <summary>
-        /// "D" and a space-separated value and unit for each measurement, at least 57 characters.
+        /// "D" and a space-separated value and unit for each measurement, at least 57 characters:
+        /// per channel a space, a 7-character value, a space and a 5-character unit, which both the
+        /// space-splitting parser (status, datalog) and the fixed offsets of the flow display read.
         /// </summary>
-        private string AnalyticalStatus()
+        private static string Status(Dictionary<string, string> values)
         {
             StringBuilder line = new StringBuilder("D");
-            foreach (string measurement in measurements.Values)
+            foreach (string measurement in values.Values)
             {
                 string[] parts = measurement.Split(' ');
                 line.Append(" ").Append(parts[0].PadLeft(7)).Append(" ").Append(parts[1].PadRight(5));
             }
             return line.ToString().PadRight(57);
-        }
-
-        /// <summary>
-        /// "D," then per channel a 7-character value, a 6-character unit and ",".
-        /// </summary>
-        private static string FlowStatus(Dictionary<string, string> values)
-        {
-            StringBuilder line = new StringBuilder("D,");
-            foreach (string measurement in values.Values)
-            {
-                string[] parts = measurement.Split(' ');
-                line.Append(parts[0].PadLeft(7)).Append(parts[1].PadRight(6)).Append(",");
-            }
-            return line.ToString();
         }
     }
 }

@@ -1,0 +1,188 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace M200_DRALAVO.Tests
+{
+    /// <summary>Live status, datalog, command line and the service tab (issue 9).</summary>
+    public class ServiceTests
+    {
+        /// <summary>Answers the next file dialog with this path, as a user typing it would.</summary>
+        private static void ChooseFile(string path)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Controls.OfType<ComboBox>().Any());
+                if (dialog == null) return;
+                timer.Dispose();
+                dialog.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = path;
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void StatusTickShowsMeasurementsOnTheStatusTabOnly()
+        {
+            Ui.Run(() =>
+            {
+                using (M200_Config form = Ui.Open(Ui.Analytical2))
+                {
+                    form.M200_Tabs.SelectedTab = form.Measurements;
+                    Assert.True(form.SystemTimer.Enabled);
+                    Assert.True(Ui.Pump(() => form.LMeasure__b.Text != "", 20));
+                    Assert.Equal("7.00pH", form.LMeasure_A.Text);
+                    Assert.Equal("1.234µS/cm", form.LMeasure_B.Text);
+                    Assert.Equal("4.00  mA", form.ma1current.Text);
+                    form.M200_Tabs.SelectedTab = form.Datalog;
+                    Assert.False(form.SystemTimer.Enabled);
+                    Ui.WaitIdle(form);
+                    form.SystemTimer.Enabled = false;
+                }
+            });
+        }
+
+        [Fact]
+        public void FlowStatusTickShowsPrimarySecondaryAndTotals()
+        {
+            Ui.Run(() =>
+            {
+                using (M200_Config form = Ui.Open(Ui.Flow4))
+                {
+                    form.M200_Tabs.SelectedTab = form.Flow_Measurements;
+                    Assert.True(form.SystemTimer.Enabled);
+                    Assert.True(Ui.Pump(() => form.dsmeasurement.Text != "", 20));
+                    Assert.Equal(" 12.50      GPM  ", form.apmeasurement.Text);
+                    Assert.Equal("  3.10      GPM  ", form.dpmeasurement.Text);
+                    Assert.Equal("  1.234      uS/cm", form.csmeasurement.Text);
+                    Assert.Equal("0000123.45     Gals", form.chdtotal.Text);
+                    form.M200_Tabs.SelectedTab = form.Service;
+                    Assert.False(form.SystemTimer.Enabled);
+                    Ui.WaitIdle(form);
+                    form.SystemTimer.Enabled = false;
+                }
+            });
+        }
+
+        [Fact]
+        public void DatalogAppendsRowsOfTheChosenTypeAndComments()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "m200_" + Guid.NewGuid().ToString("N") + ".csv");
+            Ui.Run(() =>
+            {
+                using (M200_Config form = Ui.Open(Ui.Flow4))
+                {
+                    ChooseFile(file);
+                    Ui.Click(form.cbSaveComments);
+                    form.flowdatalogtype.SelectedIndex = 1;
+
+                    // An interval the timer cannot take brings its message and leaves logging off.
+                    form.interval.Text = "0";
+                    string shown = null;
+                    Timer answer = new Timer { Interval = 100 };
+                    answer.Tick += (s, e) =>
+                    {
+                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                        if (box == null) return;
+                        answer.Dispose();
+                        shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                        box.Controls.OfType<Button>().First().PerformClick();
+                    };
+                    answer.Start();
+                    Ui.Click(form.datalogButton);
+                    Assert.Equal("The interval is not valid.", shown);
+                    Assert.False(form.dataLogTimer.Enabled);
+                    Assert.True(form.SendButton.Enabled);
+
+                    form.interval.Text = "1";
+                    Ui.Click(form.datalogButton);
+                    Assert.True(form.dataLogTimer.Enabled);
+                    Assert.True(Ui.Pump(() => form.datasaved.Text == "2", 20));
+                    Ui.Click(form.datalogButton);
+                    Assert.False(form.dataLogTimer.Enabled);
+                    form.comments.Text = "calibrated today";
+                    Ui.Click(form.saveComments);
+                    Ui.WaitIdle(form);
+                }
+            });
+            string log = File.ReadAllText(file);
+            File.Delete(file);
+            Assert.Contains("Date, Time, a Value, a Units,", log);
+            Assert.Equal(3, log.Split(new[] { ", 7.00,pH, 25.0,DegC, 1.234,uS/cm, 25.0,DegC," }, StringSplitOptions.None).Length);
+            Assert.EndsWith(Environment.NewLine + "calibrated today" + Environment.NewLine, log);
+        }
+
+        [Fact]
+        public void CommandReplyReachesTheLogAndAnUnknownLetterIsRefused()
+        {
+            Ui.Run(() =>
+            {
+                using (M200_Config form = Ui.Open(Ui.Analytical1))
+                {
+                    form.command.Text = "G5200";
+                    Ui.Click(form.SendButton);
+                    Assert.EndsWith("G5200" + Environment.NewLine + "G5200=CHANNEL_A", form.TextBox1.Text);
+                    form.command.Text = "x";
+                    Ui.Click(form.SendButton);
+                    Assert.EndsWith("Invalid Command" + Environment.NewLine, form.TextBox1.Text);
+                }
+            });
+        }
+
+        [Fact]
+        public void MessagesAreReadAndCleared()
+        {
+            Ui.Run(() =>
+            {
+                using (M200_Config form = Ui.Open(Ui.Analytical2))
+                {
+                    Ui.Click(form.readmessage);
+                    Assert.StartsWith(Environment.NewLine + "Sensor A: check calibration" + Environment.NewLine, form.messages.Text);
+                    Ui.Click(form.clearmessage);
+                    Assert.Equal("", form.messages.Text);
+                }
+            });
+        }
+
+        [Fact]
+        public void ResetsAreSentAndTheCalibrationIsReadBack()
+        {
+            Ui.Run(() =>
+            {
+                Ui.UseModel(Ui.Flow4);
+                string state = Environment.GetEnvironmentVariable("M200_TRANSMITTER");
+                File.WriteAllText(state, File.ReadAllText(state).Replace("3C00=1.000000000", "3C00=2.000000000").Replace("6D00=1.0000", "6D00=1.5000"));
+                using (M200_Config form = new M200_Config())
+                {
+                    form.Show();
+                    Ui.WaitIdle(form);
+                    Assert.Equal("2.000000000", form.aout1s.Text);
+                    Assert.Equal("1.5000", form.flowchas.Text);
+
+                    Ui.Answer(DialogResult.OK);
+                    Ui.Click(form.aoutcalreset);
+                    Ui.WaitIdle(form);
+                    Assert.Equal("1.000000000", form.aout1s.Text);
+                    Assert.Equal("1.5000", form.flowchas.Text);
+
+                    Ui.Answer(DialogResult.OK);
+                    Ui.Click(form.metercalreset);
+                    Ui.WaitIdle(form);
+                    Assert.Equal("1.0000", form.flowchas.Text);
+
+                    string reply = string.Empty;
+                    ObtaNor.Instance().SendandReadNew("S5200=FLOW", ref reply);
+                    Ui.Answer(DialogResult.OK);
+                    Ui.Click(form.ButSysReset);
+                    Ui.WaitIdle(form);
+                    Assert.Equal("CHANNEL_A", Ui.Get("G5200"));
+                    Assert.Equal("CHAN", form.fname1.Text);
+                }
+            });
+        }
+    }
+}
