@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -33,6 +34,16 @@ namespace M200_DRALAVO.Tests
             };
             timer.Start();
             return timer;
+        }
+
+        /// <summary>The pages a report's PrintPage handler gives, as the print preview renders them.</summary>
+        private static int Pages(M200_Config form, string document)
+        {
+            PrintDocument doc = Ui.Field<PrintDocument>(form, document);
+            PreviewPrintController controller = new PreviewPrintController();
+            doc.PrintController = controller;
+            doc.Print();
+            return controller.GetPreviewPageInfo().Length;
         }
 
         private static void Save(M200_Config form, string file)
@@ -135,6 +146,8 @@ namespace M200_DRALAVO.Tests
                     Assert.Contains("No\tDI2\t", page1);
                     Assert.Contains("Setpoint Setup", page2);
                     Assert.Contains("CHB\t\t\t1.2345", Ui.Field<string>(form, "sMeterCal"));
+                    Assert.Equal(2, Pages(form, "PrintDocument1"));
+                    Assert.Equal(1, Pages(form, "PrintDocument2"));
                 }
             });
         }

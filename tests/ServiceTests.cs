@@ -10,21 +10,6 @@ namespace M200_DRALAVO.Tests
     /// <summary>Live status, datalog, command line and the service tab (issue 9).</summary>
     public class ServiceTests
     {
-        /// <summary>Answers the next file dialog with this path, as a user typing it would.</summary>
-        private static void ChooseFile(string path)
-        {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Controls.OfType<ComboBox>().Any());
-                if (dialog == null) return;
-                timer.Dispose();
-                dialog.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = path;
-                dialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-            };
-            timer.Start();
-        }
-
         [Fact]
         public void StatusTickShowsMeasurementsOnTheStatusTabOnly()
         {
@@ -76,25 +61,15 @@ namespace M200_DRALAVO.Tests
             {
                 using (M200_Config form = Ui.Open(Ui.Flow4))
                 {
-                    ChooseFile(file);
+                    Ui.AnswerFile(file);
                     Ui.Click(form.cbSaveComments);
                     form.flowdatalogtype.SelectedIndex = 1;
 
                     // An interval the timer cannot take brings its message and leaves logging off.
                     form.interval.Text = "0";
-                    string shown = null;
-                    Timer answer = new Timer { Interval = 100 };
-                    answer.Tick += (s, e) =>
-                    {
-                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                        if (box == null) return;
-                        answer.Dispose();
-                        shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
-                        box.Controls.OfType<Button>().First().PerformClick();
-                    };
-                    answer.Start();
+                    Ui.Answer(DialogResult.OK);
                     Ui.Click(form.datalogButton);
-                    Assert.Equal("The interval is not valid.", shown);
+                    Assert.Equal("The interval is not valid.", Ui.LastMessage);
                     Assert.False(form.dataLogTimer.Enabled);
                     Assert.True(form.SendButton.Enabled);
 

@@ -93,6 +93,9 @@ namespace M200_DRALAVO.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>The text of the last message box that Answer answered.</summary>
+        public static string LastMessage;
+
         /// <summary>Answers the next message box with the given button, as a user would.</summary>
         public static void Answer(DialogResult answer)
         {
@@ -104,6 +107,8 @@ namespace M200_DRALAVO.Tests
                     Button button = box.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == answer || b.Text == answer.ToString());
                     if (button == null) continue;
                     timer.Dispose();
+                    FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    LastMessage = text == null ? null : (string)text.GetValue(box);
                     button.PerformClick();
                     return;
                 }
