@@ -556,7 +556,6 @@ namespace M200_DRALAVO
 				fsp3sig.Text = Constants.SPSIGNAL[sp3sig.SelectedIndex];
 				fsp4sig.Text = Constants.SPSIGNAL[sp4sig.SelectedIndex];
 			}
-			// Setpoints 1 to 4 use the FSPTYPE table, while 5 to 8 below use SPTYPE.
 			fsp1type.Text = Constants.FSPTYPE[this.iSpType[0]];
 			fsp2type.Text = Constants.FSPTYPE[this.iSpType[1]];
 			fsp3type.Text = Constants.FSPTYPE[this.iSpType[2]];
@@ -598,10 +597,10 @@ namespace M200_DRALAVO
 				fsp6sig.Text = Constants.F2SPSIGNAL[sp6sig.SelectedIndex];
 				fsp7sig.Text = Constants.F2SPSIGNAL[sp7sig.SelectedIndex];
 				fsp8sig.Text = Constants.F2SPSIGNAL[sp8sig.SelectedIndex];
-				fsp5type.Text = Constants.SPTYPE[this.iSpType[4]];
-				fsp6type.Text = Constants.SPTYPE[this.iSpType[5]];
-				fsp7type.Text = Constants.SPTYPE[this.iSpType[6]];
-				fsp8type.Text = Constants.SPTYPE[this.iSpType[7]];
+				fsp5type.Text = Constants.FSPTYPE[this.iSpType[4]];
+				fsp6type.Text = Constants.FSPTYPE[this.iSpType[5]];
+				fsp7type.Text = Constants.FSPTYPE[this.iSpType[6]];
+				fsp8type.Text = Constants.FSPTYPE[this.iSpType[7]];
 				fsp5status.Text = Constants.SPSTATUS[this.bSp5Status];
 				fsp6status.Text = Constants.SPSTATUS[this.bSp6Status];
 				fsp7status.Text = Constants.SPSTATUS[this.bSp7Status];

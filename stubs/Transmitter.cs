@@ -158,7 +158,7 @@ namespace M200_DRALAVO.DeviceHandle
             }
             if (command.Length > 6 && command[0] == 'S' && command[5] == '=' && settings.TryGetValue(command.Substring(1, 4), out value))
             {
-                settings[command.Substring(1, 4)] = Held(value, command.Substring(6));
+                settings[command.Substring(1, 4)] = command.StartsWith("S66") ? PipeSize(command.Substring(6)) : Held(value, command.Substring(6));
                 return "OK";
             }
             if (command.Length == 5 && command[0] == 'G' && (settings.TryGetValue(command.Substring(1), out value) || readOnly.TryGetValue(command.Substring(1), out value)))
@@ -178,6 +178,20 @@ namespace M200_DRALAVO.DeviceHandle
             if (old.Length > 0 && !Char.IsDigit(old[old.Length - 1]) && Double.TryParse(sent, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
             {
                 return sent + " ";
+            }
+            return sent;
+        }
+
+        /// <summary>
+        /// A pipe size is sent as a number and a unit digit; it is held as the 10-character
+        /// number and the unit digit the pipe size reply carries.
+        /// </summary>
+        private static string PipeSize(string sent)
+        {
+            double number;
+            if (sent.Length > 1 && Double.TryParse(sent.Substring(0, sent.Length - 1), NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+            {
+                return number.ToString("0000000.00", CultureInfo.InvariantCulture) + sent.Substring(sent.Length - 1);
             }
             return sent;
         }
