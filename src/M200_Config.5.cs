@@ -785,7 +785,7 @@ namespace M200_DRALAVO
                 dIPManualTemp[0] = Convert.ToDouble(ch1pht.Text);
                 // Values outside -9999 to 99999 are replaced with 25.0. That is the same range the
                 // pht_TextChanged handler reports.
-                if (isDoubleOutSection(dIPManualTemp[0], 99999.0, -9999.0))
+                if (isDoubleOutSection(-9999.0, 99999.0, dIPManualTemp[0]))
                 {
                     throw new Exception();
                 }
@@ -863,7 +863,7 @@ namespace M200_DRALAVO
                 try
                 {
                     dIPManualTemp[1] = Convert.ToDouble(ch2pht.Text);
-                    if (isDoubleOutSection(dIPManualTemp[1], 99999.0, -9999.0))
+                    if (isDoubleOutSection(-9999.0, 99999.0, dIPManualTemp[1]))
                     {
                         throw new Exception();
                     }

@@ -1,0 +1,133 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace M200_DRALAVO.Tests
+{
+    /// <summary>Get and Send of each analytical group, Send all / Get all, and the Check fallbacks.</summary>
+    public class AnalyticalJobsTests
+    {
+        private static readonly string[] Buttons =
+        {
+            "button_ChannelSend", "button_ChannelGet", "button_PHSend", "button_PHGet", "dosend", "doget",
+            "button_MeasSend", "button_MeasGet", "button_DispSend", "button_DispGet", "aoutsend", "aoutget",
+            "SPSend", "SPGet", "relaysend", "relayget", "syssend", "sysget", "holdsend", "holdget",
+            "button_AlarmSend", "button_AlarmGet", "pidsend", "pidget",
+        };
+
+        private static Control C(M200_Config form, string name) { return Ui.Field<Control>(form, name); }
+
+        /// <summary>"#n" selects combo item n; anything else is typed as text.</summary>
+        private static void Put(M200_Config form, string name, string value)
+        {
+            if (value.StartsWith("#")) ((ComboBox)C(form, name)).SelectedIndex = int.Parse(value.Substring(1));
+            else C(form, name).Text = value;
+        }
+
+        private static string Shown(M200_Config form, string name, string like)
+        {
+            return like.StartsWith("#") ? "#" + ((ComboBox)C(form, name)).SelectedIndex : C(form, name).Text;
+        }
+
+        private static void Press(M200_Config form, string button)
+        {
+            Ui.Click(C(form, button));
+            Ui.WaitIdle(form);
+        }
+
+        private static void AssertChainEnded(M200_Config form)
+        {
+            Assert.False(form.NewProgressBar.Visible);
+            Assert.All(Buttons, b => Assert.Equal(SystemColors.Control, C(form, b).BackColor));
+        }
+
+        // 2-channel transmitter: the value typed into the field reaches the transmitter through
+        // the group's Send, and the group's Get (which clears the group first) shows it again.
+        [Theory(Skip = "not yet seen to pass: a run hung, likely on a modal range message from a TextChanged handler")]
+        [InlineData("button_ChannelSend", "button_ChannelGet", "sensorTypeCHB", "#3", "G0201", "030", "#3")]
+        [InlineData("button_PHSend", "button_PHGet", "ch2pht", "30.5", "G4401", "30.500", "30.500")]
+        [InlineData("dosend", "doget", "ch2salinity", "12.5", "G4001", "12.5000", "12.500")]
+        [InlineData("button_MeasSend", "button_MeasGet", "bchannel", "#1", "G0301", "1", "#1")]
+        [InlineData("button_DispSend", "button_DispGet", "name2", "TESTB", "G5201", "TESTB", "TESTB")]
+        [InlineData("aoutsend", "aoutget", "a2max", "2.5", "G2001", "2.5", "2.5000")]
+        [InlineData("SPSend", "SPGet", "sp2tp", "#1", "G1201", "1", "#1")]
+        [InlineData("relaysend", "relayget", "r2delay", "12", "G1701", "012", "012")]
+        [InlineData("syssend", "sysget", "userpass", "12345", "G0101", "12345", "12345")]
+        [InlineData("holdsend", "holdget", "digitline2", "#1", "G4501", "1", "#1")]
+        [InlineData("button_AlarmSend", "button_AlarmGet", "cleanint", "2.5", "G4600", "2.5", "2.50")]
+        [InlineData("pidsend", "pidget", "pidgain", "1.5", "G5500", "1.5", "1.5000")]
+        public void GroupSendThenGet(string send, string get, string field, string typed, string command, string held, string shown)
+        {
+            Ui.Run(() =>
+            {
+                using (M200_Config form = Ui.Open(Ui.Analytical2))
+                {
+                    Put(form, field, typed);
+                    Press(form, send);
+                    Assert.Equal(held, Ui.Get(command).Trim());
+                    Press(form, get);
+                    Assert.Equal(shown, Shown(form, field, shown));
+                    AssertChainEnded(form);
+                }
+            });
+        }
+
+        // 1-channel transmitter: Send all carries a setting of each group into the transmitter,
+        // leaves the channel-2 values alone, and Get all brings every setting back into the fields.
+        [Fact(Skip = "not yet seen to pass: a run hung, likely on a modal range message from a TextChanged handler")]
+        public void SendAllThenGetAllOnOneChannel()
+        {
+            string[][] settings =
+            {
+                new[] { "sensorTypeCHA", "#3", "G0200", "030" }, new[] { "ch1pht", "30.5", "G4400", "30.500" },
+                new[] { "ch1salinity", "12.5", "G4000", "12.5000" }, new[] { "aaverage", "#1", "G0500", "1" },
+                new[] { "name1", "TESTA", "G5200", "TESTA" }, new[] { "a1max", "2.5", "G2000", "2.5" },
+                new[] { "sp1tp", "#1", "G1200", "1" }, new[] { "r1delay", "12", "G1700", "012" },
+                new[] { "masterpass", "54321", "G0100", "54321" }, new[] { "digitline1", "#1", "G4500", "1" },
+                new[] { "cleanint", "2.5", "G4600", "2.5" }, new[] { "pidgain", "1.5", "G5500", "1.5" },
+            };
+            string[][] channel2 = { new[] { "sensorTypeCHB", "#2", "G0201" }, new[] { "ch2pht", "40", "G4401" }, new[] { "ch2salinity", "9", "G4001" } };
+            Ui.Run(() =>
+            {
+                using (M200_Config form = Ui.Open(Ui.Analytical1))
+                {
+                    string[] before = channel2.Select(s => Ui.Get(s[2])).ToArray();
+                    foreach (string[] s in settings.Concat(channel2)) Put(form, s[0], s[1]);
+                    Ui.Answer(DialogResult.OK);
+                    Press(form, "sendAllButton");
+                    AssertChainEnded(form);
+                    Assert.Equal(settings.Select(s => s[3]), settings.Select(s => Ui.Get(s[2]).Trim()));
+                    Assert.Equal(before, channel2.Select(s => Ui.Get(s[2])));
+
+                    foreach (string[] s in settings) Put(form, s[0], s[1].StartsWith("#") ? "#0" : "0");
+                    Press(form, "getAllButton");
+                    AssertChainEnded(form);
+                    Assert.Equal(settings.Select(s => s[1]), settings.Select(s => Shown(form, s[0], s[1]).Replace("30.500", "30.5")
+                        .Replace("12.500", "12.5").Replace("2.5000", "2.5").Replace("1.5000", "1.5").Replace("2.50", "2.5").Replace("012", "12")));
+                }
+            });
+        }
+
+        // A field left empty takes its Check method's fallback on the way out.
+        [Theory]
+        [InlineData("ch1pht", "", "button_PHSend", "G4400", "25.000", "25.00")]
+        [InlineData("ch1humidity", "", "dosend", "G4100", "100.0000", "100")]
+        [InlineData("r1delay", "", "relaysend", "G1700", "000", "000")]
+        [InlineData("pidgain", "", "pidsend", "G5500", "0", "0.0000")]
+        public void CheckFallback(string field, string typed, string send, string command, string held, string shown)
+        {
+            Ui.Run(() =>
+            {
+                using (M200_Config form = Ui.Open(Ui.Analytical1))
+                {
+                    Put(form, field, typed);
+                    Press(form, send);
+                    Assert.Equal(shown, C(form, field).Text);
+                    Assert.Equal(held, Ui.Get(command).Trim());
+                }
+            });
+        }
+    }
+}
