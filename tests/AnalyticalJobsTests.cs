@@ -45,12 +45,12 @@ namespace M200_DRALAVO.Tests
 
         // 2-channel transmitter: the value typed into the field reaches the transmitter through
         // the group's Send, and the group's Get (which clears the group first) shows it again.
-        [Theory(Skip = "not yet seen to pass: a run hung, likely on a modal range message from a TextChanged handler")]
+        [Theory]
         [InlineData("button_ChannelSend", "button_ChannelGet", "sensorTypeCHB", "#3", "G0201", "030", "#3")]
         [InlineData("button_PHSend", "button_PHGet", "ch2pht", "30.5", "G4401", "30.500", "30.500")]
         [InlineData("dosend", "doget", "ch2salinity", "12.5", "G4001", "12.5000", "12.500")]
         [InlineData("button_MeasSend", "button_MeasGet", "bchannel", "#1", "G0301", "1", "#1")]
-        [InlineData("button_DispSend", "button_DispGet", "name2", "TESTB", "G5201", "TESTB", "TESTB")]
+        [InlineData("button_DispSend", "button_DispGet", "name2", "TESTB", "G5201", "TESTB", "TESTB    ")]
         [InlineData("aoutsend", "aoutget", "a2max", "2.5", "G2001", "2.5", "2.5000")]
         [InlineData("SPSend", "SPGet", "sp2tp", "#1", "G1201", "1", "#1")]
         [InlineData("relaysend", "relayget", "r2delay", "12", "G1701", "012", "012")]
@@ -76,17 +76,17 @@ namespace M200_DRALAVO.Tests
 
         // 1-channel transmitter: Send all carries a setting of each group into the transmitter,
         // leaves the channel-2 values alone, and Get all brings every setting back into the fields.
-        [Fact(Skip = "not yet seen to pass: a run hung, likely on a modal range message from a TextChanged handler")]
+        [Fact]
         public void SendAllThenGetAllOnOneChannel()
         {
             string[][] settings =
             {
-                new[] { "sensorTypeCHA", "#3", "G0200", "030" }, new[] { "ch1pht", "30.5", "G4400", "30.500" },
-                new[] { "ch1salinity", "12.5", "G4000", "12.5000" }, new[] { "aaverage", "#1", "G0500", "1" },
-                new[] { "name1", "TESTA", "G5200", "TESTA" }, new[] { "a1max", "2.5", "G2000", "2.5" },
-                new[] { "sp1tp", "#1", "G1200", "1" }, new[] { "r1delay", "12", "G1700", "012" },
-                new[] { "masterpass", "54321", "G0100", "54321" }, new[] { "digitline1", "#1", "G4500", "1" },
-                new[] { "cleanint", "2.5", "G4600", "2.5" }, new[] { "pidgain", "1.5", "G5500", "1.5" },
+                new[] { "sensorTypeCHA", "#3", "G0200", "030", "#3" }, new[] { "ch1pht", "30.5", "G4400", "30.500", "30.500" },
+                new[] { "ch1salinity", "12.5", "G4000", "12.5000", "12.500" }, new[] { "aaverage", "#1", "G0500", "1", "#1" },
+                new[] { "name1", "TESTA", "G5200", "TESTA", "TESTA    " }, new[] { "a1max", "2.5", "G2000", "2.5", "2.5000" },
+                new[] { "sp1tp", "#1", "G1200", "1", "#1" }, new[] { "r1delay", "12", "G1700", "012", "012" },
+                new[] { "masterpass", "54321", "G0100", "54321", "54321" }, new[] { "digitline1", "#1", "G4500", "1", "#1" },
+                new[] { "cleanint", "2.5", "G4600", "2.5", "2.50" }, new[] { "pidgain", "1.5", "G5500", "1.5", "1.5000" },
             };
             string[][] channel2 = { new[] { "sensorTypeCHB", "#2", "G0201" }, new[] { "ch2pht", "40", "G4401" }, new[] { "ch2salinity", "9", "G4001" } };
             Ui.Run(() =>
@@ -104,8 +104,33 @@ namespace M200_DRALAVO.Tests
                     foreach (string[] s in settings) Put(form, s[0], s[1].StartsWith("#") ? "#0" : "0");
                     Press(form, "getAllButton");
                     AssertChainEnded(form);
-                    Assert.Equal(settings.Select(s => s[1]), settings.Select(s => Shown(form, s[0], s[1]).Replace("30.500", "30.5")
-                        .Replace("12.500", "12.5").Replace("2.5000", "2.5").Replace("1.5000", "1.5").Replace("2.50", "2.5").Replace("012", "12")));
+                    Assert.Equal(settings.Select(s => s[4]), settings.Select(s => Shown(form, s[0], s[4])));
+                }
+            });
+        }
+
+        // Each choice refills the lists that depend on it, as its SelectedIndexChanged handler does.
+        [Fact]
+        public void DependentListsFollowTheirChoice()
+        {
+            Ui.Run(() =>
+            {
+                using (M200_Config form = Ui.Open(Ui.Analytical2))
+                {
+                    ComboBox mode = (ComboBox)C(form, "bmode"), range = (ComboBox)C(form, "brange");
+                    Put(form, "sensorTypeCHB", "#3");
+                    Put(form, "bchannel", "#1");
+                    Assert.Equal(new object[] { "°C", "°F", "ppm O2", "%sat", "mg/L", "nA" }, mode.Items.Cast<object>());
+                    Put(form, "bmode", "#2");
+                    Assert.Equal(new object[] { "Auto", "x.xxx", "xx.xx", "xxx.x", "xxxx" }, range.Items.Cast<object>());
+
+                    Put(form, "sp1tp", "#3");
+                    Assert.True(C(form, "sp1v2").Enabled);
+                    Put(form, "sp1tp", "#1");
+                    Assert.False(C(form, "sp1v2").Enabled);
+
+                    Put(form, "cleanrelay", "#1");
+                    Assert.Equal(new object[] { "", "2" }, ((ComboBox)C(form, "sp1r")).Items.Cast<object>());
                 }
             });
         }
