@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -19,28 +18,9 @@ namespace M200_DRALAVO.Tests
 
         private static Control C(M200_Config form, string name) { return Ui.Field<Control>(form, name); }
 
-        /// <summary>"#n" selects combo item n; anything else is typed as text.</summary>
-        private static void Put(M200_Config form, string name, string value)
-        {
-            if (value.StartsWith("#")) ((ComboBox)C(form, name)).SelectedIndex = int.Parse(value.Substring(1));
-            else C(form, name).Text = value;
-        }
-
         private static string Shown(M200_Config form, string name, string like)
         {
             return like.StartsWith("#") ? "#" + ((ComboBox)C(form, name)).SelectedIndex : C(form, name).Text;
-        }
-
-        private static void Press(M200_Config form, string button)
-        {
-            Ui.Click(C(form, button));
-            Ui.WaitIdle(form);
-        }
-
-        private static void AssertChainEnded(M200_Config form)
-        {
-            Assert.False(form.NewProgressBar.Visible);
-            Assert.All(Buttons, b => Assert.Equal(SystemColors.Control, C(form, b).BackColor));
         }
 
         // 2-channel transmitter: the value typed into the field reaches the transmitter through
@@ -64,12 +44,12 @@ namespace M200_DRALAVO.Tests
             {
                 using (M200_Config form = Ui.Open(Ui.Analytical2))
                 {
-                    Put(form, field, typed);
-                    Press(form, send);
+                    Ui.Put(form, field, typed);
+                    Ui.Press(form, send);
                     Assert.Equal(held, Ui.Get(command).Trim());
-                    Press(form, get);
+                    Ui.Press(form, get);
                     Assert.Equal(shown, Shown(form, field, shown));
-                    AssertChainEnded(form);
+                    Ui.AssertEnded(form, Buttons);
                 }
             });
         }
@@ -94,16 +74,16 @@ namespace M200_DRALAVO.Tests
                 using (M200_Config form = Ui.Open(Ui.Analytical1))
                 {
                     string[] before = channel2.Select(s => Ui.Get(s[2])).ToArray();
-                    foreach (string[] s in settings.Concat(channel2)) Put(form, s[0], s[1]);
+                    foreach (string[] s in settings.Concat(channel2)) Ui.Put(form, s[0], s[1]);
                     Ui.Answer(DialogResult.OK);
-                    Press(form, "sendAllButton");
-                    AssertChainEnded(form);
+                    Ui.Press(form, "sendAllButton");
+                    Ui.AssertEnded(form, Buttons);
                     Assert.Equal(settings.Select(s => s[3]), settings.Select(s => Ui.Get(s[2]).Trim()));
                     Assert.Equal(before, channel2.Select(s => Ui.Get(s[2])));
 
-                    foreach (string[] s in settings) Put(form, s[0], s[1].StartsWith("#") ? "#0" : "0");
-                    Press(form, "getAllButton");
-                    AssertChainEnded(form);
+                    foreach (string[] s in settings) Ui.Put(form, s[0], s[1].StartsWith("#") ? "#0" : "0");
+                    Ui.Press(form, "getAllButton");
+                    Ui.AssertEnded(form, Buttons);
                     Assert.Equal(settings.Select(s => s[4]), settings.Select(s => Shown(form, s[0], s[4])));
                 }
             });
@@ -118,18 +98,18 @@ namespace M200_DRALAVO.Tests
                 using (M200_Config form = Ui.Open(Ui.Analytical2))
                 {
                     ComboBox mode = (ComboBox)C(form, "bmode"), range = (ComboBox)C(form, "brange");
-                    Put(form, "sensorTypeCHB", "#3");
-                    Put(form, "bchannel", "#1");
+                    Ui.Put(form, "sensorTypeCHB", "#3");
+                    Ui.Put(form, "bchannel", "#1");
                     Assert.Equal(new object[] { "°C", "°F", "ppm O2", "%sat", "mg/L", "nA" }, mode.Items.Cast<object>());
-                    Put(form, "bmode", "#2");
+                    Ui.Put(form, "bmode", "#2");
                     Assert.Equal(new object[] { "Auto", "x.xxx", "xx.xx", "xxx.x", "xxxx" }, range.Items.Cast<object>());
 
-                    Put(form, "sp1tp", "#3");
+                    Ui.Put(form, "sp1tp", "#3");
                     Assert.True(C(form, "sp1v2").Enabled);
-                    Put(form, "sp1tp", "#1");
+                    Ui.Put(form, "sp1tp", "#1");
                     Assert.False(C(form, "sp1v2").Enabled);
 
-                    Put(form, "cleanrelay", "#1");
+                    Ui.Put(form, "cleanrelay", "#1");
                     Assert.Equal(new object[] { "", "2" }, ((ComboBox)C(form, "sp1r")).Items.Cast<object>());
                 }
             });
@@ -147,8 +127,8 @@ namespace M200_DRALAVO.Tests
             {
                 using (M200_Config form = Ui.Open(Ui.Analytical1))
                 {
-                    Put(form, field, typed);
-                    Press(form, send);
+                    Ui.Put(form, field, typed);
+                    Ui.Press(form, send);
                     Assert.Equal(shown, C(form, field).Text);
                     Assert.Equal(held, Ui.Get(command).Trim());
                 }

@@ -11,28 +11,6 @@ namespace M200_DRALAVO.Tests
     /// <summary>The flow models' tabs: Get, Send, total-flow resets, Get all and Send all.</summary>
     public class FlowTests
     {
-        private static void Set(string command)
-        {
-            string reply = string.Empty;
-            ObtaNor.Instance().SendandReadNew(command, ref reply);
-            Assert.Contains("OK", reply);
-        }
-
-        private static void Type(M200_Config form, string name, string value)
-        {
-            Control control = Ui.Field<Control>(form, name);
-            if (control is ComboBox) ((ComboBox)control).SelectedIndex = int.Parse(value);
-            else control.Text = value;
-        }
-
-        private static void AssertEnded(M200_Config form, params string[] buttons)
-        {
-            Assert.False(form.NewProgressBar.Visible);
-            Assert.False(Ui.Field<bool>(form, "bLoadingAndSending"));
-            foreach (string button in buttons) Assert.Equal(SystemColors.Control, Ui.Field<Button>(form, button).BackColor);
-            Assert.Equal(new[] { form }, Application.OpenForms.Cast<Form>());
-        }
-
         /// <summary>Opens the window as Load does, recording each worker step.</summary>
         private static M200_Config Open(string identify, ConcurrentQueue<BackWorkOperationID> steps)
         {
@@ -64,7 +42,7 @@ namespace M200_DRALAVO.Tests
                     Assert.Equal("0123456789", form.flowSerialNumber.Text);
                     Assert.Equal("50.0000", form.fapipe.Text);
                     Assert.Equal(identify == Ui.Flow4, form.ButCh4FlowReset.Enabled);
-                    AssertEnded(form, "fchannelget", "kfget", "fmoderangeget", "fdisplayget", "falarmget", "aoutget", "SPGet", "relayget", "sysget", "holdget", "pidget");
+                    Ui.AssertEnded(form, "fchannelget", "kfget", "fmoderangeget", "fdisplayget", "falarmget", "aoutget", "SPGet", "relayget", "sysget", "holdget", "pidget");
                 }
             });
         }
@@ -84,37 +62,37 @@ namespace M200_DRALAVO.Tests
             {
                 using (M200_Config form = Ui.Open(Ui.Flow4))
                 {
-                    foreach (string command in commands.Split('|')) Set(command);
+                    foreach (string command in commands.Split('|')) Ui.Set(command);
                     Ui.Click(Ui.Field<Button>(form, button));
                     Ui.WaitIdle(form);
                     Assert.Equal(shown, Ui.Field<Control>(form, control).Text);
-                    AssertEnded(form, button);
+                    Ui.AssertEnded(form, button);
                 }
             });
         }
 
         /// <summary>
         /// Each Send of the 1-channel model puts the typed value into the transmitter (typed
-        /// values are split by '|' as name=value; a combo box takes an index). An empty K field
+        /// values are split by '|' as name=value; a combo box takes #index). An empty K field
         /// is sent as CheckFlowKF's default.
         /// </summary>
         [Theory]
-        [InlineData("fchannelsend", "fapipe=12.5|apipeunit=1", "G6600", "0000012.501")]
+        [InlineData("fchannelsend", "fapipe=12.5|apipeunit=#1", "G6600", "0000012.501")]
         [InlineData("kfsend", "ak2=", "G7900", "100.0000")]
-        [InlineData("fmoderangesend", "fbsmode=3|fbsrange=2", "G0401", "32")]
+        [InlineData("fmoderangesend", "fbsmode=#3|fbsrange=#2", "G0401", "32")]
         [InlineData("fdisplaysend", "fname2=ab", "G5201", "AB  ")]
-        [InlineData("falarmsend", "falarmrelay=2", "G4A00", "2")]
+        [InlineData("falarmsend", "falarmrelay=#2", "G4A00", "2")]
         public void SendPutsTheTypedValuesIntoTheTransmitter(string button, string typed, string get, string held)
         {
             Ui.Run(() =>
             {
                 using (M200_Config form = Ui.Open(Ui.Flow1))
                 {
-                    foreach (string pair in typed.Split('|')) Type(form, pair.Split('=')[0], pair.Split('=')[1]);
+                    foreach (string pair in typed.Split('|')) Ui.Put(form, pair.Split('=')[0], pair.Split('=')[1]);
                     Ui.Click(Ui.Field<Button>(form, button));
                     Ui.WaitIdle(form);
                     Assert.Equal(held, Ui.Get(get).TrimEnd(' ').PadRight(held.Length));
-                    AssertEnded(form, button);
+                    Ui.AssertEnded(form, button);
                 }
             });
         }
@@ -129,14 +107,14 @@ namespace M200_DRALAVO.Tests
                 {
                     BackWorkOperationID ignored;
                     while (steps.TryDequeue(out ignored)) { }
-                    Type(form, "fdpipe", "7.25");
-                    Type(form, "ck3", "2.5");
-                    Type(form, "fbsmode", "3");
-                    Type(form, "fbsrange", "2");
-                    Type(form, "fapmode", "8");
-                    Type(form, "fapReject", "2");
-                    Type(form, "fname4", "wxyz");
-                    Type(form, "falarmrelay", "4");
+                    Ui.Put(form, "fdpipe", "7.25");
+                    Ui.Put(form, "ck3", "2.5");
+                    Ui.Put(form, "fbsmode", "#3");
+                    Ui.Put(form, "fbsrange", "#2");
+                    Ui.Put(form, "fapmode", "#8");
+                    Ui.Put(form, "fapReject", "#2");
+                    Ui.Put(form, "fname4", "wxyz");
+                    Ui.Put(form, "falarmrelay", "#4");
                     Ui.Answer(DialogResult.OK);
                     Ui.Click(Ui.Field<Button>(form, "sendAllButton"));
                     Ui.WaitIdle(form);
@@ -152,7 +130,7 @@ namespace M200_DRALAVO.Tests
                     Assert.Equal("3", Ui.Get("GFF00"));
                     Assert.Equal("WXYZ", Ui.Get("G5203"));
                     Assert.Equal("4", Ui.Get("G4A00"));
-                    AssertEnded(form, "fchannelsend", "kfsend", "fmoderangesend", "fdisplaysend", "falarmsend", "aoutsend", "SPSend", "relaysend", "syssend", "holdsend", "pidsend");
+                    Ui.AssertEnded(form, "fchannelsend", "kfsend", "fmoderangesend", "fdisplaysend", "falarmsend", "aoutsend", "SPSend", "relaysend", "syssend", "holdsend", "pidsend");
                 }
             });
         }
@@ -181,7 +159,7 @@ namespace M200_DRALAVO.Tests
             {
                 using (M200_Config form = Ui.Open(Ui.Flow4))
                 {
-                    Set("S1204=5");
+                    Ui.Set("S1204=5");
                     form.M200_Tabs.SelectedTab = form.Flow_Measurements;
                     Assert.True(Ui.Pump(() => form.fsp5type.Text != "", 20));
                     form.M200_Tabs.SelectedTab = form.Flow_Parameter;

@@ -149,8 +149,7 @@ namespace M200_DRALAVO.Tests
                     Ui.WaitIdle(form);
                     Assert.Equal("1.0000", form.flowchas.Text);
 
-                    string reply = string.Empty;
-                    ObtaNor.Instance().SendandReadNew("S5200=FLOW", ref reply);
+                    Ui.Set("S5200=FLOW");
                     Ui.Answer(DialogResult.OK);
                     Ui.Click(form.ButSysReset);
                     Ui.WaitIdle(form);

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
+using Xunit;
 
 namespace M200_DRALAVO.Tests
 {
@@ -132,9 +133,40 @@ namespace M200_DRALAVO.Tests
             timer.Start();
         }
 
+        /// <summary>Clicks a button and waits for the job it starts to end.</summary>
+        public static void Press(M200_Config form, string button)
+        {
+            Click(Field<Control>(form, button));
+            WaitIdle(form);
+        }
+
+        /// <summary>Types a value into a field; "#n" selects combo box item n.</summary>
+        public static void Put(M200_Config form, string name, string value)
+        {
+            if (value.StartsWith("#")) Field<ComboBox>(form, name).SelectedIndex = int.Parse(value.Substring(1));
+            else Field<Control>(form, name).Text = value;
+        }
+
+        /// <summary>A job has ended as a user sees it: no progress bar, buttons back to normal, no other window.</summary>
+        public static void AssertEnded(M200_Config form, params string[] buttons)
+        {
+            Assert.False(form.NewProgressBar.Visible);
+            Assert.False(Field<bool>(form, "bLoadingAndSending"));
+            Assert.All(buttons, b => Assert.Equal(System.Drawing.SystemColors.Control, Field<Control>(form, b).BackColor));
+            Assert.Equal(new[] { form }, Application.OpenForms.Cast<Form>());
+        }
+
         public static T Field<T>(M200_Config form, string name)
         {
             return (T)typeof(M200_Config).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        /// <summary>Changes a value in the transmitter, as its own keys would.</summary>
+        public static void Set(string command)
+        {
+            string reply = string.Empty;
+            ObtaNor.Instance().SendandReadNew(command, ref reply);
+            Assert.Contains("OK", reply);
         }
 
         /// <summary>The value the transmitter holds for a get command, as it answers it.</summary>
