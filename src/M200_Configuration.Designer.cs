@@ -3009,7 +3009,7 @@ namespace M200_DRALAVO
 			this.GroupBox6.Controls.Add(this.messages);
 			this.GroupBox6.Controls.Add(this.clearmessage);
 			this.GroupBox6.Controls.Add(this.readmessage);
-			this.GroupBox6.Location = new System.Drawing.Point(6, 18);
+			this.GroupBox6.Location = new System.Drawing.Point(6, 43);
 			this.GroupBox6.Name = "GroupBox6";
 			this.GroupBox6.Size = new System.Drawing.Size(508, 289);
 			this.GroupBox6.TabIndex = 2;
@@ -3048,7 +3048,7 @@ namespace M200_DRALAVO
 			this.fraDeviceIdentifiers.Controls.Add(this.txtVendorID);
 			this.fraDeviceIdentifiers.Controls.Add(this.lblProductID);
 			this.fraDeviceIdentifiers.Controls.Add(this.txtProductID);
-			this.fraDeviceIdentifiers.Location = new System.Drawing.Point(522, 18);
+			this.fraDeviceIdentifiers.Location = new System.Drawing.Point(522, 43);
 			this.fraDeviceIdentifiers.Name = "fraDeviceIdentifiers";
 			this.fraDeviceIdentifiers.Size = new System.Drawing.Size(266, 86);
 			this.fraDeviceIdentifiers.TabIndex = 3;
@@ -3725,136 +3725,136 @@ namespace M200_DRALAVO
 			// GroupBox1
 			// 
 			this.GroupBox1.Controls.Add(this.Label75);
-			this.GroupBox1.Controls.Add(this.ma1current);
 			this.GroupBox1.Controls.Add(this.Label76);
-			this.GroupBox1.Controls.Add(this.ma1sig);
 			this.GroupBox1.Controls.Add(this.Label78);
-			this.GroupBox1.Controls.Add(this.ma2current);
 			this.GroupBox1.Controls.Add(this.Label81);
-			this.GroupBox1.Controls.Add(this.ma2sig);
 			this.GroupBox1.Controls.Add(this.Label82);
-			this.GroupBox1.Controls.Add(this.ma3current);
 			this.GroupBox1.Controls.Add(this.Label85);
+			this.GroupBox1.Controls.Add(this.ma1current);
+			this.GroupBox1.Controls.Add(this.ma1sig);
+			this.GroupBox1.Controls.Add(this.ma2current);
+			this.GroupBox1.Controls.Add(this.ma2sig);
+			this.GroupBox1.Controls.Add(this.ma3current);
 			this.GroupBox1.Controls.Add(this.ma3sig);
-			this.GroupBox1.Controls.Add(this.Label86);
 			this.GroupBox1.Controls.Add(this.ma4current);
 			this.GroupBox1.Controls.Add(this.ma4sig);
+			this.GroupBox1.Controls.Add(this.Label86);
 			this.GroupBox1.Location = new System.Drawing.Point(554, 273);
 			this.GroupBox1.Name = "GroupBox1";
-			this.GroupBox1.Size = new System.Drawing.Size(266, 248);
+			this.GroupBox1.Size = new System.Drawing.Size(498, 173);
 			this.GroupBox1.TabIndex = 6;
 			this.GroupBox1.Text = "Analog outputs";
 			// 
 			// ma4current
 			// 
-			this.ma4current.Location = new System.Drawing.Point(132, 184);
+			this.ma4current.Location = new System.Drawing.Point(132, 130);
 			this.ma4current.Name = "ma4current";
-			this.ma4current.Size = new System.Drawing.Size(112, 20);
+			this.ma4current.Size = new System.Drawing.Size(112, 21);
 			this.ma4current.TabIndex = 0;
 			// 
 			// ma3current
 			// 
-			this.ma3current.Location = new System.Drawing.Point(132, 130);
+			this.ma3current.Location = new System.Drawing.Point(132, 103);
 			this.ma3current.Name = "ma3current";
-			this.ma3current.Size = new System.Drawing.Size(112, 20);
+			this.ma3current.Size = new System.Drawing.Size(112, 21);
 			this.ma3current.TabIndex = 1;
 			// 
 			// ma3sig
 			// 
-			this.ma3sig.Location = new System.Drawing.Point(132, 157);
+			this.ma3sig.Location = new System.Drawing.Point(248, 103);
 			this.ma3sig.Name = "ma3sig";
-			this.ma3sig.Size = new System.Drawing.Size(112, 20);
+			this.ma3sig.Size = new System.Drawing.Size(112, 21);
 			this.ma3sig.TabIndex = 2;
 			// 
 			// ma4sig
 			// 
-			this.ma4sig.Location = new System.Drawing.Point(132, 211);
+			this.ma4sig.Location = new System.Drawing.Point(248, 130);
 			this.ma4sig.Name = "ma4sig";
-			this.ma4sig.Size = new System.Drawing.Size(112, 20);
+			this.ma4sig.Size = new System.Drawing.Size(112, 21);
 			this.ma4sig.TabIndex = 3;
 			// 
 			// Label75
 			// 
-			this.Label75.Location = new System.Drawing.Point(12, 25);
+			this.Label75.Location = new System.Drawing.Point(132, 22);
 			this.Label75.Name = "Label75";
-			this.Label75.Size = new System.Drawing.Size(118, 20);
+			this.Label75.Size = new System.Drawing.Size(112, 20);
 			this.Label75.TabIndex = 4;
-			this.Label75.Text = "Out1 current";
+			this.Label75.Text = "Current";
 			// 
 			// Label76
 			// 
-			this.Label76.Location = new System.Drawing.Point(12, 52);
+			this.Label76.Location = new System.Drawing.Point(248, 22);
 			this.Label76.Name = "Label76";
-			this.Label76.Size = new System.Drawing.Size(118, 20);
+			this.Label76.Size = new System.Drawing.Size(112, 20);
 			this.Label76.TabIndex = 5;
-			this.Label76.Text = "Out1 signal";
+			this.Label76.Text = "Signal";
 			// 
 			// Label78
 			// 
-			this.Label78.Location = new System.Drawing.Point(12, 79);
+			this.Label78.Location = new System.Drawing.Point(12, 52);
 			this.Label78.Name = "Label78";
 			this.Label78.Size = new System.Drawing.Size(118, 20);
 			this.Label78.TabIndex = 6;
-			this.Label78.Text = "Out2 current";
+			this.Label78.Text = "Out 1";
 			// 
 			// ma2current
 			// 
 			this.ma2current.Location = new System.Drawing.Point(132, 76);
 			this.ma2current.Name = "ma2current";
-			this.ma2current.Size = new System.Drawing.Size(112, 20);
+			this.ma2current.Size = new System.Drawing.Size(112, 21);
 			this.ma2current.TabIndex = 7;
 			// 
 			// ma1current
 			// 
-			this.ma1current.Location = new System.Drawing.Point(132, 22);
+			this.ma1current.Location = new System.Drawing.Point(132, 49);
 			this.ma1current.Name = "ma1current";
-			this.ma1current.Size = new System.Drawing.Size(112, 20);
+			this.ma1current.Size = new System.Drawing.Size(112, 21);
 			this.ma1current.TabIndex = 8;
 			// 
 			// Label81
 			// 
-			this.Label81.Location = new System.Drawing.Point(12, 106);
+			this.Label81.Location = new System.Drawing.Point(12, 79);
 			this.Label81.Name = "Label81";
 			this.Label81.Size = new System.Drawing.Size(118, 20);
 			this.Label81.TabIndex = 9;
-			this.Label81.Text = "Out2 signal";
+			this.Label81.Text = "Out 2";
 			// 
 			// Label82
 			// 
-			this.Label82.Location = new System.Drawing.Point(12, 133);
+			this.Label82.Location = new System.Drawing.Point(12, 106);
 			this.Label82.Name = "Label82";
 			this.Label82.Size = new System.Drawing.Size(118, 20);
 			this.Label82.TabIndex = 10;
-			this.Label82.Text = "Out3 current";
+			this.Label82.Text = "Out 3";
 			// 
 			// Label85
 			// 
-			this.Label85.Location = new System.Drawing.Point(12, 160);
+			this.Label85.Location = new System.Drawing.Point(12, 133);
 			this.Label85.Name = "Label85";
 			this.Label85.Size = new System.Drawing.Size(118, 20);
 			this.Label85.TabIndex = 11;
-			this.Label85.Text = "Out3 signal";
+			this.Label85.Text = "Out 4";
 			// 
 			// Label86
 			// 
-			this.Label86.Location = new System.Drawing.Point(12, 187);
+			this.Label86.Location = new System.Drawing.Point(368, 52);
 			this.Label86.Name = "Label86";
 			this.Label86.Size = new System.Drawing.Size(118, 20);
 			this.Label86.TabIndex = 12;
-			this.Label86.Text = "Out4 current";
+			this.Label86.Text = "Out 1";
 			// 
 			// ma1sig
 			// 
-			this.ma1sig.Location = new System.Drawing.Point(132, 49);
+			this.ma1sig.Location = new System.Drawing.Point(248, 49);
 			this.ma1sig.Name = "ma1sig";
-			this.ma1sig.Size = new System.Drawing.Size(112, 20);
+			this.ma1sig.Size = new System.Drawing.Size(112, 21);
 			this.ma1sig.TabIndex = 13;
 			// 
 			// ma2sig
 			// 
-			this.ma2sig.Location = new System.Drawing.Point(132, 103);
+			this.ma2sig.Location = new System.Drawing.Point(248, 76);
 			this.ma2sig.Name = "ma2sig";
-			this.ma2sig.Size = new System.Drawing.Size(112, 20);
+			this.ma2sig.Size = new System.Drawing.Size(112, 21);
 			this.ma2sig.TabIndex = 14;
 			// 
 			// holdgroup
@@ -4914,142 +4914,142 @@ namespace M200_DRALAVO
 			// GroupBox27
 			// 
 			this.GroupBox27.Controls.Add(this.Label160);
-			this.GroupBox27.Controls.Add(this.charrca);
 			this.GroupBox27.Controls.Add(this.Label161);
-			this.GroupBox27.Controls.Add(this.charrcs);
 			this.GroupBox27.Controls.Add(this.Label162);
-			this.GroupBox27.Controls.Add(this.chbrrca);
 			this.GroupBox27.Controls.Add(this.Label163);
+			this.GroupBox27.Controls.Add(this.charrca);
+			this.GroupBox27.Controls.Add(this.chbrrca);
+			this.GroupBox27.Controls.Add(this.charrcs);
 			this.GroupBox27.Controls.Add(this.chbrrcs);
-			this.GroupBox27.Location = new System.Drawing.Point(796, 18);
+			this.GroupBox27.Location = new System.Drawing.Point(796, 43);
 			this.GroupBox27.Name = "GroupBox27";
-			this.GroupBox27.Size = new System.Drawing.Size(266, 140);
+			this.GroupBox27.Size = new System.Drawing.Size(374, 119);
 			this.GroupBox27.TabIndex = 5;
 			this.GroupBox27.Text = "Rr calibration";
 			// 
 			// Label160
 			// 
-			this.Label160.Location = new System.Drawing.Point(12, 25);
+			this.Label160.Location = new System.Drawing.Point(132, 22);
 			this.Label160.Name = "Label160";
-			this.Label160.Size = new System.Drawing.Size(118, 20);
+			this.Label160.Size = new System.Drawing.Size(112, 20);
 			this.Label160.TabIndex = 0;
-			this.Label160.Text = "Ch A rrca";
+			this.Label160.Text = "Ch A";
 			// 
 			// Label161
 			// 
-			this.Label161.Location = new System.Drawing.Point(12, 52);
+			this.Label161.Location = new System.Drawing.Point(248, 22);
 			this.Label161.Name = "Label161";
-			this.Label161.Size = new System.Drawing.Size(118, 20);
+			this.Label161.Size = new System.Drawing.Size(112, 20);
 			this.Label161.TabIndex = 1;
-			this.Label161.Text = "Ch A rrcs";
+			this.Label161.Text = "Ch B";
 			// 
 			// chbrrca
 			// 
-			this.chbrrca.Location = new System.Drawing.Point(132, 76);
+			this.chbrrca.Location = new System.Drawing.Point(248, 49);
 			this.chbrrca.Name = "chbrrca";
 			this.chbrrca.Size = new System.Drawing.Size(112, 21);
 			this.chbrrca.TabIndex = 2;
 			// 
 			// charrca
 			// 
-			this.charrca.Location = new System.Drawing.Point(132, 22);
+			this.charrca.Location = new System.Drawing.Point(132, 49);
 			this.charrca.Name = "charrca";
 			this.charrca.Size = new System.Drawing.Size(112, 21);
 			this.charrca.TabIndex = 3;
 			// 
 			// chbrrcs
 			// 
-			this.chbrrcs.Location = new System.Drawing.Point(132, 103);
+			this.chbrrcs.Location = new System.Drawing.Point(248, 76);
 			this.chbrrcs.Name = "chbrrcs";
 			this.chbrrcs.Size = new System.Drawing.Size(112, 21);
 			this.chbrrcs.TabIndex = 4;
 			// 
 			// charrcs
 			// 
-			this.charrcs.Location = new System.Drawing.Point(132, 49);
+			this.charrcs.Location = new System.Drawing.Point(132, 76);
 			this.charrcs.Name = "charrcs";
 			this.charrcs.Size = new System.Drawing.Size(112, 21);
 			this.charrcs.TabIndex = 5;
 			// 
 			// Label162
 			// 
-			this.Label162.Location = new System.Drawing.Point(12, 79);
+			this.Label162.Location = new System.Drawing.Point(12, 52);
 			this.Label162.Name = "Label162";
 			this.Label162.Size = new System.Drawing.Size(118, 20);
 			this.Label162.TabIndex = 6;
-			this.Label162.Text = "Ch B rrca";
+			this.Label162.Text = "Offset";
 			// 
 			// Label163
 			// 
-			this.Label163.Location = new System.Drawing.Point(12, 106);
+			this.Label163.Location = new System.Drawing.Point(12, 79);
 			this.Label163.Name = "Label163";
 			this.Label163.Size = new System.Drawing.Size(118, 20);
 			this.Label163.TabIndex = 7;
-			this.Label163.Text = "Ch B rrcs";
+			this.Label163.Text = "Slope";
 			// 
 			// GroupBox21
 			// 
 			this.GroupBox21.Controls.Add(this.Label209);
-			this.GroupBox21.Controls.Add(this.aout1o);
 			this.GroupBox21.Controls.Add(this.Label210);
-			this.GroupBox21.Controls.Add(this.aout1s);
 			this.GroupBox21.Controls.Add(this.Label56);
-			this.GroupBox21.Controls.Add(this.aout2o);
 			this.GroupBox21.Controls.Add(this.Label57);
-			this.GroupBox21.Controls.Add(this.aout2s);
 			this.GroupBox21.Controls.Add(this.Label58);
-			this.GroupBox21.Controls.Add(this.aout3o);
 			this.GroupBox21.Controls.Add(this.Label59);
+			this.GroupBox21.Controls.Add(this.aout1o);
+			this.GroupBox21.Controls.Add(this.aout1s);
+			this.GroupBox21.Controls.Add(this.aout2o);
+			this.GroupBox21.Controls.Add(this.aout2s);
+			this.GroupBox21.Controls.Add(this.aout3o);
 			this.GroupBox21.Controls.Add(this.aout3s);
-			this.GroupBox21.Controls.Add(this.Label60);
 			this.GroupBox21.Controls.Add(this.aout4o);
 			this.GroupBox21.Controls.Add(this.aout4s);
-			this.GroupBox21.Location = new System.Drawing.Point(6, 315);
+			this.GroupBox21.Controls.Add(this.Label60);
+			this.GroupBox21.Location = new System.Drawing.Point(6, 340);
 			this.GroupBox21.Name = "GroupBox21";
-			this.GroupBox21.Size = new System.Drawing.Size(266, 248);
+			this.GroupBox21.Size = new System.Drawing.Size(498, 173);
 			this.GroupBox21.TabIndex = 6;
 			this.GroupBox21.Text = "Output calibration";
 			// 
 			// aout4o
 			// 
-			this.aout4o.Location = new System.Drawing.Point(132, 184);
+			this.aout4o.Location = new System.Drawing.Point(132, 130);
 			this.aout4o.Name = "aout4o";
 			this.aout4o.Size = new System.Drawing.Size(112, 21);
 			this.aout4o.TabIndex = 0;
 			// 
 			// Label209
 			// 
-			this.Label209.Location = new System.Drawing.Point(12, 25);
+			this.Label209.Location = new System.Drawing.Point(132, 22);
 			this.Label209.Name = "Label209";
-			this.Label209.Size = new System.Drawing.Size(118, 20);
+			this.Label209.Size = new System.Drawing.Size(112, 20);
 			this.Label209.TabIndex = 1;
-			this.Label209.Text = "Out1 offset";
+			this.Label209.Text = "Offset";
 			// 
 			// Label210
 			// 
-			this.Label210.Location = new System.Drawing.Point(12, 52);
+			this.Label210.Location = new System.Drawing.Point(248, 22);
 			this.Label210.Name = "Label210";
-			this.Label210.Size = new System.Drawing.Size(118, 20);
+			this.Label210.Size = new System.Drawing.Size(112, 20);
 			this.Label210.TabIndex = 2;
-			this.Label210.Text = "Out1 slope";
+			this.Label210.Text = "Slope";
 			// 
 			// aout4s
 			// 
-			this.aout4s.Location = new System.Drawing.Point(132, 211);
+			this.aout4s.Location = new System.Drawing.Point(248, 130);
 			this.aout4s.Name = "aout4s";
 			this.aout4s.Size = new System.Drawing.Size(112, 21);
 			this.aout4s.TabIndex = 3;
 			// 
 			// aout3o
 			// 
-			this.aout3o.Location = new System.Drawing.Point(132, 130);
+			this.aout3o.Location = new System.Drawing.Point(132, 103);
 			this.aout3o.Name = "aout3o";
 			this.aout3o.Size = new System.Drawing.Size(112, 21);
 			this.aout3o.TabIndex = 4;
 			// 
 			// aout3s
 			// 
-			this.aout3s.Location = new System.Drawing.Point(132, 157);
+			this.aout3s.Location = new System.Drawing.Point(248, 103);
 			this.aout3s.Name = "aout3s";
 			this.aout3s.Size = new System.Drawing.Size(112, 21);
 			this.aout3s.TabIndex = 5;
@@ -5063,374 +5063,374 @@ namespace M200_DRALAVO
 			// 
 			// Label56
 			// 
-			this.Label56.Location = new System.Drawing.Point(12, 79);
+			this.Label56.Location = new System.Drawing.Point(12, 52);
 			this.Label56.Name = "Label56";
 			this.Label56.Size = new System.Drawing.Size(118, 20);
 			this.Label56.TabIndex = 7;
-			this.Label56.Text = "Out2 offset";
+			this.Label56.Text = "Out 1";
 			// 
 			// Label57
 			// 
-			this.Label57.Location = new System.Drawing.Point(12, 106);
+			this.Label57.Location = new System.Drawing.Point(12, 79);
 			this.Label57.Name = "Label57";
 			this.Label57.Size = new System.Drawing.Size(118, 20);
 			this.Label57.TabIndex = 8;
-			this.Label57.Text = "Out2 slope";
+			this.Label57.Text = "Out 2";
 			// 
 			// Label58
 			// 
-			this.Label58.Location = new System.Drawing.Point(12, 133);
+			this.Label58.Location = new System.Drawing.Point(12, 106);
 			this.Label58.Name = "Label58";
 			this.Label58.Size = new System.Drawing.Size(118, 20);
 			this.Label58.TabIndex = 9;
-			this.Label58.Text = "Out3 offset";
+			this.Label58.Text = "Out 3";
 			// 
 			// aout2s
 			// 
-			this.aout2s.Location = new System.Drawing.Point(132, 103);
+			this.aout2s.Location = new System.Drawing.Point(248, 76);
 			this.aout2s.Name = "aout2s";
 			this.aout2s.Size = new System.Drawing.Size(112, 21);
 			this.aout2s.TabIndex = 10;
 			// 
 			// aout1o
 			// 
-			this.aout1o.Location = new System.Drawing.Point(132, 22);
+			this.aout1o.Location = new System.Drawing.Point(132, 49);
 			this.aout1o.Name = "aout1o";
 			this.aout1o.Size = new System.Drawing.Size(112, 21);
 			this.aout1o.TabIndex = 11;
 			// 
 			// aout1s
 			// 
-			this.aout1s.Location = new System.Drawing.Point(132, 49);
+			this.aout1s.Location = new System.Drawing.Point(248, 49);
 			this.aout1s.Name = "aout1s";
 			this.aout1s.Size = new System.Drawing.Size(112, 21);
 			this.aout1s.TabIndex = 12;
 			// 
 			// Label59
 			// 
-			this.Label59.Location = new System.Drawing.Point(12, 160);
+			this.Label59.Location = new System.Drawing.Point(12, 133);
 			this.Label59.Name = "Label59";
 			this.Label59.Size = new System.Drawing.Size(118, 20);
 			this.Label59.TabIndex = 13;
-			this.Label59.Text = "Out3 slope";
+			this.Label59.Text = "Out 4";
 			// 
 			// Label60
 			// 
-			this.Label60.Location = new System.Drawing.Point(12, 187);
+			this.Label60.Location = new System.Drawing.Point(368, 52);
 			this.Label60.Name = "Label60";
 			this.Label60.Size = new System.Drawing.Size(118, 20);
 			this.Label60.TabIndex = 14;
-			this.Label60.Text = "Out4 offset";
+			this.Label60.Text = "Out 1";
 			// 
 			// GroupBox28
 			// 
 			this.GroupBox28.Controls.Add(this.Label164);
-			this.GroupBox28.Controls.Add(this.charga);
 			this.GroupBox28.Controls.Add(this.Label165);
-			this.GroupBox28.Controls.Add(this.chargs);
 			this.GroupBox28.Controls.Add(this.Label166);
-			this.GroupBox28.Controls.Add(this.chbrga);
 			this.GroupBox28.Controls.Add(this.Label167);
+			this.GroupBox28.Controls.Add(this.charga);
+			this.GroupBox28.Controls.Add(this.chbrga);
+			this.GroupBox28.Controls.Add(this.chargs);
 			this.GroupBox28.Controls.Add(this.chbrgs);
-			this.GroupBox28.Location = new System.Drawing.Point(280, 315);
+			this.GroupBox28.Location = new System.Drawing.Point(512, 340);
 			this.GroupBox28.Name = "GroupBox28";
-			this.GroupBox28.Size = new System.Drawing.Size(266, 140);
+			this.GroupBox28.Size = new System.Drawing.Size(374, 119);
 			this.GroupBox28.TabIndex = 7;
 			this.GroupBox28.Text = "Rg calibration";
 			// 
 			// Label164
 			// 
-			this.Label164.Location = new System.Drawing.Point(12, 25);
+			this.Label164.Location = new System.Drawing.Point(132, 22);
 			this.Label164.Name = "Label164";
-			this.Label164.Size = new System.Drawing.Size(118, 20);
+			this.Label164.Size = new System.Drawing.Size(112, 20);
 			this.Label164.TabIndex = 0;
-			this.Label164.Text = "Ch A rga";
+			this.Label164.Text = "Ch A";
 			// 
 			// Label165
 			// 
-			this.Label165.Location = new System.Drawing.Point(12, 52);
+			this.Label165.Location = new System.Drawing.Point(248, 22);
 			this.Label165.Name = "Label165";
-			this.Label165.Size = new System.Drawing.Size(118, 20);
+			this.Label165.Size = new System.Drawing.Size(112, 20);
 			this.Label165.TabIndex = 1;
-			this.Label165.Text = "Ch A rgs";
+			this.Label165.Text = "Ch B";
 			// 
 			// chbrga
 			// 
-			this.chbrga.Location = new System.Drawing.Point(132, 76);
+			this.chbrga.Location = new System.Drawing.Point(248, 49);
 			this.chbrga.Name = "chbrga";
 			this.chbrga.Size = new System.Drawing.Size(112, 21);
 			this.chbrga.TabIndex = 2;
 			// 
 			// charga
 			// 
-			this.charga.Location = new System.Drawing.Point(132, 22);
+			this.charga.Location = new System.Drawing.Point(132, 49);
 			this.charga.Name = "charga";
 			this.charga.Size = new System.Drawing.Size(112, 21);
 			this.charga.TabIndex = 3;
 			// 
 			// chbrgs
 			// 
-			this.chbrgs.Location = new System.Drawing.Point(132, 103);
+			this.chbrgs.Location = new System.Drawing.Point(248, 76);
 			this.chbrgs.Name = "chbrgs";
 			this.chbrgs.Size = new System.Drawing.Size(112, 21);
 			this.chbrgs.TabIndex = 4;
 			// 
 			// chargs
 			// 
-			this.chargs.Location = new System.Drawing.Point(132, 49);
+			this.chargs.Location = new System.Drawing.Point(132, 76);
 			this.chargs.Name = "chargs";
 			this.chargs.Size = new System.Drawing.Size(112, 21);
 			this.chargs.TabIndex = 5;
 			// 
 			// Label166
 			// 
-			this.Label166.Location = new System.Drawing.Point(12, 79);
+			this.Label166.Location = new System.Drawing.Point(12, 52);
 			this.Label166.Name = "Label166";
 			this.Label166.Size = new System.Drawing.Size(118, 20);
 			this.Label166.TabIndex = 6;
-			this.Label166.Text = "Ch B rga";
+			this.Label166.Text = "Offset";
 			// 
 			// Label167
 			// 
-			this.Label167.Location = new System.Drawing.Point(12, 106);
+			this.Label167.Location = new System.Drawing.Point(12, 79);
 			this.Label167.Name = "Label167";
 			this.Label167.Size = new System.Drawing.Size(118, 20);
 			this.Label167.TabIndex = 7;
-			this.Label167.Text = "Ch B rgs";
+			this.Label167.Text = "Slope";
 			// 
 			// GroupBox22
 			// 
 			this.GroupBox22.Controls.Add(this.Label149);
-			this.GroupBox22.Controls.Add(this.chaio);
 			this.GroupBox22.Controls.Add(this.Label150);
-			this.GroupBox22.Controls.Add(this.chais);
 			this.GroupBox22.Controls.Add(this.Label151);
-			this.GroupBox22.Controls.Add(this.chbio);
 			this.GroupBox22.Controls.Add(this.Label152);
+			this.GroupBox22.Controls.Add(this.chaio);
+			this.GroupBox22.Controls.Add(this.chbio);
+			this.GroupBox22.Controls.Add(this.chais);
 			this.GroupBox22.Controls.Add(this.chbis);
-			this.GroupBox22.Location = new System.Drawing.Point(554, 315);
+			this.GroupBox22.Location = new System.Drawing.Point(6, 521);
 			this.GroupBox22.Name = "GroupBox22";
-			this.GroupBox22.Size = new System.Drawing.Size(266, 140);
+			this.GroupBox22.Size = new System.Drawing.Size(374, 119);
 			this.GroupBox22.TabIndex = 8;
 			this.GroupBox22.Text = "Current calibration";
 			// 
 			// Label149
 			// 
-			this.Label149.Location = new System.Drawing.Point(12, 25);
+			this.Label149.Location = new System.Drawing.Point(132, 22);
 			this.Label149.Name = "Label149";
-			this.Label149.Size = new System.Drawing.Size(118, 20);
+			this.Label149.Size = new System.Drawing.Size(112, 20);
 			this.Label149.TabIndex = 0;
-			this.Label149.Text = "Ch A io";
+			this.Label149.Text = "Ch A";
 			// 
 			// Label150
 			// 
-			this.Label150.Location = new System.Drawing.Point(12, 52);
+			this.Label150.Location = new System.Drawing.Point(248, 22);
 			this.Label150.Name = "Label150";
-			this.Label150.Size = new System.Drawing.Size(118, 20);
+			this.Label150.Size = new System.Drawing.Size(112, 20);
 			this.Label150.TabIndex = 1;
-			this.Label150.Text = "Ch A is";
+			this.Label150.Text = "Ch B";
 			// 
 			// chbio
 			// 
-			this.chbio.Location = new System.Drawing.Point(132, 76);
+			this.chbio.Location = new System.Drawing.Point(248, 49);
 			this.chbio.Name = "chbio";
 			this.chbio.Size = new System.Drawing.Size(112, 21);
 			this.chbio.TabIndex = 2;
 			// 
 			// chaio
 			// 
-			this.chaio.Location = new System.Drawing.Point(132, 22);
+			this.chaio.Location = new System.Drawing.Point(132, 49);
 			this.chaio.Name = "chaio";
 			this.chaio.Size = new System.Drawing.Size(112, 21);
 			this.chaio.TabIndex = 3;
 			// 
 			// chbis
 			// 
-			this.chbis.Location = new System.Drawing.Point(132, 103);
+			this.chbis.Location = new System.Drawing.Point(248, 76);
 			this.chbis.Name = "chbis";
 			this.chbis.Size = new System.Drawing.Size(112, 21);
 			this.chbis.TabIndex = 4;
 			// 
 			// chais
 			// 
-			this.chais.Location = new System.Drawing.Point(132, 49);
+			this.chais.Location = new System.Drawing.Point(132, 76);
 			this.chais.Name = "chais";
 			this.chais.Size = new System.Drawing.Size(112, 21);
 			this.chais.TabIndex = 5;
 			// 
 			// Label151
 			// 
-			this.Label151.Location = new System.Drawing.Point(12, 79);
+			this.Label151.Location = new System.Drawing.Point(12, 52);
 			this.Label151.Name = "Label151";
 			this.Label151.Size = new System.Drawing.Size(118, 20);
 			this.Label151.TabIndex = 6;
-			this.Label151.Text = "Ch B io";
+			this.Label151.Text = "Offset";
 			// 
 			// Label152
 			// 
-			this.Label152.Location = new System.Drawing.Point(12, 106);
+			this.Label152.Location = new System.Drawing.Point(12, 79);
 			this.Label152.Name = "Label152";
 			this.Label152.Size = new System.Drawing.Size(118, 20);
 			this.Label152.TabIndex = 7;
-			this.Label152.Text = "Ch B is";
+			this.Label152.Text = "Slope";
 			// 
 			// GroupBox18
 			// 
 			this.GroupBox18.Controls.Add(this.Label148);
-			this.GroupBox18.Controls.Add(this.chavo);
 			this.GroupBox18.Controls.Add(this.Label64);
-			this.GroupBox18.Controls.Add(this.chavs);
 			this.GroupBox18.Controls.Add(this.Label55);
-			this.GroupBox18.Controls.Add(this.chbvo);
 			this.GroupBox18.Controls.Add(this.Label45);
+			this.GroupBox18.Controls.Add(this.chavo);
+			this.GroupBox18.Controls.Add(this.chbvo);
+			this.GroupBox18.Controls.Add(this.chavs);
 			this.GroupBox18.Controls.Add(this.chbvs);
-			this.GroupBox18.Location = new System.Drawing.Point(828, 315);
+			this.GroupBox18.Location = new System.Drawing.Point(388, 521);
 			this.GroupBox18.Name = "GroupBox18";
-			this.GroupBox18.Size = new System.Drawing.Size(266, 140);
+			this.GroupBox18.Size = new System.Drawing.Size(374, 119);
 			this.GroupBox18.TabIndex = 9;
 			this.GroupBox18.Text = "Voltage calibration";
 			// 
 			// Label148
 			// 
-			this.Label148.Location = new System.Drawing.Point(12, 25);
+			this.Label148.Location = new System.Drawing.Point(132, 22);
 			this.Label148.Name = "Label148";
-			this.Label148.Size = new System.Drawing.Size(118, 20);
+			this.Label148.Size = new System.Drawing.Size(112, 20);
 			this.Label148.TabIndex = 0;
-			this.Label148.Text = "Ch A vo";
+			this.Label148.Text = "Ch A";
 			// 
 			// Label64
 			// 
-			this.Label64.Location = new System.Drawing.Point(12, 52);
+			this.Label64.Location = new System.Drawing.Point(248, 22);
 			this.Label64.Name = "Label64";
-			this.Label64.Size = new System.Drawing.Size(118, 20);
+			this.Label64.Size = new System.Drawing.Size(112, 20);
 			this.Label64.TabIndex = 1;
-			this.Label64.Text = "Ch A vs";
+			this.Label64.Text = "Ch B";
 			// 
 			// chbvo
 			// 
-			this.chbvo.Location = new System.Drawing.Point(132, 76);
+			this.chbvo.Location = new System.Drawing.Point(248, 49);
 			this.chbvo.Name = "chbvo";
 			this.chbvo.Size = new System.Drawing.Size(112, 21);
 			this.chbvo.TabIndex = 2;
 			// 
 			// chavo
 			// 
-			this.chavo.Location = new System.Drawing.Point(132, 22);
+			this.chavo.Location = new System.Drawing.Point(132, 49);
 			this.chavo.Name = "chavo";
 			this.chavo.Size = new System.Drawing.Size(112, 21);
 			this.chavo.TabIndex = 3;
 			// 
 			// chbvs
 			// 
-			this.chbvs.Location = new System.Drawing.Point(132, 103);
+			this.chbvs.Location = new System.Drawing.Point(248, 76);
 			this.chbvs.Name = "chbvs";
 			this.chbvs.Size = new System.Drawing.Size(112, 21);
 			this.chbvs.TabIndex = 4;
 			// 
 			// chavs
 			// 
-			this.chavs.Location = new System.Drawing.Point(132, 49);
+			this.chavs.Location = new System.Drawing.Point(132, 76);
 			this.chavs.Name = "chavs";
 			this.chavs.Size = new System.Drawing.Size(112, 21);
 			this.chavs.TabIndex = 5;
 			// 
 			// Label55
 			// 
-			this.Label55.Location = new System.Drawing.Point(12, 79);
+			this.Label55.Location = new System.Drawing.Point(12, 52);
 			this.Label55.Name = "Label55";
 			this.Label55.Size = new System.Drawing.Size(118, 20);
 			this.Label55.TabIndex = 6;
-			this.Label55.Text = "Ch B vo";
+			this.Label55.Text = "Offset";
 			// 
 			// Label45
 			// 
-			this.Label45.Location = new System.Drawing.Point(12, 106);
+			this.Label45.Location = new System.Drawing.Point(12, 79);
 			this.Label45.Name = "Label45";
 			this.Label45.Size = new System.Drawing.Size(118, 20);
 			this.Label45.TabIndex = 7;
-			this.Label45.Text = "Ch B vs";
+			this.Label45.Text = "Slope";
 			// 
 			// groupBoxFlowCalibration
 			// 
 			this.groupBoxFlowCalibration.Controls.Add(this.Label170);
-			this.groupBoxFlowCalibration.Controls.Add(this.flowchaa);
 			this.groupBoxFlowCalibration.Controls.Add(this.Label171);
-			this.groupBoxFlowCalibration.Controls.Add(this.flowchas);
 			this.groupBoxFlowCalibration.Controls.Add(this.Label156);
-			this.groupBoxFlowCalibration.Controls.Add(this.flowchba);
 			this.groupBoxFlowCalibration.Controls.Add(this.Label157);
-			this.groupBoxFlowCalibration.Controls.Add(this.flowchbs);
 			this.groupBoxFlowCalibration.Controls.Add(this.Label158);
-			this.groupBoxFlowCalibration.Controls.Add(this.flowchca);
 			this.groupBoxFlowCalibration.Controls.Add(this.Label159);
+			this.groupBoxFlowCalibration.Controls.Add(this.flowchaa);
+			this.groupBoxFlowCalibration.Controls.Add(this.flowchas);
+			this.groupBoxFlowCalibration.Controls.Add(this.flowchba);
+			this.groupBoxFlowCalibration.Controls.Add(this.flowchbs);
+			this.groupBoxFlowCalibration.Controls.Add(this.flowchca);
 			this.groupBoxFlowCalibration.Controls.Add(this.flowchcs);
 			this.groupBoxFlowCalibration.Controls.Add(this.flowchda);
 			this.groupBoxFlowCalibration.Controls.Add(this.flowchds);
-			this.groupBoxFlowCalibration.Location = new System.Drawing.Point(6, 571);
+			this.groupBoxFlowCalibration.Location = new System.Drawing.Point(770, 521);
 			this.groupBoxFlowCalibration.Name = "groupBoxFlowCalibration";
-			this.groupBoxFlowCalibration.Size = new System.Drawing.Size(266, 248);
+			this.groupBoxFlowCalibration.Size = new System.Drawing.Size(374, 173);
 			this.groupBoxFlowCalibration.TabIndex = 10;
 			this.groupBoxFlowCalibration.Text = "Flow calibration";
 			// 
 			// flowchda
 			// 
-			this.flowchda.Location = new System.Drawing.Point(132, 184);
+			this.flowchda.Location = new System.Drawing.Point(132, 130);
 			this.flowchda.Name = "flowchda";
 			this.flowchda.Size = new System.Drawing.Size(112, 21);
 			this.flowchda.TabIndex = 0;
 			// 
 			// flowchca
 			// 
-			this.flowchca.Location = new System.Drawing.Point(132, 130);
+			this.flowchca.Location = new System.Drawing.Point(132, 103);
 			this.flowchca.Name = "flowchca";
 			this.flowchca.Size = new System.Drawing.Size(112, 21);
 			this.flowchca.TabIndex = 1;
 			// 
 			// flowchds
 			// 
-			this.flowchds.Location = new System.Drawing.Point(132, 211);
+			this.flowchds.Location = new System.Drawing.Point(248, 130);
 			this.flowchds.Name = "flowchds";
 			this.flowchds.Size = new System.Drawing.Size(112, 21);
 			this.flowchds.TabIndex = 2;
 			// 
 			// flowchcs
 			// 
-			this.flowchcs.Location = new System.Drawing.Point(132, 157);
+			this.flowchcs.Location = new System.Drawing.Point(248, 103);
 			this.flowchcs.Name = "flowchcs";
 			this.flowchcs.Size = new System.Drawing.Size(112, 21);
 			this.flowchcs.TabIndex = 3;
 			// 
 			// Label170
 			// 
-			this.Label170.Location = new System.Drawing.Point(12, 25);
+			this.Label170.Location = new System.Drawing.Point(132, 22);
 			this.Label170.Name = "Label170";
-			this.Label170.Size = new System.Drawing.Size(118, 20);
+			this.Label170.Size = new System.Drawing.Size(112, 20);
 			this.Label170.TabIndex = 4;
-			this.Label170.Text = "Ch A offset";
+			this.Label170.Text = "Offset";
 			// 
 			// Label171
 			// 
-			this.Label171.Location = new System.Drawing.Point(12, 52);
+			this.Label171.Location = new System.Drawing.Point(248, 22);
 			this.Label171.Name = "Label171";
-			this.Label171.Size = new System.Drawing.Size(118, 20);
+			this.Label171.Size = new System.Drawing.Size(112, 20);
 			this.Label171.TabIndex = 5;
-			this.Label171.Text = "Ch A slope";
+			this.Label171.Text = "Slope";
 			// 
 			// Label156
 			// 
-			this.Label156.Location = new System.Drawing.Point(12, 79);
+			this.Label156.Location = new System.Drawing.Point(12, 52);
 			this.Label156.Name = "Label156";
 			this.Label156.Size = new System.Drawing.Size(118, 20);
 			this.Label156.TabIndex = 6;
-			this.Label156.Text = "Ch B offset";
+			this.Label156.Text = "Ch A";
 			// 
 			// Label157
 			// 
-			this.Label157.Location = new System.Drawing.Point(12, 106);
+			this.Label157.Location = new System.Drawing.Point(12, 79);
 			this.Label157.Name = "Label157";
 			this.Label157.Size = new System.Drawing.Size(118, 20);
 			this.Label157.TabIndex = 7;
-			this.Label157.Text = "Ch B slope";
+			this.Label157.Text = "Ch B";
 			// 
 			// flowchba
 			// 
@@ -5441,141 +5441,141 @@ namespace M200_DRALAVO
 			// 
 			// flowchaa
 			// 
-			this.flowchaa.Location = new System.Drawing.Point(132, 22);
+			this.flowchaa.Location = new System.Drawing.Point(132, 49);
 			this.flowchaa.Name = "flowchaa";
 			this.flowchaa.Size = new System.Drawing.Size(112, 21);
 			this.flowchaa.TabIndex = 9;
 			// 
 			// flowchbs
 			// 
-			this.flowchbs.Location = new System.Drawing.Point(132, 103);
+			this.flowchbs.Location = new System.Drawing.Point(248, 76);
 			this.flowchbs.Name = "flowchbs";
 			this.flowchbs.Size = new System.Drawing.Size(112, 21);
 			this.flowchbs.TabIndex = 10;
 			// 
 			// flowchas
 			// 
-			this.flowchas.Location = new System.Drawing.Point(132, 49);
+			this.flowchas.Location = new System.Drawing.Point(248, 49);
 			this.flowchas.Name = "flowchas";
 			this.flowchas.Size = new System.Drawing.Size(112, 21);
 			this.flowchas.TabIndex = 11;
 			// 
 			// Label158
 			// 
-			this.Label158.Location = new System.Drawing.Point(12, 133);
+			this.Label158.Location = new System.Drawing.Point(12, 106);
 			this.Label158.Name = "Label158";
 			this.Label158.Size = new System.Drawing.Size(118, 20);
 			this.Label158.TabIndex = 12;
-			this.Label158.Text = "Ch C offset";
+			this.Label158.Text = "Ch C";
 			// 
 			// Label159
 			// 
-			this.Label159.Location = new System.Drawing.Point(12, 160);
+			this.Label159.Location = new System.Drawing.Point(12, 133);
 			this.Label159.Name = "Label159";
 			this.Label159.Size = new System.Drawing.Size(118, 20);
 			this.Label159.TabIndex = 13;
-			this.Label159.Text = "Ch C slope";
+			this.Label159.Text = "Ch D";
 			// 
 			// GroupBox20
 			// 
 			this.GroupBox20.Controls.Add(this.Label68);
-			this.GroupBox20.Controls.Add(this.chata);
 			this.GroupBox20.Controls.Add(this.Label69);
-			this.GroupBox20.Controls.Add(this.chatb);
 			this.GroupBox20.Controls.Add(this.Label70);
-			this.GroupBox20.Controls.Add(this.chatc);
 			this.GroupBox20.Controls.Add(this.Label71);
-			this.GroupBox20.Controls.Add(this.chbta);
 			this.GroupBox20.Controls.Add(this.Label72);
+			this.GroupBox20.Controls.Add(this.chata);
+			this.GroupBox20.Controls.Add(this.chbta);
+			this.GroupBox20.Controls.Add(this.chatb);
 			this.GroupBox20.Controls.Add(this.chbtb);
+			this.GroupBox20.Controls.Add(this.chatc);
 			this.GroupBox20.Controls.Add(this.chbtc);
-			this.GroupBox20.Location = new System.Drawing.Point(280, 571);
+			this.GroupBox20.Location = new System.Drawing.Point(6, 702);
 			this.GroupBox20.Name = "GroupBox20";
-			this.GroupBox20.Size = new System.Drawing.Size(266, 194);
+			this.GroupBox20.Size = new System.Drawing.Size(374, 146);
 			this.GroupBox20.TabIndex = 11;
 			this.GroupBox20.Text = "Temperature calibration";
 			// 
 			// chbtc
 			// 
-			this.chbtc.Location = new System.Drawing.Point(132, 157);
+			this.chbtc.Location = new System.Drawing.Point(248, 103);
 			this.chbtc.Name = "chbtc";
 			this.chbtc.Size = new System.Drawing.Size(112, 21);
 			this.chbtc.TabIndex = 0;
 			// 
 			// chatc
 			// 
-			this.chatc.Location = new System.Drawing.Point(132, 76);
+			this.chatc.Location = new System.Drawing.Point(132, 103);
 			this.chatc.Name = "chatc";
 			this.chatc.Size = new System.Drawing.Size(112, 21);
 			this.chatc.TabIndex = 1;
 			// 
 			// chbtb
 			// 
-			this.chbtb.Location = new System.Drawing.Point(132, 130);
+			this.chbtb.Location = new System.Drawing.Point(248, 76);
 			this.chbtb.Name = "chbtb";
 			this.chbtb.Size = new System.Drawing.Size(112, 21);
 			this.chbtb.TabIndex = 2;
 			// 
 			// chatb
 			// 
-			this.chatb.Location = new System.Drawing.Point(132, 49);
+			this.chatb.Location = new System.Drawing.Point(132, 76);
 			this.chatb.Name = "chatb";
 			this.chatb.Size = new System.Drawing.Size(112, 21);
 			this.chatb.TabIndex = 3;
 			// 
 			// chbta
 			// 
-			this.chbta.Location = new System.Drawing.Point(132, 103);
+			this.chbta.Location = new System.Drawing.Point(248, 49);
 			this.chbta.Name = "chbta";
 			this.chbta.Size = new System.Drawing.Size(112, 21);
 			this.chbta.TabIndex = 4;
 			// 
 			// chata
 			// 
-			this.chata.Location = new System.Drawing.Point(132, 22);
+			this.chata.Location = new System.Drawing.Point(132, 49);
 			this.chata.Name = "chata";
 			this.chata.Size = new System.Drawing.Size(112, 21);
 			this.chata.TabIndex = 5;
 			// 
 			// Label68
 			// 
-			this.Label68.Location = new System.Drawing.Point(12, 25);
+			this.Label68.Location = new System.Drawing.Point(132, 22);
 			this.Label68.Name = "Label68";
-			this.Label68.Size = new System.Drawing.Size(118, 20);
+			this.Label68.Size = new System.Drawing.Size(112, 20);
 			this.Label68.TabIndex = 6;
-			this.Label68.Text = "Ch A ta";
+			this.Label68.Text = "Ch A";
 			// 
 			// Label69
 			// 
-			this.Label69.Location = new System.Drawing.Point(12, 52);
+			this.Label69.Location = new System.Drawing.Point(248, 22);
 			this.Label69.Name = "Label69";
-			this.Label69.Size = new System.Drawing.Size(118, 20);
+			this.Label69.Size = new System.Drawing.Size(112, 20);
 			this.Label69.TabIndex = 7;
-			this.Label69.Text = "Ch A tb";
+			this.Label69.Text = "Ch B";
 			// 
 			// Label70
 			// 
-			this.Label70.Location = new System.Drawing.Point(12, 79);
+			this.Label70.Location = new System.Drawing.Point(12, 52);
 			this.Label70.Name = "Label70";
 			this.Label70.Size = new System.Drawing.Size(118, 20);
 			this.Label70.TabIndex = 8;
-			this.Label70.Text = "Ch A tc";
+			this.Label70.Text = "Coef. a";
 			// 
 			// Label71
 			// 
-			this.Label71.Location = new System.Drawing.Point(12, 106);
+			this.Label71.Location = new System.Drawing.Point(12, 79);
 			this.Label71.Name = "Label71";
 			this.Label71.Size = new System.Drawing.Size(118, 20);
 			this.Label71.TabIndex = 9;
-			this.Label71.Text = "Ch B ta";
+			this.Label71.Text = "Coef. b";
 			// 
 			// Label72
 			// 
-			this.Label72.Location = new System.Drawing.Point(12, 133);
+			this.Label72.Location = new System.Drawing.Point(12, 106);
 			this.Label72.Name = "Label72";
 			this.Label72.Size = new System.Drawing.Size(118, 20);
 			this.Label72.TabIndex = 10;
-			this.Label72.Text = "Ch B tb";
+			this.Label72.Text = "Coef. c";
 			// 
 			// GroupBox19
 			// 
@@ -5611,7 +5611,7 @@ namespace M200_DRALAVO
 			this.GroupBox19.Controls.Add(this.Label42);
 			this.GroupBox19.Controls.Add(this.Label47);
 			this.GroupBox19.Controls.Add(this.Label48);
-			this.GroupBox19.Location = new System.Drawing.Point(6, 827);
+			this.GroupBox19.Location = new System.Drawing.Point(388, 702);
 			this.GroupBox19.Name = "GroupBox19";
 			this.GroupBox19.Size = new System.Drawing.Size(730, 200);
 			this.GroupBox19.TabIndex = 12;
@@ -6076,136 +6076,136 @@ namespace M200_DRALAVO
 			// GroupBox5
 			// 
 			this.GroupBox5.Controls.Add(this.Label360);
-			this.GroupBox5.Controls.Add(this.fa1current);
 			this.GroupBox5.Controls.Add(this.Label361);
-			this.GroupBox5.Controls.Add(this.fa1sig);
 			this.GroupBox5.Controls.Add(this.Label362);
-			this.GroupBox5.Controls.Add(this.fa2current);
 			this.GroupBox5.Controls.Add(this.Label365);
-			this.GroupBox5.Controls.Add(this.fa2sig);
 			this.GroupBox5.Controls.Add(this.Label366);
-			this.GroupBox5.Controls.Add(this.fa3current);
 			this.GroupBox5.Controls.Add(this.Label369);
+			this.GroupBox5.Controls.Add(this.fa1current);
+			this.GroupBox5.Controls.Add(this.fa1sig);
+			this.GroupBox5.Controls.Add(this.fa2current);
+			this.GroupBox5.Controls.Add(this.fa2sig);
+			this.GroupBox5.Controls.Add(this.fa3current);
 			this.GroupBox5.Controls.Add(this.fa3sig);
-			this.GroupBox5.Controls.Add(this.Label370);
 			this.GroupBox5.Controls.Add(this.fa4current);
 			this.GroupBox5.Controls.Add(this.fa4sig);
+			this.GroupBox5.Controls.Add(this.Label370);
 			this.GroupBox5.Location = new System.Drawing.Point(554, 6);
 			this.GroupBox5.Name = "GroupBox5";
-			this.GroupBox5.Size = new System.Drawing.Size(266, 248);
+			this.GroupBox5.Size = new System.Drawing.Size(498, 173);
 			this.GroupBox5.TabIndex = 2;
 			this.GroupBox5.Text = "Analog outputs";
 			// 
 			// fa4current
 			// 
-			this.fa4current.Location = new System.Drawing.Point(132, 184);
+			this.fa4current.Location = new System.Drawing.Point(132, 130);
 			this.fa4current.Name = "fa4current";
-			this.fa4current.Size = new System.Drawing.Size(112, 20);
+			this.fa4current.Size = new System.Drawing.Size(112, 21);
 			this.fa4current.TabIndex = 0;
 			// 
 			// fa3current
 			// 
-			this.fa3current.Location = new System.Drawing.Point(132, 130);
+			this.fa3current.Location = new System.Drawing.Point(132, 103);
 			this.fa3current.Name = "fa3current";
-			this.fa3current.Size = new System.Drawing.Size(112, 20);
+			this.fa3current.Size = new System.Drawing.Size(112, 21);
 			this.fa3current.TabIndex = 1;
 			// 
 			// fa3sig
 			// 
-			this.fa3sig.Location = new System.Drawing.Point(132, 157);
+			this.fa3sig.Location = new System.Drawing.Point(248, 103);
 			this.fa3sig.Name = "fa3sig";
-			this.fa3sig.Size = new System.Drawing.Size(112, 20);
+			this.fa3sig.Size = new System.Drawing.Size(112, 21);
 			this.fa3sig.TabIndex = 2;
 			// 
 			// fa4sig
 			// 
-			this.fa4sig.Location = new System.Drawing.Point(132, 211);
+			this.fa4sig.Location = new System.Drawing.Point(248, 130);
 			this.fa4sig.Name = "fa4sig";
-			this.fa4sig.Size = new System.Drawing.Size(112, 20);
+			this.fa4sig.Size = new System.Drawing.Size(112, 21);
 			this.fa4sig.TabIndex = 3;
 			// 
 			// Label360
 			// 
-			this.Label360.Location = new System.Drawing.Point(12, 25);
+			this.Label360.Location = new System.Drawing.Point(132, 22);
 			this.Label360.Name = "Label360";
-			this.Label360.Size = new System.Drawing.Size(118, 20);
+			this.Label360.Size = new System.Drawing.Size(112, 20);
 			this.Label360.TabIndex = 4;
-			this.Label360.Text = "Out1 current";
+			this.Label360.Text = "Current";
 			// 
 			// Label361
 			// 
-			this.Label361.Location = new System.Drawing.Point(12, 52);
+			this.Label361.Location = new System.Drawing.Point(248, 22);
 			this.Label361.Name = "Label361";
-			this.Label361.Size = new System.Drawing.Size(118, 20);
+			this.Label361.Size = new System.Drawing.Size(112, 20);
 			this.Label361.TabIndex = 5;
-			this.Label361.Text = "Out1 signal";
+			this.Label361.Text = "Signal";
 			// 
 			// Label362
 			// 
-			this.Label362.Location = new System.Drawing.Point(12, 79);
+			this.Label362.Location = new System.Drawing.Point(12, 52);
 			this.Label362.Name = "Label362";
 			this.Label362.Size = new System.Drawing.Size(118, 20);
 			this.Label362.TabIndex = 6;
-			this.Label362.Text = "Out2 current";
+			this.Label362.Text = "Out 1";
 			// 
 			// fa2current
 			// 
 			this.fa2current.Location = new System.Drawing.Point(132, 76);
 			this.fa2current.Name = "fa2current";
-			this.fa2current.Size = new System.Drawing.Size(112, 20);
+			this.fa2current.Size = new System.Drawing.Size(112, 21);
 			this.fa2current.TabIndex = 7;
 			// 
 			// fa1current
 			// 
-			this.fa1current.Location = new System.Drawing.Point(132, 22);
+			this.fa1current.Location = new System.Drawing.Point(132, 49);
 			this.fa1current.Name = "fa1current";
-			this.fa1current.Size = new System.Drawing.Size(112, 20);
+			this.fa1current.Size = new System.Drawing.Size(112, 21);
 			this.fa1current.TabIndex = 8;
 			// 
 			// Label365
 			// 
-			this.Label365.Location = new System.Drawing.Point(12, 106);
+			this.Label365.Location = new System.Drawing.Point(12, 79);
 			this.Label365.Name = "Label365";
 			this.Label365.Size = new System.Drawing.Size(118, 20);
 			this.Label365.TabIndex = 9;
-			this.Label365.Text = "Out2 signal";
+			this.Label365.Text = "Out 2";
 			// 
 			// Label366
 			// 
-			this.Label366.Location = new System.Drawing.Point(12, 133);
+			this.Label366.Location = new System.Drawing.Point(12, 106);
 			this.Label366.Name = "Label366";
 			this.Label366.Size = new System.Drawing.Size(118, 20);
 			this.Label366.TabIndex = 10;
-			this.Label366.Text = "Out3 current";
+			this.Label366.Text = "Out 3";
 			// 
 			// Label369
 			// 
-			this.Label369.Location = new System.Drawing.Point(12, 160);
+			this.Label369.Location = new System.Drawing.Point(12, 133);
 			this.Label369.Name = "Label369";
 			this.Label369.Size = new System.Drawing.Size(118, 20);
 			this.Label369.TabIndex = 11;
-			this.Label369.Text = "Out3 signal";
+			this.Label369.Text = "Out 4";
 			// 
 			// Label370
 			// 
-			this.Label370.Location = new System.Drawing.Point(12, 187);
+			this.Label370.Location = new System.Drawing.Point(368, 52);
 			this.Label370.Name = "Label370";
 			this.Label370.Size = new System.Drawing.Size(118, 20);
 			this.Label370.TabIndex = 12;
-			this.Label370.Text = "Out4 current";
+			this.Label370.Text = "Out 1";
 			// 
 			// fa1sig
 			// 
-			this.fa1sig.Location = new System.Drawing.Point(132, 49);
+			this.fa1sig.Location = new System.Drawing.Point(248, 49);
 			this.fa1sig.Name = "fa1sig";
-			this.fa1sig.Size = new System.Drawing.Size(112, 20);
+			this.fa1sig.Size = new System.Drawing.Size(112, 21);
 			this.fa1sig.TabIndex = 13;
 			// 
 			// fa2sig
 			// 
-			this.fa2sig.Location = new System.Drawing.Point(132, 103);
+			this.fa2sig.Location = new System.Drawing.Point(248, 76);
 			this.fa2sig.Name = "fa2sig";
-			this.fa2sig.Size = new System.Drawing.Size(112, 20);
+			this.fa2sig.Size = new System.Drawing.Size(112, 21);
 			this.fa2sig.TabIndex = 14;
 			// 
 			// GroupBox4
