@@ -58,42 +58,28 @@ namespace M200_DRALAVO.Tests
             Ui.Click(Ui.Field<Button>(form, "readFileButton"));
         }
 
-        [Fact]
-        public void SaveThenReadRestoresChangedFields()
+        [Theory]
+        [InlineData(Ui.Analytical2, "analytical", "name1", "backlight", "txtfilename", "00001556")]
+        [InlineData(Ui.Flow4, "flow", "fname1", "faexreset", "flowFileNameLabel", "00000749")]
+        public void SaveThenReadRestoresChangedFields(string model, string stem, string name, string combo, string label, string part)
         {
             Ui.Run(() =>
             {
-                using (M200_Config form = Ui.Open(Ui.Analytical2))
+                using (M200_Config form = Ui.Open(model))
                 {
-                    string file = Path.Combine(dir, "analytical.dat");
-                    form.name1.Text = "SAVED";
-                    form.backlight.SelectedIndex = 1;
+                    string file = Path.Combine(dir, stem + ".dat");
+                    Ui.Put(form, name, "SAVE");
+                    Ui.Put(form, combo, "#1");
                     Save(form, file);
-                    Assert.Contains("SAVED", File.ReadAllText(Path.Combine(dir, "analytical.txt")));
-                    Assert.Contains("00001556", File.ReadAllText(Path.Combine(dir, "analyticalMeterCal.txt")));
+                    Assert.Contains("SAVE", File.ReadAllText(Path.Combine(dir, stem + ".txt")));
+                    Assert.Contains(part, File.ReadAllText(Path.Combine(dir, stem + "MeterCal.txt")));
 
-                    form.name1.Text = "OTHER";
-                    form.backlight.SelectedIndex = 0;
+                    Ui.Put(form, name, "XXXX");
+                    Ui.Put(form, combo, "#0");
                     Read(form, file);
-                    Assert.Equal("SAVED", form.name1.Text.Trim());
-                    Assert.Equal(1, form.backlight.SelectedIndex);
-                    Assert.EndsWith("analytical.dat", form.txtfilename.Text);
-                }
-                using (M200_Config form = Ui.Open(Ui.Flow4))
-                {
-                    string file = Path.Combine(dir, "flow.dat");
-                    form.fname1.Text = "FLOW";
-                    form.faexreset.SelectedIndex = 1;
-                    Save(form, file);
-                    Assert.Contains("FLOW", File.ReadAllText(Path.Combine(dir, "flow.txt")));
-                    Assert.Contains("00000749", File.ReadAllText(Path.Combine(dir, "flowMeterCal.txt")));
-
-                    form.fname1.Text = "XXXX";
-                    form.faexreset.SelectedIndex = 0;
-                    Read(form, file);
-                    Assert.Equal("FLOW", form.fname1.Text.Trim());
-                    Assert.Equal(1, form.faexreset.SelectedIndex);
-                    Assert.EndsWith("flow.dat", form.flowFileNameLabel.Text);
+                    Assert.Equal("SAVE", Ui.Field<Control>(form, name).Text.Trim());
+                    Assert.Equal(1, Ui.Field<ComboBox>(form, combo).SelectedIndex);
+                    Assert.EndsWith(stem + ".dat", Ui.Field<Control>(form, label).Text);
                 }
             });
         }

@@ -63,8 +63,7 @@ namespace M200_DRALAVO.Tests
                 using (M200_Config form = Ui.Open(Ui.Flow4))
                 {
                     foreach (string command in commands.Split('|')) Ui.Set(command);
-                    Ui.Click(Ui.Field<Button>(form, button));
-                    Ui.WaitIdle(form);
+                    Ui.Press(form, button);
                     Assert.Equal(shown, Ui.Field<Control>(form, control).Text);
                     Ui.AssertEnded(form, button);
                 }
@@ -89,8 +88,7 @@ namespace M200_DRALAVO.Tests
                 using (M200_Config form = Ui.Open(Ui.Flow1))
                 {
                     foreach (string pair in typed.Split('|')) Ui.Put(form, pair.Split('=')[0], pair.Split('=')[1]);
-                    Ui.Click(Ui.Field<Button>(form, button));
-                    Ui.WaitIdle(form);
+                    Ui.Press(form, button);
                     Assert.Equal(held, Ui.Get(get).TrimEnd(' ').PadRight(held.Length));
                     Ui.AssertEnded(form, button);
                 }
@@ -116,8 +114,7 @@ namespace M200_DRALAVO.Tests
                     Ui.Put(form, "fname4", "wxyz");
                     Ui.Put(form, "falarmrelay", "#4");
                     Ui.Answer(DialogResult.OK);
-                    Ui.Click(Ui.Field<Button>(form, "sendAllButton"));
-                    Ui.WaitIdle(form);
+                    Ui.Press(form, "sendAllButton");
                     Assert.Equal(new[] {
                         BackWorkOperationID.BWFLOWCHSEND, BackWorkOperationID.BWFLOWKFSEND, BackWorkOperationID.BWFLOWMODERANGESEND,
                         BackWorkOperationID.BWFLOWDISPLAYSEND, BackWorkOperationID.BWFLOWALARMSEND, BackWorkOperationID.BWANALOGSEND,

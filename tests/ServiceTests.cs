@@ -80,8 +80,7 @@ namespace M200_DRALAVO.Tests
                     Ui.Click(form.datalogButton);
                     Assert.False(form.dataLogTimer.Enabled);
                     form.comments.Text = "calibrated today";
-                    Ui.Click(form.saveComments);
-                    Ui.WaitIdle(form);
+                    Ui.Press(form, "saveComments");
                 }
             });
             string log = File.ReadAllText(file);
@@ -139,20 +138,17 @@ namespace M200_DRALAVO.Tests
                     Assert.Equal("1.5000", form.flowchas.Text);
 
                     Ui.Answer(DialogResult.OK);
-                    Ui.Click(form.aoutcalreset);
-                    Ui.WaitIdle(form);
+                    Ui.Press(form, "aoutcalreset");
                     Assert.Equal("1.000000000", form.aout1s.Text);
                     Assert.Equal("1.5000", form.flowchas.Text);
 
                     Ui.Answer(DialogResult.OK);
-                    Ui.Click(form.metercalreset);
-                    Ui.WaitIdle(form);
+                    Ui.Press(form, "metercalreset");
                     Assert.Equal("1.0000", form.flowchas.Text);
 
                     Ui.Set("S5200=FLOW");
                     Ui.Answer(DialogResult.OK);
-                    Ui.Click(form.ButSysReset);
-                    Ui.WaitIdle(form);
+                    Ui.Press(form, "ButSysReset");
                     Assert.Equal("CHANNEL_A", Ui.Get("G5200"));
                     Assert.Equal("CHAN", form.fname1.Text);
                 }
