@@ -31,6 +31,13 @@ namespace M200_DRALAVO
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
+			this.labelSoftwareFailure = new System.Windows.Forms.Label();
+			this.labelRgFailure = new System.Windows.Forms.Label();
+			this.labelRrFailure = new System.Windows.Forms.Label();
+			this.labelPowerFailure = new System.Windows.Forms.Label();
+			this.labelPIDTd = new System.Windows.Forms.Label();
+			this.labelPIDTr = new System.Windows.Forms.Label();
+			this.labelInterval = new System.Windows.Forms.Label();
 			this.ToolTip1 = new System.Windows.Forms.ToolTip(this.components);
 			this.BWSendMode = new System.ComponentModel.BackgroundWorker();
 			this.PrintDocument2 = new System.Drawing.Printing.PrintDocument();
@@ -256,12 +263,6 @@ namespace M200_DRALAVO
 			this.msp1rs = new System.Windows.Forms.Label();
 			this.Label451 = new System.Windows.Forms.Label();
 			this.Label453 = new System.Windows.Forms.Label();
-			this.Label454 = new System.Windows.Forms.Label();
-			this.Label455 = new System.Windows.Forms.Label();
-			this.Label456 = new System.Windows.Forms.Label();
-			this.Label457 = new System.Windows.Forms.Label();
-			this.Label458 = new System.Windows.Forms.Label();
-			this.Label459 = new System.Windows.Forms.Label();
 			this.msp1sig = new System.Windows.Forms.Label();
 			this.msp4sig = new System.Windows.Forms.Label();
 			this.msp2sig = new System.Windows.Forms.Label();
@@ -314,7 +315,6 @@ namespace M200_DRALAVO
 			this.Label81 = new System.Windows.Forms.Label();
 			this.Label82 = new System.Windows.Forms.Label();
 			this.Label85 = new System.Windows.Forms.Label();
-			this.Label86 = new System.Windows.Forms.Label();
 			this.ma1sig = new System.Windows.Forms.Label();
 			this.ma2sig = new System.Windows.Forms.Label();
 			this.holdgroup = new System.Windows.Forms.GroupBox();
@@ -408,11 +408,6 @@ namespace M200_DRALAVO
 			this.r2 = new System.Windows.Forms.Label();
 			this.r1 = new System.Windows.Forms.Label();
 			this.relaygroup = new System.Windows.Forms.GroupBox();
-			this.Label28 = new System.Windows.Forms.Label();
-			this.Label29 = new System.Windows.Forms.Label();
-			this.Label30 = new System.Windows.Forms.Label();
-			this.Label31 = new System.Windows.Forms.Label();
-			this.re = new System.Windows.Forms.Label();
 			this.GroupBox27 = new System.Windows.Forms.GroupBox();
 			this.Label160 = new System.Windows.Forms.Label();
 			this.Label161 = new System.Windows.Forms.Label();
@@ -437,7 +432,6 @@ namespace M200_DRALAVO
 			this.aout1o = new System.Windows.Forms.TextBox();
 			this.aout1s = new System.Windows.Forms.TextBox();
 			this.Label59 = new System.Windows.Forms.Label();
-			this.Label60 = new System.Windows.Forms.Label();
 			this.GroupBox28 = new System.Windows.Forms.GroupBox();
 			this.Label164 = new System.Windows.Forms.Label();
 			this.Label165 = new System.Windows.Forms.Label();
@@ -515,11 +509,8 @@ namespace M200_DRALAVO
 			this.char4m = new System.Windows.Forms.TextBox();
 			this.char1a = new System.Windows.Forms.TextBox();
 			this.Label41 = new System.Windows.Forms.Label();
-			this.Label42 = new System.Windows.Forms.Label();
 			this.chbr3a = new System.Windows.Forms.TextBox();
 			this.char3m = new System.Windows.Forms.TextBox();
-			this.Label47 = new System.Windows.Forms.Label();
-			this.Label48 = new System.Windows.Forms.Label();
 			this.chbr2a = new System.Windows.Forms.TextBox();
 			this.chbr2m = new System.Windows.Forms.TextBox();
 			this.char2a = new System.Windows.Forms.TextBox();
@@ -564,7 +555,6 @@ namespace M200_DRALAVO
 			this.Label365 = new System.Windows.Forms.Label();
 			this.Label366 = new System.Windows.Forms.Label();
 			this.Label369 = new System.Windows.Forms.Label();
-			this.Label370 = new System.Windows.Forms.Label();
 			this.fa1sig = new System.Windows.Forms.Label();
 			this.fa2sig = new System.Windows.Forms.Label();
 			this.GroupBox4 = new System.Windows.Forms.GroupBox();
@@ -605,12 +595,6 @@ namespace M200_DRALAVO
 			this.fsp1rs = new System.Windows.Forms.Label();
 			this.Label277 = new System.Windows.Forms.Label();
 			this.Label305 = new System.Windows.Forms.Label();
-			this.Label306 = new System.Windows.Forms.Label();
-			this.Label307 = new System.Windows.Forms.Label();
-			this.Label308 = new System.Windows.Forms.Label();
-			this.Label309 = new System.Windows.Forms.Label();
-			this.Label310 = new System.Windows.Forms.Label();
-			this.Label311 = new System.Windows.Forms.Label();
 			this.fsp1sig = new System.Windows.Forms.Label();
 			this.fsp4sig = new System.Windows.Forms.Label();
 			this.fsp2sig = new System.Windows.Forms.Label();
@@ -935,7 +919,6 @@ namespace M200_DRALAVO
 			this.label73 = new System.Windows.Forms.Label();
 			this.doDriftCHB = new System.Windows.Forms.ComboBox();
 			this.doDriftCHA = new System.Windows.Forms.ComboBox();
-			this.label98 = new System.Windows.Forms.Label();
 			this.calSlope = new System.Windows.Forms.ComboBox();
 			this.label109 = new System.Windows.Forms.Label();
 			this.calOffset = new System.Windows.Forms.ComboBox();
@@ -1429,7 +1412,6 @@ namespace M200_DRALAVO
 			this.phGroup.Controls.Add(this.ch2ip);
 			this.phGroup.Controls.Add(this.ch1stc);
 			this.phGroup.Controls.Add(this.ch2stc);
-			this.phGroup.Controls.Add(this.label98);
 			this.phGroup.Controls.Add(this.label109);
 			this.phGroup.Controls.Add(this.calOffset);
 			this.phGroup.Controls.Add(this.label108);
@@ -1452,6 +1434,7 @@ namespace M200_DRALAVO
 			// 
 			// fcTempCHB
 			// 
+			this.fcTempCHB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fcTempCHB.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -1471,6 +1454,7 @@ namespace M200_DRALAVO
 			// 
 			// fcTempCHA
 			// 
+			this.fcTempCHA.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fcTempCHA.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -1540,6 +1524,7 @@ namespace M200_DRALAVO
 			// 
 			// phBufferCHB
 			// 
+			this.phBufferCHB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.phBufferCHB.Location = new System.Drawing.Point(248, 49);
 			this.phBufferCHB.Name = "phBufferCHB";
 			this.phBufferCHB.Size = new System.Drawing.Size(112, 21);
@@ -1603,6 +1588,7 @@ namespace M200_DRALAVO
 			// 
 			// phBufferCHA
 			// 
+			this.phBufferCHA.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.phBufferCHA.Location = new System.Drawing.Point(132, 49);
 			this.phBufferCHA.Name = "phBufferCHA";
 			this.phBufferCHA.Size = new System.Drawing.Size(112, 21);
@@ -1610,6 +1596,7 @@ namespace M200_DRALAVO
 			// 
 			// phDriftCHB
 			// 
+			this.phDriftCHB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.phDriftCHB.Location = new System.Drawing.Point(248, 76);
 			this.phDriftCHB.Name = "phDriftCHB";
 			this.phDriftCHB.Size = new System.Drawing.Size(112, 21);
@@ -1618,6 +1605,7 @@ namespace M200_DRALAVO
 			// 
 			// phDriftCHA
 			// 
+			this.phDriftCHA.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.phDriftCHA.Location = new System.Drawing.Point(132, 76);
 			this.phDriftCHA.Name = "phDriftCHA";
 			this.phDriftCHA.Size = new System.Drawing.Size(112, 21);
@@ -1661,6 +1649,7 @@ namespace M200_DRALAVO
 			// 
 			// batmunit
 			// 
+			this.batmunit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.batmunit.Items.AddRange(new object[] {
             "mbar",
             "psi",
@@ -1674,6 +1663,7 @@ namespace M200_DRALAVO
 			// 
 			// aatmunit
 			// 
+			this.aatmunit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.aatmunit.Items.AddRange(new object[] {
             "mbar",
             "psi",
@@ -1687,6 +1677,7 @@ namespace M200_DRALAVO
 			// 
 			// bprounit
 			// 
+			this.bprounit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.bprounit.Items.AddRange(new object[] {
             "mbar",
             "psi",
@@ -1700,6 +1691,7 @@ namespace M200_DRALAVO
 			// 
 			// aprounit
 			// 
+			this.aprounit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.aprounit.Items.AddRange(new object[] {
             "mbar",
             "psi",
@@ -1918,6 +1910,7 @@ namespace M200_DRALAVO
 			// 
 			// line1sig
 			// 
+			this.line1sig.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.line1sig.Items.AddRange(new object[] {
             "a",
             "b",
@@ -1938,6 +1931,7 @@ namespace M200_DRALAVO
 			// 
 			// line2sig
 			// 
+			this.line2sig.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.line2sig.Items.AddRange(new object[] {
             "a",
             "b",
@@ -1966,6 +1960,7 @@ namespace M200_DRALAVO
 			// 
 			// line3sig
 			// 
+			this.line3sig.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.line3sig.Items.AddRange(new object[] {
             "a",
             "b",
@@ -1978,6 +1973,7 @@ namespace M200_DRALAVO
 			// 
 			// line4sig
 			// 
+			this.line4sig.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.line4sig.Items.AddRange(new object[] {
             "a",
             "b",
@@ -1990,6 +1986,7 @@ namespace M200_DRALAVO
 			// 
 			// errordisplay
 			// 
+			this.errordisplay.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.errordisplay.Items.AddRange(new object[] {
             "Off",
             "On"});
@@ -2026,6 +2023,7 @@ namespace M200_DRALAVO
 			// 
 			// backlight
 			// 
+			this.backlight.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.backlight.Items.AddRange(new object[] {
             "On",
             "Off",
@@ -2085,6 +2083,7 @@ namespace M200_DRALAVO
 			// 
 			// sensorTypeCHB
 			// 
+			this.sensorTypeCHB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sensorTypeCHB.Location = new System.Drawing.Point(248, 49);
 			this.sensorTypeCHB.Name = "sensorTypeCHB";
 			this.sensorTypeCHB.Size = new System.Drawing.Size(112, 21);
@@ -2093,6 +2092,7 @@ namespace M200_DRALAVO
 			// 
 			// sensorTypeCHA
 			// 
+			this.sensorTypeCHA.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sensorTypeCHA.Location = new System.Drawing.Point(132, 49);
 			this.sensorTypeCHA.Name = "sensorTypeCHA";
 			this.sensorTypeCHA.Size = new System.Drawing.Size(112, 21);
@@ -2116,6 +2116,7 @@ namespace M200_DRALAVO
 			// 
 			// tempSourceB
 			// 
+			this.tempSourceB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.tempSourceB.Items.AddRange(new object[] {
             "Source 0",
             "Source 1",
@@ -2167,6 +2168,7 @@ namespace M200_DRALAVO
 			// 
 			// tempSourceA
 			// 
+			this.tempSourceA.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.tempSourceA.Items.AddRange(new object[] {
             "Source 0",
             "Source 1",
@@ -2333,6 +2335,7 @@ namespace M200_DRALAVO
 			// 
 			// dchannel
 			// 
+			this.dchannel.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.dchannel.Items.AddRange(new object[] {
             "A",
             "B",
@@ -2345,6 +2348,7 @@ namespace M200_DRALAVO
 			// 
 			// cchannel
 			// 
+			this.cchannel.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cchannel.Items.AddRange(new object[] {
             "A",
             "B",
@@ -2357,6 +2361,7 @@ namespace M200_DRALAVO
 			// 
 			// bchannel
 			// 
+			this.bchannel.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.bchannel.Items.AddRange(new object[] {
             "A",
             "B",
@@ -2369,6 +2374,7 @@ namespace M200_DRALAVO
 			// 
 			// achannel
 			// 
+			this.achannel.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.achannel.Items.AddRange(new object[] {
             "A",
             "B",
@@ -2421,6 +2427,7 @@ namespace M200_DRALAVO
 			// 
 			// daverage
 			// 
+			this.daverage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.daverage.Items.AddRange(new object[] {
             "None",
             "Low",
@@ -2434,6 +2441,7 @@ namespace M200_DRALAVO
 			// 
 			// dcomp
 			// 
+			this.dcomp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.dcomp.Items.AddRange(new object[] {
             "None",
             "Standard",
@@ -2455,6 +2463,7 @@ namespace M200_DRALAVO
 			// 
 			// drange
 			// 
+			this.drange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.drange.Location = new System.Drawing.Point(480, 49);
 			this.drange.Name = "drange";
 			this.drange.Size = new System.Drawing.Size(112, 21);
@@ -2462,6 +2471,7 @@ namespace M200_DRALAVO
 			// 
 			// dmode
 			// 
+			this.dmode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.dmode.Location = new System.Drawing.Point(480, 76);
 			this.dmode.Name = "dmode";
 			this.dmode.Size = new System.Drawing.Size(112, 21);
@@ -2470,6 +2480,7 @@ namespace M200_DRALAVO
 			// 
 			// caverage
 			// 
+			this.caverage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.caverage.Items.AddRange(new object[] {
             "None",
             "Low",
@@ -2483,6 +2494,7 @@ namespace M200_DRALAVO
 			// 
 			// ccomp
 			// 
+			this.ccomp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.ccomp.Items.AddRange(new object[] {
             "None",
             "Standard",
@@ -2504,6 +2516,7 @@ namespace M200_DRALAVO
 			// 
 			// crange
 			// 
+			this.crange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.crange.Location = new System.Drawing.Point(364, 49);
 			this.crange.Name = "crange";
 			this.crange.Size = new System.Drawing.Size(112, 21);
@@ -2511,6 +2524,7 @@ namespace M200_DRALAVO
 			// 
 			// cmode
 			// 
+			this.cmode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cmode.Location = new System.Drawing.Point(364, 76);
 			this.cmode.Name = "cmode";
 			this.cmode.Size = new System.Drawing.Size(112, 21);
@@ -2519,6 +2533,7 @@ namespace M200_DRALAVO
 			// 
 			// baverage
 			// 
+			this.baverage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.baverage.Items.AddRange(new object[] {
             "None",
             "Low",
@@ -2532,6 +2547,7 @@ namespace M200_DRALAVO
 			// 
 			// bcomp
 			// 
+			this.bcomp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.bcomp.Items.AddRange(new object[] {
             "None",
             "Standard",
@@ -2553,6 +2569,7 @@ namespace M200_DRALAVO
 			// 
 			// brange
 			// 
+			this.brange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.brange.Location = new System.Drawing.Point(248, 49);
 			this.brange.Name = "brange";
 			this.brange.Size = new System.Drawing.Size(112, 21);
@@ -2560,6 +2577,7 @@ namespace M200_DRALAVO
 			// 
 			// bmode
 			// 
+			this.bmode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.bmode.Location = new System.Drawing.Point(248, 76);
 			this.bmode.Name = "bmode";
 			this.bmode.Size = new System.Drawing.Size(112, 21);
@@ -2586,6 +2604,7 @@ namespace M200_DRALAVO
 			// 
 			// aaverage
 			// 
+			this.aaverage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.aaverage.Items.AddRange(new object[] {
             "None",
             "Low",
@@ -2599,6 +2618,7 @@ namespace M200_DRALAVO
 			// 
 			// acomp
 			// 
+			this.acomp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.acomp.Items.AddRange(new object[] {
             "None",
             "Standard",
@@ -2620,6 +2640,7 @@ namespace M200_DRALAVO
 			// 
 			// arange
 			// 
+			this.arange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.arange.Location = new System.Drawing.Point(132, 49);
 			this.arange.Name = "arange";
 			this.arange.Size = new System.Drawing.Size(112, 21);
@@ -2627,6 +2648,7 @@ namespace M200_DRALAVO
 			// 
 			// amode
 			// 
+			this.amode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.amode.Location = new System.Drawing.Point(132, 76);
 			this.amode.Name = "amode";
 			this.amode.Size = new System.Drawing.Size(112, 21);
@@ -2707,6 +2729,7 @@ namespace M200_DRALAVO
 			// 
 			// line1resolution
 			// 
+			this.line1resolution.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.line1resolution.Items.AddRange(new object[] {
             "Auto",
             "1",
@@ -2728,6 +2751,7 @@ namespace M200_DRALAVO
 			// 
 			// line4resolution
 			// 
+			this.line4resolution.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.line4resolution.Items.AddRange(new object[] {
             "Auto",
             "1",
@@ -2741,6 +2765,7 @@ namespace M200_DRALAVO
 			// 
 			// line3resolution
 			// 
+			this.line3resolution.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.line3resolution.Items.AddRange(new object[] {
             "Auto",
             "1",
@@ -2754,6 +2779,7 @@ namespace M200_DRALAVO
 			// 
 			// line2resolution
 			// 
+			this.line2resolution.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.line2resolution.Items.AddRange(new object[] {
             "Auto",
             "1",
@@ -2817,9 +2843,18 @@ namespace M200_DRALAVO
 			this.Label_model.TabIndex = 1;
 			this.Label_model.Text = "Model";
 			// 
+			// labelInterval
+			// 
+			this.labelInterval.Location = new System.Drawing.Point(700, 36);
+			this.labelInterval.Name = "labelInterval";
+			this.labelInterval.Size = new System.Drawing.Size(118, 20);
+			this.labelInterval.TabIndex = 6;
+			this.labelInterval.Text = "Interval (s)";
+			// 
 			// Datalog
 			// 
 			this.Datalog.Controls.Add(this.labelFlowdatalogtype);
+			this.Datalog.Controls.Add(this.labelInterval);
 			this.Datalog.Controls.Add(this.TextBox1);
 			this.Datalog.Controls.Add(this.flowdatalogtype);
 			this.Datalog.Controls.Add(this.interval);
@@ -2842,10 +2877,11 @@ namespace M200_DRALAVO
 			// 
 			// flowdatalogtype
 			// 
+			this.flowdatalogtype.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.flowdatalogtype.Items.AddRange(new object[] {
             "Primary",
             "Secondary"});
-			this.flowdatalogtype.Location = new System.Drawing.Point(700, 6);
+			this.flowdatalogtype.Location = new System.Drawing.Point(820, 6);
 			this.flowdatalogtype.Name = "flowdatalogtype";
 			this.flowdatalogtype.Size = new System.Drawing.Size(112, 21);
 			this.flowdatalogtype.TabIndex = 1;
@@ -2853,7 +2889,7 @@ namespace M200_DRALAVO
 			// 
 			// labelFlowdatalogtype
 			// 
-			this.labelFlowdatalogtype.Location = new System.Drawing.Point(6, 9);
+			this.labelFlowdatalogtype.Location = new System.Drawing.Point(700, 9);
 			this.labelFlowdatalogtype.Name = "labelFlowdatalogtype";
 			this.labelFlowdatalogtype.Size = new System.Drawing.Size(118, 20);
 			this.labelFlowdatalogtype.TabIndex = 2;
@@ -2861,7 +2897,7 @@ namespace M200_DRALAVO
 			// 
 			// interval
 			// 
-			this.interval.Location = new System.Drawing.Point(826, 6);
+			this.interval.Location = new System.Drawing.Point(820, 33);
 			this.interval.Name = "interval";
 			this.interval.Size = new System.Drawing.Size(112, 21);
 			this.interval.TabIndex = 3;
@@ -3170,12 +3206,6 @@ namespace M200_DRALAVO
 			this.GroupBox7.Controls.Add(this.msp6relay);
 			this.GroupBox7.Controls.Add(this.msp6rs);
 			this.GroupBox7.Controls.Add(this.sp6status);
-			this.GroupBox7.Controls.Add(this.Label454);
-			this.GroupBox7.Controls.Add(this.Label455);
-			this.GroupBox7.Controls.Add(this.Label456);
-			this.GroupBox7.Controls.Add(this.Label457);
-			this.GroupBox7.Controls.Add(this.Label458);
-			this.GroupBox7.Controls.Add(this.Label459);
 			this.GroupBox7.Location = new System.Drawing.Point(6, 38);
 			this.GroupBox7.Name = "GroupBox7";
 			this.GroupBox7.Size = new System.Drawing.Size(846, 227);
@@ -3367,54 +3397,6 @@ namespace M200_DRALAVO
 			this.Label453.Size = new System.Drawing.Size(118, 20);
 			this.Label453.TabIndex = 24;
 			this.Label453.Text = "SP6";
-			// 
-			// Label454
-			// 
-			this.Label454.Location = new System.Drawing.Point(716, 52);
-			this.Label454.Name = "Label454";
-			this.Label454.Size = new System.Drawing.Size(118, 20);
-			this.Label454.TabIndex = 25;
-			this.Label454.Text = "SP1";
-			// 
-			// Label455
-			// 
-			this.Label455.Location = new System.Drawing.Point(716, 79);
-			this.Label455.Name = "Label455";
-			this.Label455.Size = new System.Drawing.Size(118, 20);
-			this.Label455.TabIndex = 26;
-			this.Label455.Text = "SP2";
-			// 
-			// Label456
-			// 
-			this.Label456.Location = new System.Drawing.Point(716, 106);
-			this.Label456.Name = "Label456";
-			this.Label456.Size = new System.Drawing.Size(118, 20);
-			this.Label456.TabIndex = 27;
-			this.Label456.Text = "SP3";
-			// 
-			// Label457
-			// 
-			this.Label457.Location = new System.Drawing.Point(716, 133);
-			this.Label457.Name = "Label457";
-			this.Label457.Size = new System.Drawing.Size(118, 20);
-			this.Label457.TabIndex = 28;
-			this.Label457.Text = "SP4";
-			// 
-			// Label458
-			// 
-			this.Label458.Location = new System.Drawing.Point(716, 160);
-			this.Label458.Name = "Label458";
-			this.Label458.Size = new System.Drawing.Size(118, 20);
-			this.Label458.TabIndex = 29;
-			this.Label458.Text = "SP5";
-			// 
-			// Label459
-			// 
-			this.Label459.Location = new System.Drawing.Point(716, 187);
-			this.Label459.Name = "Label459";
-			this.Label459.Size = new System.Drawing.Size(118, 20);
-			this.Label459.TabIndex = 30;
-			this.Label459.Text = "SP6";
 			// 
 			// msp1sig
 			// 
@@ -3738,7 +3720,6 @@ namespace M200_DRALAVO
 			this.GroupBox1.Controls.Add(this.ma3sig);
 			this.GroupBox1.Controls.Add(this.ma4current);
 			this.GroupBox1.Controls.Add(this.ma4sig);
-			this.GroupBox1.Controls.Add(this.Label86);
 			this.GroupBox1.Location = new System.Drawing.Point(554, 273);
 			this.GroupBox1.Name = "GroupBox1";
 			this.GroupBox1.Size = new System.Drawing.Size(498, 173);
@@ -3835,14 +3816,6 @@ namespace M200_DRALAVO
 			this.Label85.TabIndex = 11;
 			this.Label85.Text = "Out 4";
 			// 
-			// Label86
-			// 
-			this.Label86.Location = new System.Drawing.Point(368, 52);
-			this.Label86.Name = "Label86";
-			this.Label86.Size = new System.Drawing.Size(118, 20);
-			this.Label86.TabIndex = 12;
-			this.Label86.Text = "Out 1";
-			// 
 			// ma1sig
 			// 
 			this.ma1sig.Location = new System.Drawing.Point(248, 49);
@@ -3898,6 +3871,7 @@ namespace M200_DRALAVO
 			// 
 			// caloffon
 			// 
+			this.caloffon.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.caloffon.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -3934,6 +3908,7 @@ namespace M200_DRALAVO
 			// 
 			// lockout
 			// 
+			this.lockout.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.lockout.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -3984,6 +3959,7 @@ namespace M200_DRALAVO
 			// 
 			// language
 			// 
+			this.language.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.language.Items.AddRange(new object[] {
             "English",
             "French",
@@ -4012,7 +3988,7 @@ namespace M200_DRALAVO
 			this.aoutgroup.Controls.Add(this.tableLayoutPanel4);
 			this.aoutgroup.Location = new System.Drawing.Point(6, 6);
 			this.aoutgroup.Name = "aoutgroup";
-			this.aoutgroup.Size = new System.Drawing.Size(606, 401);
+			this.aoutgroup.Size = new System.Drawing.Size(624, 401);
 			this.aoutgroup.TabIndex = 0;
 			this.aoutgroup.Text = "Analog outputs";
 			// 
@@ -4127,6 +4103,7 @@ namespace M200_DRALAVO
 			// 
 			// sp5_unit
 			// 
+			this.sp5_unit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp5_unit.Items.AddRange(new object[] {
             "µ",
             "m",
@@ -4145,6 +4122,7 @@ namespace M200_DRALAVO
 			// 
 			// sp8_unit
 			// 
+			this.sp8_unit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp8_unit.Items.AddRange(new object[] {
             "µ",
             "m",
@@ -4163,6 +4141,7 @@ namespace M200_DRALAVO
 			// 
 			// sp7_unit
 			// 
+			this.sp7_unit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp7_unit.Items.AddRange(new object[] {
             "µ",
             "m",
@@ -4181,6 +4160,7 @@ namespace M200_DRALAVO
 			// 
 			// sp6_unit
 			// 
+			this.sp6_unit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp6_unit.Items.AddRange(new object[] {
             "µ",
             "m",
@@ -4199,6 +4179,7 @@ namespace M200_DRALAVO
 			// 
 			// sp8error
 			// 
+			this.sp8error.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp8error.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -4209,6 +4190,7 @@ namespace M200_DRALAVO
 			// 
 			// sp7error
 			// 
+			this.sp7error.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp7error.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -4219,6 +4201,7 @@ namespace M200_DRALAVO
 			// 
 			// sp6error
 			// 
+			this.sp6error.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp6error.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -4229,6 +4212,7 @@ namespace M200_DRALAVO
 			// 
 			// sp5error
 			// 
+			this.sp5error.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp5error.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -4239,6 +4223,7 @@ namespace M200_DRALAVO
 			// 
 			// sp8r
 			// 
+			this.sp8r.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp8r.Items.AddRange(new object[] {
             "",
             "1",
@@ -4251,6 +4236,7 @@ namespace M200_DRALAVO
 			// 
 			// sp7r
 			// 
+			this.sp7r.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp7r.Items.AddRange(new object[] {
             "",
             "1",
@@ -4263,6 +4249,7 @@ namespace M200_DRALAVO
 			// 
 			// sp6r
 			// 
+			this.sp6r.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp6r.Items.AddRange(new object[] {
             "",
             "1",
@@ -4275,6 +4262,7 @@ namespace M200_DRALAVO
 			// 
 			// sp5r
 			// 
+			this.sp5r.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp5r.Items.AddRange(new object[] {
             "",
             "1",
@@ -4315,6 +4303,7 @@ namespace M200_DRALAVO
 			// 
 			// sp8tp
 			// 
+			this.sp8tp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp8tp.Items.AddRange(new object[] {
             "Off",
             "High",
@@ -4330,6 +4319,7 @@ namespace M200_DRALAVO
 			// 
 			// sp7tp
 			// 
+			this.sp7tp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp7tp.Items.AddRange(new object[] {
             "Off",
             "High",
@@ -4345,6 +4335,7 @@ namespace M200_DRALAVO
 			// 
 			// sp6tp
 			// 
+			this.sp6tp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp6tp.Location = new System.Drawing.Point(480, 184);
 			this.sp6tp.Name = "sp6tp";
 			this.sp6tp.Size = new System.Drawing.Size(112, 21);
@@ -4353,6 +4344,7 @@ namespace M200_DRALAVO
 			// 
 			// sp5tp
 			// 
+			this.sp5tp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp5tp.Location = new System.Drawing.Point(480, 157);
 			this.sp5tp.Name = "sp5tp";
 			this.sp5tp.Size = new System.Drawing.Size(112, 21);
@@ -4361,6 +4353,7 @@ namespace M200_DRALAVO
 			// 
 			// sp8sig
 			// 
+			this.sp8sig.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp8sig.Items.AddRange(new object[] {
             "",
             "A",
@@ -4378,6 +4371,7 @@ namespace M200_DRALAVO
 			// 
 			// sp7sig
 			// 
+			this.sp7sig.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp7sig.Items.AddRange(new object[] {
             "",
             "A",
@@ -4395,6 +4389,7 @@ namespace M200_DRALAVO
 			// 
 			// sp6sig
 			// 
+			this.sp6sig.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp6sig.Items.AddRange(new object[] {
             "",
             "a",
@@ -4408,6 +4403,7 @@ namespace M200_DRALAVO
 			// 
 			// sp5sig
 			// 
+			this.sp5sig.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp5sig.Items.AddRange(new object[] {
             "",
             "a",
@@ -4507,6 +4503,7 @@ namespace M200_DRALAVO
 			// 
 			// sp1_unit
 			// 
+			this.sp1_unit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp1_unit.Items.AddRange(new object[] {
             "µ",
             "m",
@@ -4525,6 +4522,7 @@ namespace M200_DRALAVO
 			// 
 			// sp4_unit
 			// 
+			this.sp4_unit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp4_unit.Items.AddRange(new object[] {
             "µ",
             "m",
@@ -4543,6 +4541,7 @@ namespace M200_DRALAVO
 			// 
 			// sp3_unit
 			// 
+			this.sp3_unit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp3_unit.Items.AddRange(new object[] {
             "µ",
             "m",
@@ -4561,6 +4560,7 @@ namespace M200_DRALAVO
 			// 
 			// sp2_unit
 			// 
+			this.sp2_unit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp2_unit.Items.AddRange(new object[] {
             "µ",
             "m",
@@ -4587,6 +4587,7 @@ namespace M200_DRALAVO
 			// 
 			// sp4error
 			// 
+			this.sp4error.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp4error.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -4597,6 +4598,7 @@ namespace M200_DRALAVO
 			// 
 			// sp3error
 			// 
+			this.sp3error.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp3error.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -4607,6 +4609,7 @@ namespace M200_DRALAVO
 			// 
 			// sp2error
 			// 
+			this.sp2error.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp2error.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -4617,6 +4620,7 @@ namespace M200_DRALAVO
 			// 
 			// sp1error
 			// 
+			this.sp1error.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp1error.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -4627,6 +4631,7 @@ namespace M200_DRALAVO
 			// 
 			// sp4r
 			// 
+			this.sp4r.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp4r.Items.AddRange(new object[] {
             "",
             "1",
@@ -4639,6 +4644,7 @@ namespace M200_DRALAVO
 			// 
 			// sp3r
 			// 
+			this.sp3r.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp3r.Items.AddRange(new object[] {
             "",
             "1",
@@ -4651,6 +4657,7 @@ namespace M200_DRALAVO
 			// 
 			// sp2r
 			// 
+			this.sp2r.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp2r.Items.AddRange(new object[] {
             "",
             "1",
@@ -4663,6 +4670,7 @@ namespace M200_DRALAVO
 			// 
 			// sp1r
 			// 
+			this.sp1r.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp1r.Items.AddRange(new object[] {
             "",
             "1",
@@ -4703,6 +4711,7 @@ namespace M200_DRALAVO
 			// 
 			// sp4tp
 			// 
+			this.sp4tp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp4tp.Location = new System.Drawing.Point(480, 130);
 			this.sp4tp.Name = "sp4tp";
 			this.sp4tp.Size = new System.Drawing.Size(112, 21);
@@ -4711,6 +4720,7 @@ namespace M200_DRALAVO
 			// 
 			// sp3tp
 			// 
+			this.sp3tp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp3tp.Location = new System.Drawing.Point(480, 103);
 			this.sp3tp.Name = "sp3tp";
 			this.sp3tp.Size = new System.Drawing.Size(112, 21);
@@ -4719,6 +4729,7 @@ namespace M200_DRALAVO
 			// 
 			// sp2tp
 			// 
+			this.sp2tp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp2tp.Location = new System.Drawing.Point(480, 76);
 			this.sp2tp.Name = "sp2tp";
 			this.sp2tp.Size = new System.Drawing.Size(112, 21);
@@ -4727,6 +4738,7 @@ namespace M200_DRALAVO
 			// 
 			// sp1tp
 			// 
+			this.sp1tp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp1tp.Location = new System.Drawing.Point(480, 49);
 			this.sp1tp.Name = "sp1tp";
 			this.sp1tp.Size = new System.Drawing.Size(112, 21);
@@ -4735,6 +4747,7 @@ namespace M200_DRALAVO
 			// 
 			// sp4sig
 			// 
+			this.sp4sig.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp4sig.Items.AddRange(new object[] {
             "",
             "a",
@@ -4748,6 +4761,7 @@ namespace M200_DRALAVO
 			// 
 			// sp3sig
 			// 
+			this.sp3sig.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp3sig.Items.AddRange(new object[] {
             "",
             "a",
@@ -4761,6 +4775,7 @@ namespace M200_DRALAVO
 			// 
 			// sp2sig
 			// 
+			this.sp2sig.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp2sig.Items.AddRange(new object[] {
             "",
             "a",
@@ -4774,6 +4789,7 @@ namespace M200_DRALAVO
 			// 
 			// sp1sig
 			// 
+			this.sp1sig.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.sp1sig.Items.AddRange(new object[] {
             "",
             "a",
@@ -4859,57 +4875,12 @@ namespace M200_DRALAVO
 			// 
 			// relaygroup
 			// 
-			this.relaygroup.Controls.Add(this.Label28);
-			this.relaygroup.Controls.Add(this.Label29);
-			this.relaygroup.Controls.Add(this.Label30);
-			this.relaygroup.Controls.Add(this.Label31);
-			this.relaygroup.Controls.Add(this.re);
 			this.relaygroup.Controls.Add(this.tableLayoutPanel5);
 			this.relaygroup.Location = new System.Drawing.Point(6, 735);
 			this.relaygroup.Name = "relaygroup";
-			this.relaygroup.Size = new System.Drawing.Size(642, 239);
+			this.relaygroup.Size = new System.Drawing.Size(642, 212);
 			this.relaygroup.TabIndex = 2;
 			this.relaygroup.Text = "Relays";
-			// 
-			// Label28
-			// 
-			this.Label28.Location = new System.Drawing.Point(12, 25);
-			this.Label28.Name = "Label28";
-			this.Label28.Size = new System.Drawing.Size(118, 20);
-			this.Label28.TabIndex = 0;
-			this.Label28.Text = "Relays";
-			// 
-			// Label29
-			// 
-			this.Label29.Location = new System.Drawing.Point(136, 25);
-			this.Label29.Name = "Label29";
-			this.Label29.Size = new System.Drawing.Size(118, 20);
-			this.Label29.TabIndex = 1;
-			this.Label29.Text = "Relays";
-			// 
-			// Label30
-			// 
-			this.Label30.Location = new System.Drawing.Point(260, 25);
-			this.Label30.Name = "Label30";
-			this.Label30.Size = new System.Drawing.Size(118, 20);
-			this.Label30.TabIndex = 2;
-			this.Label30.Text = "Relays";
-			// 
-			// Label31
-			// 
-			this.Label31.Location = new System.Drawing.Point(384, 25);
-			this.Label31.Name = "Label31";
-			this.Label31.Size = new System.Drawing.Size(118, 20);
-			this.Label31.TabIndex = 3;
-			this.Label31.Text = "Relays";
-			// 
-			// re
-			// 
-			this.re.Location = new System.Drawing.Point(508, 25);
-			this.re.Name = "re";
-			this.re.Size = new System.Drawing.Size(118, 20);
-			this.re.TabIndex = 4;
-			this.re.Text = "Relays";
 			// 
 			// GroupBox27
 			// 
@@ -5003,7 +4974,6 @@ namespace M200_DRALAVO
 			this.GroupBox21.Controls.Add(this.aout3s);
 			this.GroupBox21.Controls.Add(this.aout4o);
 			this.GroupBox21.Controls.Add(this.aout4s);
-			this.GroupBox21.Controls.Add(this.Label60);
 			this.GroupBox21.Location = new System.Drawing.Point(6, 340);
 			this.GroupBox21.Name = "GroupBox21";
 			this.GroupBox21.Size = new System.Drawing.Size(498, 173);
@@ -5113,14 +5083,6 @@ namespace M200_DRALAVO
 			this.Label59.Size = new System.Drawing.Size(118, 20);
 			this.Label59.TabIndex = 13;
 			this.Label59.Text = "Out 4";
-			// 
-			// Label60
-			// 
-			this.Label60.Location = new System.Drawing.Point(368, 52);
-			this.Label60.Name = "Label60";
-			this.Label60.Size = new System.Drawing.Size(118, 20);
-			this.Label60.TabIndex = 14;
-			this.Label60.Text = "Out 1";
 			// 
 			// GroupBox28
 			// 
@@ -5608,9 +5570,6 @@ namespace M200_DRALAVO
 			this.GroupBox19.Controls.Add(this.char5m);
 			this.GroupBox19.Controls.Add(this.chbr5a);
 			this.GroupBox19.Controls.Add(this.chbr5m);
-			this.GroupBox19.Controls.Add(this.Label42);
-			this.GroupBox19.Controls.Add(this.Label47);
-			this.GroupBox19.Controls.Add(this.Label48);
 			this.GroupBox19.Location = new System.Drawing.Point(388, 702);
 			this.GroupBox19.Name = "GroupBox19";
 			this.GroupBox19.Size = new System.Drawing.Size(730, 200);
@@ -5780,14 +5739,6 @@ namespace M200_DRALAVO
 			this.Label41.TabIndex = 21;
 			this.Label41.Text = "Point 5";
 			// 
-			// Label42
-			// 
-			this.Label42.Location = new System.Drawing.Point(600, 52);
-			this.Label42.Name = "Label42";
-			this.Label42.Size = new System.Drawing.Size(118, 20);
-			this.Label42.TabIndex = 22;
-			this.Label42.Text = "Point 1";
-			// 
 			// chbr3a
 			// 
 			this.chbr3a.Location = new System.Drawing.Point(364, 103);
@@ -5801,22 +5752,6 @@ namespace M200_DRALAVO
 			this.char3m.Name = "char3m";
 			this.char3m.Size = new System.Drawing.Size(112, 21);
 			this.char3m.TabIndex = 24;
-			// 
-			// Label47
-			// 
-			this.Label47.Location = new System.Drawing.Point(600, 79);
-			this.Label47.Name = "Label47";
-			this.Label47.Size = new System.Drawing.Size(118, 20);
-			this.Label47.TabIndex = 25;
-			this.Label47.Text = "Point 2";
-			// 
-			// Label48
-			// 
-			this.Label48.Location = new System.Drawing.Point(600, 106);
-			this.Label48.Name = "Label48";
-			this.Label48.Size = new System.Drawing.Size(118, 20);
-			this.Label48.TabIndex = 26;
-			this.Label48.Text = "Point 3";
 			// 
 			// chbr2a
 			// 
@@ -6089,7 +6024,6 @@ namespace M200_DRALAVO
 			this.GroupBox5.Controls.Add(this.fa3sig);
 			this.GroupBox5.Controls.Add(this.fa4current);
 			this.GroupBox5.Controls.Add(this.fa4sig);
-			this.GroupBox5.Controls.Add(this.Label370);
 			this.GroupBox5.Location = new System.Drawing.Point(554, 6);
 			this.GroupBox5.Name = "GroupBox5";
 			this.GroupBox5.Size = new System.Drawing.Size(498, 173);
@@ -6186,14 +6120,6 @@ namespace M200_DRALAVO
 			this.Label369.TabIndex = 11;
 			this.Label369.Text = "Out 4";
 			// 
-			// Label370
-			// 
-			this.Label370.Location = new System.Drawing.Point(368, 52);
-			this.Label370.Name = "Label370";
-			this.Label370.Size = new System.Drawing.Size(118, 20);
-			this.Label370.TabIndex = 12;
-			this.Label370.Text = "Out 1";
-			// 
 			// fa1sig
 			// 
 			this.fa1sig.Location = new System.Drawing.Point(248, 49);
@@ -6263,12 +6189,6 @@ namespace M200_DRALAVO
 			this.GroupBox4.Controls.Add(this.fsp8relay);
 			this.GroupBox4.Controls.Add(this.fsp8rs);
 			this.GroupBox4.Controls.Add(this.fsp8status);
-			this.GroupBox4.Controls.Add(this.Label306);
-			this.GroupBox4.Controls.Add(this.Label307);
-			this.GroupBox4.Controls.Add(this.Label308);
-			this.GroupBox4.Controls.Add(this.Label309);
-			this.GroupBox4.Controls.Add(this.Label310);
-			this.GroupBox4.Controls.Add(this.Label311);
 			this.GroupBox4.Location = new System.Drawing.Point(6, 262);
 			this.GroupBox4.Name = "GroupBox4";
 			this.GroupBox4.Size = new System.Drawing.Size(846, 281);
@@ -6547,54 +6467,6 @@ namespace M200_DRALAVO
 			this.Label305.TabIndex = 36;
 			this.Label305.Text = "SP8";
 			// 
-			// Label306
-			// 
-			this.Label306.Location = new System.Drawing.Point(716, 52);
-			this.Label306.Name = "Label306";
-			this.Label306.Size = new System.Drawing.Size(118, 20);
-			this.Label306.TabIndex = 37;
-			this.Label306.Text = "SP1";
-			// 
-			// Label307
-			// 
-			this.Label307.Location = new System.Drawing.Point(716, 79);
-			this.Label307.Name = "Label307";
-			this.Label307.Size = new System.Drawing.Size(118, 20);
-			this.Label307.TabIndex = 38;
-			this.Label307.Text = "SP2";
-			// 
-			// Label308
-			// 
-			this.Label308.Location = new System.Drawing.Point(716, 106);
-			this.Label308.Name = "Label308";
-			this.Label308.Size = new System.Drawing.Size(118, 20);
-			this.Label308.TabIndex = 39;
-			this.Label308.Text = "SP3";
-			// 
-			// Label309
-			// 
-			this.Label309.Location = new System.Drawing.Point(716, 133);
-			this.Label309.Name = "Label309";
-			this.Label309.Size = new System.Drawing.Size(118, 20);
-			this.Label309.TabIndex = 40;
-			this.Label309.Text = "SP4";
-			// 
-			// Label310
-			// 
-			this.Label310.Location = new System.Drawing.Point(716, 160);
-			this.Label310.Name = "Label310";
-			this.Label310.Size = new System.Drawing.Size(118, 20);
-			this.Label310.TabIndex = 41;
-			this.Label310.Text = "SP5";
-			// 
-			// Label311
-			// 
-			this.Label311.Location = new System.Drawing.Point(716, 187);
-			this.Label311.Name = "Label311";
-			this.Label311.Size = new System.Drawing.Size(118, 20);
-			this.Label311.TabIndex = 42;
-			this.Label311.Text = "SP6";
-			// 
 			// fsp1sig
 			// 
 			this.fsp1sig.Location = new System.Drawing.Point(132, 49);
@@ -6756,6 +6628,7 @@ namespace M200_DRALAVO
 			// 
 			// fdreset
 			// 
+			this.fdreset.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fdreset.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -6766,6 +6639,7 @@ namespace M200_DRALAVO
 			// 
 			// fcreset
 			// 
+			this.fcreset.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fcreset.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -6776,6 +6650,7 @@ namespace M200_DRALAVO
 			// 
 			// fbreset
 			// 
+			this.fbreset.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fbreset.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -6786,6 +6661,7 @@ namespace M200_DRALAVO
 			// 
 			// fareset
 			// 
+			this.fareset.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fareset.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -6796,6 +6672,7 @@ namespace M200_DRALAVO
 			// 
 			// dpipeunit
 			// 
+			this.dpipeunit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.dpipeunit.Items.AddRange(new object[] {
             "in",
             "mm"});
@@ -6806,6 +6683,7 @@ namespace M200_DRALAVO
 			// 
 			// cpipeunit
 			// 
+			this.cpipeunit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cpipeunit.Items.AddRange(new object[] {
             "in",
             "mm"});
@@ -6816,6 +6694,7 @@ namespace M200_DRALAVO
 			// 
 			// bpipeunit
 			// 
+			this.bpipeunit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.bpipeunit.Items.AddRange(new object[] {
             "in",
             "mm"});
@@ -6826,6 +6705,7 @@ namespace M200_DRALAVO
 			// 
 			// apipeunit
 			// 
+			this.apipeunit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.apipeunit.Items.AddRange(new object[] {
             "in",
             "mm"});
@@ -6836,6 +6716,7 @@ namespace M200_DRALAVO
 			// 
 			// fchdtype
 			// 
+			this.fchdtype.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fchdtype.Items.AddRange(new object[] {
             "Type 1",
             "Type 2",
@@ -6848,6 +6729,7 @@ namespace M200_DRALAVO
 			// 
 			// fchctype
 			// 
+			this.fchctype.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fchctype.Items.AddRange(new object[] {
             "Type 1",
             "Type 2",
@@ -6860,6 +6742,7 @@ namespace M200_DRALAVO
 			// 
 			// fchbtype
 			// 
+			this.fchbtype.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fchbtype.Items.AddRange(new object[] {
             "Type 1",
             "Type 2",
@@ -6872,6 +6755,7 @@ namespace M200_DRALAVO
 			// 
 			// fchatype
 			// 
+			this.fchatype.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fchatype.Items.AddRange(new object[] {
             "Type 1",
             "Type 2",
@@ -6884,6 +6768,7 @@ namespace M200_DRALAVO
 			// 
 			// fdexreset
 			// 
+			this.fdexreset.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fdexreset.Location = new System.Drawing.Point(480, 76);
 			this.fdexreset.Name = "fdexreset";
 			this.fdexreset.Size = new System.Drawing.Size(112, 21);
@@ -6920,6 +6805,7 @@ namespace M200_DRALAVO
 			// 
 			// fcexreset
 			// 
+			this.fcexreset.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fcexreset.Location = new System.Drawing.Point(364, 76);
 			this.fcexreset.Name = "fcexreset";
 			this.fcexreset.Size = new System.Drawing.Size(112, 21);
@@ -6964,6 +6850,7 @@ namespace M200_DRALAVO
 			// 
 			// fbexreset
 			// 
+			this.fbexreset.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fbexreset.Location = new System.Drawing.Point(248, 76);
 			this.fbexreset.Name = "fbexreset";
 			this.fbexreset.Size = new System.Drawing.Size(112, 21);
@@ -7000,6 +6887,7 @@ namespace M200_DRALAVO
 			// 
 			// faexreset
 			// 
+			this.faexreset.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.faexreset.Location = new System.Drawing.Point(132, 76);
 			this.faexreset.Name = "faexreset";
 			this.faexreset.Size = new System.Drawing.Size(112, 21);
@@ -7155,6 +7043,7 @@ namespace M200_DRALAVO
 			// 
 			// ferrordisplay
 			// 
+			this.ferrordisplay.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.ferrordisplay.Items.AddRange(new object[] {
             "Off",
             "On"});
@@ -7173,6 +7062,7 @@ namespace M200_DRALAVO
 			// 
 			// fline4s
 			// 
+			this.fline4s.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fline4s.Location = new System.Drawing.Point(376, 130);
 			this.fline4s.Name = "fline4s";
 			this.fline4s.Size = new System.Drawing.Size(112, 21);
@@ -7180,6 +7070,7 @@ namespace M200_DRALAVO
 			// 
 			// fline3s
 			// 
+			this.fline3s.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fline3s.Location = new System.Drawing.Point(376, 103);
 			this.fline3s.Name = "fline3s";
 			this.fline3s.Size = new System.Drawing.Size(112, 21);
@@ -7187,6 +7078,7 @@ namespace M200_DRALAVO
 			// 
 			// fline2s
 			// 
+			this.fline2s.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fline2s.Location = new System.Drawing.Point(376, 76);
 			this.fline2s.Name = "fline2s";
 			this.fline2s.Size = new System.Drawing.Size(112, 21);
@@ -7194,6 +7086,7 @@ namespace M200_DRALAVO
 			// 
 			// fline1s
 			// 
+			this.fline1s.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fline1s.Location = new System.Drawing.Point(376, 49);
 			this.fline1s.Name = "fline1s";
 			this.fline1s.Size = new System.Drawing.Size(112, 21);
@@ -7251,6 +7144,7 @@ namespace M200_DRALAVO
 			// 
 			// fbacklight
 			// 
+			this.fbacklight.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fbacklight.Items.AddRange(new object[] {
             "On",
             "Off",
@@ -7302,6 +7196,7 @@ namespace M200_DRALAVO
 			// 
 			// fline4p
 			// 
+			this.fline4p.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fline4p.Items.AddRange(new object[] {
             "A",
             "a",
@@ -7318,6 +7213,7 @@ namespace M200_DRALAVO
 			// 
 			// fline3p
 			// 
+			this.fline3p.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fline3p.Items.AddRange(new object[] {
             "A",
             "a",
@@ -7334,6 +7230,7 @@ namespace M200_DRALAVO
 			// 
 			// fline2p
 			// 
+			this.fline2p.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fline2p.Items.AddRange(new object[] {
             "A",
             "a",
@@ -7350,6 +7247,7 @@ namespace M200_DRALAVO
 			// 
 			// fline1p
 			// 
+			this.fline1p.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fline1p.Items.AddRange(new object[] {
             "A",
             "a",
@@ -7469,6 +7367,7 @@ namespace M200_DRALAVO
 			// 
 			// fapmode
 			// 
+			this.fapmode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fapmode.Location = new System.Drawing.Point(248, 49);
 			this.fapmode.Name = "fapmode";
 			this.fapmode.Size = new System.Drawing.Size(112, 21);
@@ -7477,6 +7376,7 @@ namespace M200_DRALAVO
 			// 
 			// fasmode
 			// 
+			this.fasmode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fasmode.Location = new System.Drawing.Point(248, 76);
 			this.fasmode.Name = "fasmode";
 			this.fasmode.Size = new System.Drawing.Size(112, 21);
@@ -7485,6 +7385,7 @@ namespace M200_DRALAVO
 			// 
 			// fdsaverage
 			// 
+			this.fdsaverage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fdsaverage.Items.AddRange(new object[] {
             "None",
             "Low",
@@ -7498,6 +7399,7 @@ namespace M200_DRALAVO
 			// 
 			// fdsrange
 			// 
+			this.fdsrange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fdsrange.Location = new System.Drawing.Point(132, 238);
 			this.fdsrange.Name = "fdsrange";
 			this.fdsrange.Size = new System.Drawing.Size(112, 21);
@@ -7505,6 +7407,7 @@ namespace M200_DRALAVO
 			// 
 			// fdsmode
 			// 
+			this.fdsmode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fdsmode.Location = new System.Drawing.Point(248, 238);
 			this.fdsmode.Name = "fdsmode";
 			this.fdsmode.Size = new System.Drawing.Size(112, 21);
@@ -7513,6 +7416,7 @@ namespace M200_DRALAVO
 			// 
 			// fcsaverage
 			// 
+			this.fcsaverage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fcsaverage.Items.AddRange(new object[] {
             "None",
             "Low",
@@ -7526,6 +7430,7 @@ namespace M200_DRALAVO
 			// 
 			// fcsrange
 			// 
+			this.fcsrange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fcsrange.Location = new System.Drawing.Point(132, 184);
 			this.fcsrange.Name = "fcsrange";
 			this.fcsrange.Size = new System.Drawing.Size(112, 21);
@@ -7533,6 +7438,7 @@ namespace M200_DRALAVO
 			// 
 			// fcsmode
 			// 
+			this.fcsmode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fcsmode.Location = new System.Drawing.Point(248, 184);
 			this.fcsmode.Name = "fcsmode";
 			this.fcsmode.Size = new System.Drawing.Size(112, 21);
@@ -7541,6 +7447,7 @@ namespace M200_DRALAVO
 			// 
 			// fbsaverage
 			// 
+			this.fbsaverage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fbsaverage.Items.AddRange(new object[] {
             "None",
             "Low",
@@ -7554,6 +7461,7 @@ namespace M200_DRALAVO
 			// 
 			// fbsrange
 			// 
+			this.fbsrange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fbsrange.Location = new System.Drawing.Point(132, 130);
 			this.fbsrange.Name = "fbsrange";
 			this.fbsrange.Size = new System.Drawing.Size(112, 21);
@@ -7561,6 +7469,7 @@ namespace M200_DRALAVO
 			// 
 			// fbsmode
 			// 
+			this.fbsmode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fbsmode.Location = new System.Drawing.Point(248, 130);
 			this.fbsmode.Name = "fbsmode";
 			this.fbsmode.Size = new System.Drawing.Size(112, 21);
@@ -7569,6 +7478,7 @@ namespace M200_DRALAVO
 			// 
 			// fasaverage
 			// 
+			this.fasaverage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fasaverage.Items.AddRange(new object[] {
             "None",
             "Low",
@@ -7582,6 +7492,7 @@ namespace M200_DRALAVO
 			// 
 			// fasrange
 			// 
+			this.fasrange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fasrange.Location = new System.Drawing.Point(132, 76);
 			this.fasrange.Name = "fasrange";
 			this.fasrange.Size = new System.Drawing.Size(112, 21);
@@ -7621,6 +7532,7 @@ namespace M200_DRALAVO
 			// 
 			// fdpaverage
 			// 
+			this.fdpaverage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fdpaverage.Items.AddRange(new object[] {
             "None",
             "Low",
@@ -7634,6 +7546,7 @@ namespace M200_DRALAVO
 			// 
 			// fdprange
 			// 
+			this.fdprange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fdprange.Location = new System.Drawing.Point(132, 211);
 			this.fdprange.Name = "fdprange";
 			this.fdprange.Size = new System.Drawing.Size(112, 21);
@@ -7641,6 +7554,7 @@ namespace M200_DRALAVO
 			// 
 			// fdpmode
 			// 
+			this.fdpmode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fdpmode.Location = new System.Drawing.Point(248, 211);
 			this.fdpmode.Name = "fdpmode";
 			this.fdpmode.Size = new System.Drawing.Size(112, 21);
@@ -7649,6 +7563,7 @@ namespace M200_DRALAVO
 			// 
 			// fcpaverage
 			// 
+			this.fcpaverage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fcpaverage.Items.AddRange(new object[] {
             "None",
             "Low",
@@ -7662,6 +7577,7 @@ namespace M200_DRALAVO
 			// 
 			// fcprange
 			// 
+			this.fcprange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fcprange.Location = new System.Drawing.Point(132, 157);
 			this.fcprange.Name = "fcprange";
 			this.fcprange.Size = new System.Drawing.Size(112, 21);
@@ -7669,6 +7585,7 @@ namespace M200_DRALAVO
 			// 
 			// fcpmode
 			// 
+			this.fcpmode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fcpmode.Location = new System.Drawing.Point(248, 157);
 			this.fcpmode.Name = "fcpmode";
 			this.fcpmode.Size = new System.Drawing.Size(112, 21);
@@ -7677,6 +7594,7 @@ namespace M200_DRALAVO
 			// 
 			// fbpaverage
 			// 
+			this.fbpaverage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fbpaverage.Items.AddRange(new object[] {
             "None",
             "Low",
@@ -7690,6 +7608,7 @@ namespace M200_DRALAVO
 			// 
 			// fbprange
 			// 
+			this.fbprange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fbprange.Location = new System.Drawing.Point(132, 103);
 			this.fbprange.Name = "fbprange";
 			this.fbprange.Size = new System.Drawing.Size(112, 21);
@@ -7697,6 +7616,7 @@ namespace M200_DRALAVO
 			// 
 			// fbpmode
 			// 
+			this.fbpmode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fbpmode.Location = new System.Drawing.Point(248, 103);
 			this.fbpmode.Name = "fbpmode";
 			this.fbpmode.Size = new System.Drawing.Size(112, 21);
@@ -7723,6 +7643,7 @@ namespace M200_DRALAVO
 			// 
 			// fapaverage
 			// 
+			this.fapaverage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fapaverage.Items.AddRange(new object[] {
             "None",
             "Low",
@@ -7736,6 +7657,7 @@ namespace M200_DRALAVO
 			// 
 			// faprange
 			// 
+			this.faprange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.faprange.Location = new System.Drawing.Point(132, 49);
 			this.faprange.Name = "faprange";
 			this.faprange.Size = new System.Drawing.Size(112, 21);
@@ -7799,6 +7721,7 @@ namespace M200_DRALAVO
 			// 
 			// fdsresolution
 			// 
+			this.fdsresolution.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fdsresolution.Items.AddRange(new object[] {
             "Auto",
             "1",
@@ -7812,6 +7735,7 @@ namespace M200_DRALAVO
 			// 
 			// fcsresolution
 			// 
+			this.fcsresolution.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fcsresolution.Items.AddRange(new object[] {
             "Auto",
             "1",
@@ -7825,6 +7749,7 @@ namespace M200_DRALAVO
 			// 
 			// fbsresolution
 			// 
+			this.fbsresolution.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fbsresolution.Items.AddRange(new object[] {
             "Auto",
             "1",
@@ -7838,6 +7763,7 @@ namespace M200_DRALAVO
 			// 
 			// fasresolution
 			// 
+			this.fasresolution.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fasresolution.Items.AddRange(new object[] {
             "Auto",
             "1",
@@ -7851,6 +7777,7 @@ namespace M200_DRALAVO
 			// 
 			// fdpresolution
 			// 
+			this.fdpresolution.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fdpresolution.Items.AddRange(new object[] {
             "Auto",
             "1",
@@ -7864,6 +7791,7 @@ namespace M200_DRALAVO
 			// 
 			// fcpresolution
 			// 
+			this.fcpresolution.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fcpresolution.Items.AddRange(new object[] {
             "Auto",
             "1",
@@ -7877,6 +7805,7 @@ namespace M200_DRALAVO
 			// 
 			// fbpresolution
 			// 
+			this.fbpresolution.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fbpresolution.Items.AddRange(new object[] {
             "Auto",
             "1",
@@ -7890,6 +7819,7 @@ namespace M200_DRALAVO
 			// 
 			// fapresolution
 			// 
+			this.fapresolution.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fapresolution.Items.AddRange(new object[] {
             "Auto",
             "1",
@@ -8595,37 +8525,37 @@ namespace M200_DRALAVO
 			// 
 			// ButCh4FlowReset
 			// 
-			this.ButCh4FlowReset.Location = new System.Drawing.Point(12, 24);
+			this.ButCh4FlowReset.Location = new System.Drawing.Point(312, 24);
 			this.ButCh4FlowReset.Name = "ButCh4FlowReset";
 			this.ButCh4FlowReset.Size = new System.Drawing.Size(94, 25);
-			this.ButCh4FlowReset.TabIndex = 0;
+			this.ButCh4FlowReset.TabIndex = 3;
 			this.ButCh4FlowReset.Text = "Reset total D";
 			this.ButCh4FlowReset.Click += new System.EventHandler(this.FlowReset_Click);
 			// 
 			// ButCh3FlowReset
 			// 
-			this.ButCh3FlowReset.Location = new System.Drawing.Point(112, 24);
+			this.ButCh3FlowReset.Location = new System.Drawing.Point(212, 24);
 			this.ButCh3FlowReset.Name = "ButCh3FlowReset";
 			this.ButCh3FlowReset.Size = new System.Drawing.Size(94, 25);
-			this.ButCh3FlowReset.TabIndex = 1;
+			this.ButCh3FlowReset.TabIndex = 2;
 			this.ButCh3FlowReset.Text = "Reset total C";
 			this.ButCh3FlowReset.Click += new System.EventHandler(this.FlowReset_Click);
 			// 
 			// ButCh2FlowReset
 			// 
-			this.ButCh2FlowReset.Location = new System.Drawing.Point(212, 24);
+			this.ButCh2FlowReset.Location = new System.Drawing.Point(112, 24);
 			this.ButCh2FlowReset.Name = "ButCh2FlowReset";
 			this.ButCh2FlowReset.Size = new System.Drawing.Size(94, 25);
-			this.ButCh2FlowReset.TabIndex = 2;
+			this.ButCh2FlowReset.TabIndex = 1;
 			this.ButCh2FlowReset.Text = "Reset total B";
 			this.ButCh2FlowReset.Click += new System.EventHandler(this.FlowReset_Click);
 			// 
 			// ButCh1FlowReset
 			// 
-			this.ButCh1FlowReset.Location = new System.Drawing.Point(312, 24);
+			this.ButCh1FlowReset.Location = new System.Drawing.Point(12, 24);
 			this.ButCh1FlowReset.Name = "ButCh1FlowReset";
 			this.ButCh1FlowReset.Size = new System.Drawing.Size(94, 25);
-			this.ButCh1FlowReset.TabIndex = 3;
+			this.ButCh1FlowReset.TabIndex = 0;
 			this.ButCh1FlowReset.Text = "Reset total A";
 			this.ButCh1FlowReset.Click += new System.EventHandler(this.FlowReset_Click);
 			// 
@@ -8665,6 +8595,7 @@ namespace M200_DRALAVO
 			// 
 			// fsoftwaref
 			// 
+			this.fsoftwaref.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fsoftwaref.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -8675,6 +8606,7 @@ namespace M200_DRALAVO
 			// 
 			// fpowerf
 			// 
+			this.fpowerf.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fpowerf.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -8685,6 +8617,7 @@ namespace M200_DRALAVO
 			// 
 			// falarmrelay
 			// 
+			this.falarmrelay.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.falarmrelay.Items.AddRange(new object[] {
             "",
             "1",
@@ -8818,6 +8751,7 @@ namespace M200_DRALAVO
 			// 
 			// pidrelayHold
 			// 
+			this.pidrelayHold.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.pidrelayHold.Items.AddRange(new object[] {
             "Off",
             "Last",
@@ -8837,6 +8771,7 @@ namespace M200_DRALAVO
 			// 
 			// relaymode
 			// 
+			this.relaymode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.relaymode.Items.AddRange(new object[] {
             "Pulse Length",
             "Pulse Frequency"});
@@ -8886,6 +8821,7 @@ namespace M200_DRALAVO
 			// 
 			// secondrelay
 			// 
+			this.secondrelay.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.secondrelay.Location = new System.Drawing.Point(132, 157);
 			this.secondrelay.Name = "secondrelay";
 			this.secondrelay.Size = new System.Drawing.Size(112, 21);
@@ -8901,6 +8837,7 @@ namespace M200_DRALAVO
 			// 
 			// firstrelay
 			// 
+			this.firstrelay.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.firstrelay.Location = new System.Drawing.Point(132, 22);
 			this.firstrelay.Name = "firstrelay";
 			this.firstrelay.Size = new System.Drawing.Size(112, 21);
@@ -8932,6 +8869,7 @@ namespace M200_DRALAVO
 			// 
 			// pidaHold
 			// 
+			this.pidaHold.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.pidaHold.Items.AddRange(new object[] {
             "Off",
             "Last",
@@ -8951,6 +8889,7 @@ namespace M200_DRALAVO
 			// 
 			// secondaout
 			// 
+			this.secondaout.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.secondaout.Items.AddRange(new object[] {
             "",
             "1",
@@ -8972,6 +8911,7 @@ namespace M200_DRALAVO
 			// 
 			// firstaout
 			// 
+			this.firstaout.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.firstaout.Items.AddRange(new object[] {
             "",
             "1",
@@ -8993,6 +8933,7 @@ namespace M200_DRALAVO
 			// 
 			// pidmode
 			// 
+			this.pidmode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.pidmode.Items.AddRange(new object[] {
             "Relay",
             "Analog"});
@@ -9010,9 +8951,27 @@ namespace M200_DRALAVO
 			this.Label138.TabIndex = 7;
 			this.Label138.Text = "Second output";
 			// 
+			// labelPIDTr
+			// 
+			this.labelPIDTr.Location = new System.Drawing.Point(256, 160);
+			this.labelPIDTr.Name = "labelPIDTr";
+			this.labelPIDTr.Size = new System.Drawing.Size(118, 20);
+			this.labelPIDTr.TabIndex = 24;
+			this.labelPIDTr.Text = "Tr (min)";
+			// 
+			// labelPIDTd
+			// 
+			this.labelPIDTd.Location = new System.Drawing.Point(12, 187);
+			this.labelPIDTd.Name = "labelPIDTd";
+			this.labelPIDTd.Size = new System.Drawing.Size(118, 20);
+			this.labelPIDTd.TabIndex = 25;
+			this.labelPIDTd.Text = "Td (min)";
+			// 
 			// pidturngroup
 			// 
 			this.pidturngroup.Controls.Add(this.Label133);
+			this.pidturngroup.Controls.Add(this.labelPIDTd);
+			this.pidturngroup.Controls.Add(this.labelPIDTr);
 			this.pidturngroup.Controls.Add(this.pidconerhighx);
 			this.pidturngroup.Controls.Add(this.Label132);
 			this.pidturngroup.Controls.Add(this.pidconerhighy);
@@ -9044,6 +9003,7 @@ namespace M200_DRALAVO
 			// 
 			// pidspunit
 			// 
+			this.pidspunit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.pidspunit.Items.AddRange(new object[] {
             "µ",
             "m",
@@ -9070,6 +9030,7 @@ namespace M200_DRALAVO
 			// 
 			// pidsig
 			// 
+			this.pidsig.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.pidsig.Items.AddRange(new object[] {
             "",
             "a",
@@ -9106,14 +9067,14 @@ namespace M200_DRALAVO
 			// 
 			// pidtr
 			// 
-			this.pidtr.Location = new System.Drawing.Point(132, 184);
+			this.pidtr.Location = new System.Drawing.Point(376, 157);
 			this.pidtr.Name = "pidtr";
 			this.pidtr.Size = new System.Drawing.Size(112, 21);
 			this.pidtr.TabIndex = 6;
 			// 
 			// pidtd
 			// 
-			this.pidtd.Location = new System.Drawing.Point(376, 157);
+			this.pidtd.Location = new System.Drawing.Point(132, 184);
 			this.pidtd.Name = "pidtd";
 			this.pidtd.Size = new System.Drawing.Size(112, 21);
 			this.pidtd.TabIndex = 7;
@@ -9252,6 +9213,7 @@ namespace M200_DRALAVO
 			// 
 			// piddisplay
 			// 
+			this.piddisplay.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.piddisplay.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -9279,6 +9241,7 @@ namespace M200_DRALAVO
 			// 
 			// autoormanual
 			// 
+			this.autoormanual.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.autoormanual.Items.AddRange(new object[] {
             "Auto",
             "Manual"});
@@ -9287,9 +9250,45 @@ namespace M200_DRALAVO
 			this.autoormanual.Size = new System.Drawing.Size(112, 21);
 			this.autoormanual.TabIndex = 3;
 			// 
+			// labelPowerFailure
+			// 
+			this.labelPowerFailure.Location = new System.Drawing.Point(256, 160);
+			this.labelPowerFailure.Name = "labelPowerFailure";
+			this.labelPowerFailure.Size = new System.Drawing.Size(118, 20);
+			this.labelPowerFailure.TabIndex = 28;
+			this.labelPowerFailure.Text = "Power failure";
+			// 
+			// labelRrFailure
+			// 
+			this.labelRrFailure.Location = new System.Drawing.Point(256, 187);
+			this.labelRrFailure.Name = "labelRrFailure";
+			this.labelRrFailure.Size = new System.Drawing.Size(118, 20);
+			this.labelRrFailure.TabIndex = 29;
+			this.labelRrFailure.Text = "Rr failure";
+			// 
+			// labelRgFailure
+			// 
+			this.labelRgFailure.Location = new System.Drawing.Point(12, 187);
+			this.labelRgFailure.Name = "labelRgFailure";
+			this.labelRgFailure.Size = new System.Drawing.Size(118, 20);
+			this.labelRgFailure.TabIndex = 30;
+			this.labelRgFailure.Text = "Rg failure";
+			// 
+			// labelSoftwareFailure
+			// 
+			this.labelSoftwareFailure.Location = new System.Drawing.Point(12, 214);
+			this.labelSoftwareFailure.Name = "labelSoftwareFailure";
+			this.labelSoftwareFailure.Size = new System.Drawing.Size(118, 20);
+			this.labelSoftwareFailure.TabIndex = 31;
+			this.labelSoftwareFailure.Text = "Software failure";
+			// 
 			// alarmgroup
 			// 
 			this.alarmgroup.Controls.Add(this.Label107);
+			this.alarmgroup.Controls.Add(this.labelSoftwareFailure);
+			this.alarmgroup.Controls.Add(this.labelRgFailure);
+			this.alarmgroup.Controls.Add(this.labelRrFailure);
+			this.alarmgroup.Controls.Add(this.labelPowerFailure);
 			this.alarmgroup.Controls.Add(this.alarmCell1);
 			this.alarmgroup.Controls.Add(this.Label105);
 			this.alarmgroup.Controls.Add(this.alarmCell2);
@@ -9325,6 +9324,7 @@ namespace M200_DRALAVO
 			// 
 			// chbDiscon
 			// 
+			this.chbDiscon.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.chbDiscon.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -9335,6 +9335,7 @@ namespace M200_DRALAVO
 			// 
 			// chaDiscon
 			// 
+			this.chaDiscon.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.chaDiscon.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -9359,6 +9360,7 @@ namespace M200_DRALAVO
 			// 
 			// rralarmf
 			// 
+			this.rralarmf.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.rralarmf.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -9377,6 +9379,7 @@ namespace M200_DRALAVO
 			// 
 			// rgalarmf
 			// 
+			this.rgalarmf.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.rgalarmf.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -9387,6 +9390,7 @@ namespace M200_DRALAVO
 			// 
 			// Softwaref
 			// 
+			this.Softwaref.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.Softwaref.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -9405,6 +9409,7 @@ namespace M200_DRALAVO
 			// 
 			// powerf
 			// 
+			this.powerf.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.powerf.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -9415,6 +9420,7 @@ namespace M200_DRALAVO
 			// 
 			// alarmrelay
 			// 
+			this.alarmrelay.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.alarmrelay.Location = new System.Drawing.Point(132, 49);
 			this.alarmrelay.Name = "alarmrelay";
 			this.alarmrelay.Size = new System.Drawing.Size(112, 21);
@@ -9465,6 +9471,7 @@ namespace M200_DRALAVO
 			// 
 			// cleanrelay
 			// 
+			this.cleanrelay.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cleanrelay.Location = new System.Drawing.Point(376, 103);
 			this.cleanrelay.Name = "cleanrelay";
 			this.cleanrelay.Size = new System.Drawing.Size(112, 21);
@@ -9537,6 +9544,7 @@ namespace M200_DRALAVO
 			// 
 			// cellDev
 			// 
+			this.cellDev.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cellDev.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -9547,6 +9555,7 @@ namespace M200_DRALAVO
 			// 
 			// condCellShort
 			// 
+			this.condCellShort.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.condCellShort.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -9557,6 +9566,7 @@ namespace M200_DRALAVO
 			// 
 			// dryCondSensor
 			// 
+			this.dryCondSensor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.dryCondSensor.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -9583,6 +9593,7 @@ namespace M200_DRALAVO
 			// 
 			// doDriftCHB
 			// 
+			this.doDriftCHB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.doDriftCHB.Location = new System.Drawing.Point(248, 49);
 			this.doDriftCHB.Name = "doDriftCHB";
 			this.doDriftCHB.Size = new System.Drawing.Size(112, 21);
@@ -9591,22 +9602,16 @@ namespace M200_DRALAVO
 			// 
 			// doDriftCHA
 			// 
+			this.doDriftCHA.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.doDriftCHA.Location = new System.Drawing.Point(132, 49);
 			this.doDriftCHA.Name = "doDriftCHA";
 			this.doDriftCHA.Size = new System.Drawing.Size(112, 21);
 			this.doDriftCHA.TabIndex = 23;
 			this.doDriftCHA.SelectedIndexChanged += new System.EventHandler(this.doDriftCHA_SelectedIndexChanged);
 			// 
-			// label98
-			// 
-			this.label98.Location = new System.Drawing.Point(368, 52);
-			this.label98.Name = "label98";
-			this.label98.Size = new System.Drawing.Size(118, 20);
-			this.label98.TabIndex = 22;
-			this.label98.Text = "Buffer";
-			// 
 			// calSlope
 			// 
+			this.calSlope.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.calSlope.Location = new System.Drawing.Point(132, 244);
 			this.calSlope.Name = "calSlope";
 			this.calSlope.Size = new System.Drawing.Size(112, 21);
@@ -9622,6 +9627,7 @@ namespace M200_DRALAVO
 			// 
 			// calOffset
 			// 
+			this.calOffset.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.calOffset.Location = new System.Drawing.Point(132, 217);
 			this.calOffset.Name = "calOffset";
 			this.calOffset.Size = new System.Drawing.Size(112, 21);
@@ -9637,6 +9643,7 @@ namespace M200_DRALAVO
 			// 
 			// chBprocCalPres
 			// 
+			this.chBprocCalPres.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.chBprocCalPres.Location = new System.Drawing.Point(248, 76);
 			this.chBprocCalPres.Name = "chBprocCalPres";
 			this.chBprocCalPres.Size = new System.Drawing.Size(112, 21);
@@ -9644,6 +9651,7 @@ namespace M200_DRALAVO
 			// 
 			// chAprocCalPres
 			// 
+			this.chAprocCalPres.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.chAprocCalPres.Location = new System.Drawing.Point(132, 76);
 			this.chAprocCalPres.Name = "chAprocCalPres";
 			this.chAprocCalPres.Size = new System.Drawing.Size(112, 21);
@@ -9763,6 +9771,7 @@ namespace M200_DRALAVO
 			// 
 			// digitline2
 			// 
+			this.digitline2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.digitline2.Items.AddRange(new object[] {
             "Last",
             "Fixed",
@@ -9791,6 +9800,7 @@ namespace M200_DRALAVO
 			// 
 			// digitline1
 			// 
+			this.digitline1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.digitline1.Items.AddRange(new object[] {
             "Last",
             "Fixed",
@@ -9818,6 +9828,7 @@ namespace M200_DRALAVO
 			// 
 			// calhold
 			// 
+			this.calhold.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.calhold.Items.AddRange(new object[] {
             "No",
             "Yes"});
@@ -9828,10 +9839,10 @@ namespace M200_DRALAVO
 			// 
 			// usb
 			// 
+			this.usb.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.usb.Items.AddRange(new object[] {
             "Off",
-            "Last",
-            "Fixed"});
+            "Last"});
 			this.usb.Location = new System.Drawing.Point(120, 81);
 			this.usb.Name = "usb";
 			this.usb.Size = new System.Drawing.Size(112, 21);
@@ -9911,7 +9922,7 @@ namespace M200_DRALAVO
 			this.tableLayoutPanel4.Controls.Add(this.aoutget, 1, 12);
 			this.tableLayoutPanel4.Location = new System.Drawing.Point(12, 26);
 			this.tableLayoutPanel4.Name = "tableLayoutPanel4";
-			this.tableLayoutPanel4.Size = new System.Drawing.Size(584, 361);
+			this.tableLayoutPanel4.Size = new System.Drawing.Size(600, 361);
 			this.tableLayoutPanel4.TabIndex = 0;
 			this.tableLayoutPanel4.ColumnCount = 5;
 			this.tableLayoutPanel4.RowCount = 13;
@@ -10038,6 +10049,7 @@ namespace M200_DRALAVO
 			// 
 			// a1sig
 			// 
+			this.a1sig.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a1sig.Location = new System.Drawing.Point(120, 27);
 			this.a1sig.Name = "a1sig";
 			this.a1sig.Size = new System.Drawing.Size(112, 21);
@@ -10045,6 +10057,7 @@ namespace M200_DRALAVO
 			// 
 			// a1err
 			// 
+			this.a1err.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a1err.Items.AddRange(new object[] {
             "Off",
             "3.6 mA",
@@ -10056,6 +10069,7 @@ namespace M200_DRALAVO
 			// 
 			// a1type
 			// 
+			this.a1type.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a1type.Location = new System.Drawing.Point(120, 54);
 			this.a1type.Name = "a1type";
 			this.a1type.Size = new System.Drawing.Size(112, 21);
@@ -10064,6 +10078,7 @@ namespace M200_DRALAVO
 			// 
 			// a1range
 			// 
+			this.a1range.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a1range.Items.AddRange(new object[] {
             "4-20 mA",
             "0-20 mA"});
@@ -10095,6 +10110,7 @@ namespace M200_DRALAVO
 			// 
 			// a1_unit
 			// 
+			this.a1_unit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a1_unit.Items.AddRange(new object[] {
             "µ",
             "m",
@@ -10113,6 +10129,7 @@ namespace M200_DRALAVO
 			// 
 			// a1decade
 			// 
+			this.a1decade.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a1decade.Items.AddRange(new object[] {
             "1",
             "2",
@@ -10125,6 +10142,7 @@ namespace M200_DRALAVO
 			// 
 			// a1hold
 			// 
+			this.a1hold.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a1hold.Items.AddRange(new object[] {
             "Last Value",
             "Fixed Value",
@@ -10154,6 +10172,7 @@ namespace M200_DRALAVO
 			// 
 			// a2sig
 			// 
+			this.a2sig.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a2sig.Location = new System.Drawing.Point(236, 27);
 			this.a2sig.Name = "a2sig";
 			this.a2sig.Size = new System.Drawing.Size(112, 21);
@@ -10161,6 +10180,7 @@ namespace M200_DRALAVO
 			// 
 			// a2err
 			// 
+			this.a2err.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a2err.Items.AddRange(new object[] {
             "Off",
             "3.6 mA",
@@ -10172,6 +10192,7 @@ namespace M200_DRALAVO
 			// 
 			// a2type
 			// 
+			this.a2type.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a2type.Location = new System.Drawing.Point(236, 54);
 			this.a2type.Name = "a2type";
 			this.a2type.Size = new System.Drawing.Size(112, 21);
@@ -10180,6 +10201,7 @@ namespace M200_DRALAVO
 			// 
 			// a2range
 			// 
+			this.a2range.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a2range.Items.AddRange(new object[] {
             "4-20 mA",
             "0-20 mA"});
@@ -10211,6 +10233,7 @@ namespace M200_DRALAVO
 			// 
 			// a2_unit
 			// 
+			this.a2_unit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a2_unit.Items.AddRange(new object[] {
             "µ",
             "m",
@@ -10229,6 +10252,7 @@ namespace M200_DRALAVO
 			// 
 			// a2decade
 			// 
+			this.a2decade.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a2decade.Items.AddRange(new object[] {
             "1",
             "2",
@@ -10241,6 +10265,7 @@ namespace M200_DRALAVO
 			// 
 			// a2hold
 			// 
+			this.a2hold.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a2hold.Items.AddRange(new object[] {
             "Last Value",
             "Fixed Value",
@@ -10261,6 +10286,7 @@ namespace M200_DRALAVO
 			// 
 			// a3sig
 			// 
+			this.a3sig.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a3sig.Location = new System.Drawing.Point(352, 27);
 			this.a3sig.Name = "a3sig";
 			this.a3sig.Size = new System.Drawing.Size(112, 21);
@@ -10268,6 +10294,7 @@ namespace M200_DRALAVO
 			// 
 			// a3err
 			// 
+			this.a3err.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a3err.Items.AddRange(new object[] {
             "Off",
             "3.6 mA",
@@ -10279,6 +10306,7 @@ namespace M200_DRALAVO
 			// 
 			// a3type
 			// 
+			this.a3type.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a3type.Location = new System.Drawing.Point(352, 54);
 			this.a3type.Name = "a3type";
 			this.a3type.Size = new System.Drawing.Size(112, 21);
@@ -10287,6 +10315,7 @@ namespace M200_DRALAVO
 			// 
 			// a3range
 			// 
+			this.a3range.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a3range.Items.AddRange(new object[] {
             "4-20 mA",
             "0-20 mA"});
@@ -10318,6 +10347,7 @@ namespace M200_DRALAVO
 			// 
 			// a3_unit
 			// 
+			this.a3_unit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a3_unit.Items.AddRange(new object[] {
             "µ",
             "m",
@@ -10336,6 +10366,7 @@ namespace M200_DRALAVO
 			// 
 			// a3decade
 			// 
+			this.a3decade.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a3decade.Items.AddRange(new object[] {
             "1",
             "2",
@@ -10348,6 +10379,7 @@ namespace M200_DRALAVO
 			// 
 			// a3hold
 			// 
+			this.a3hold.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a3hold.Items.AddRange(new object[] {
             "Last Value",
             "Fixed Value",
@@ -10368,6 +10400,7 @@ namespace M200_DRALAVO
 			// 
 			// a4sig
 			// 
+			this.a4sig.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a4sig.Location = new System.Drawing.Point(468, 27);
 			this.a4sig.Name = "a4sig";
 			this.a4sig.Size = new System.Drawing.Size(112, 21);
@@ -10375,6 +10408,7 @@ namespace M200_DRALAVO
 			// 
 			// a4err
 			// 
+			this.a4err.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a4err.Items.AddRange(new object[] {
             "Off",
             "3.6 mA",
@@ -10386,6 +10420,7 @@ namespace M200_DRALAVO
 			// 
 			// a4type
 			// 
+			this.a4type.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a4type.Location = new System.Drawing.Point(468, 54);
 			this.a4type.Name = "a4type";
 			this.a4type.Size = new System.Drawing.Size(112, 21);
@@ -10394,6 +10429,7 @@ namespace M200_DRALAVO
 			// 
 			// a4range
 			// 
+			this.a4range.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a4range.Items.AddRange(new object[] {
             "4-20 mA",
             "0-20 mA"});
@@ -10425,6 +10461,7 @@ namespace M200_DRALAVO
 			// 
 			// a4_unit
 			// 
+			this.a4_unit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a4_unit.Items.AddRange(new object[] {
             "µ",
             "m",
@@ -10443,6 +10480,7 @@ namespace M200_DRALAVO
 			// 
 			// a4decade
 			// 
+			this.a4decade.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a4decade.Items.AddRange(new object[] {
             "1",
             "2",
@@ -10455,6 +10493,7 @@ namespace M200_DRALAVO
 			// 
 			// a4hold
 			// 
+			this.a4hold.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.a4hold.Items.AddRange(new object[] {
             "Last Value",
             "Fixed Value",
@@ -10510,9 +10549,9 @@ namespace M200_DRALAVO
 			this.tableLayoutPanel5.Controls.Add(this.r4state, 4, 4);
 			this.tableLayoutPanel5.Controls.Add(this.relaysend, 0, 5);
 			this.tableLayoutPanel5.Controls.Add(this.relayget, 1, 5);
-			this.tableLayoutPanel5.Location = new System.Drawing.Point(12, 53);
+			this.tableLayoutPanel5.Location = new System.Drawing.Point(12, 26);
 			this.tableLayoutPanel5.Name = "tableLayoutPanel5";
-			this.tableLayoutPanel5.Size = new System.Drawing.Size(584, 172);
+			this.tableLayoutPanel5.Size = new System.Drawing.Size(600, 172);
 			this.tableLayoutPanel5.TabIndex = 5;
 			this.tableLayoutPanel5.ColumnCount = 5;
 			this.tableLayoutPanel5.RowCount = 6;
@@ -10599,6 +10638,7 @@ namespace M200_DRALAVO
 			// 
 			// r1hold
 			// 
+			this.r1hold.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.r1hold.Items.AddRange(new object[] {
             "Last",
             "On",
@@ -10610,6 +10650,7 @@ namespace M200_DRALAVO
 			// 
 			// r1state
 			// 
+			this.r1state.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.r1state.Items.AddRange(new object[] {
             "Normal",
             "Inverted"});
@@ -10668,6 +10709,7 @@ namespace M200_DRALAVO
 			// 
 			// r2hold
 			// 
+			this.r2hold.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.r2hold.Items.AddRange(new object[] {
             "Last",
             "On",
@@ -10679,6 +10721,7 @@ namespace M200_DRALAVO
 			// 
 			// r2state
 			// 
+			this.r2state.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.r2state.Items.AddRange(new object[] {
             "Normal",
             "Inverted"});
@@ -10698,6 +10741,7 @@ namespace M200_DRALAVO
 			// 
 			// r3hold
 			// 
+			this.r3hold.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.r3hold.Items.AddRange(new object[] {
             "Last",
             "On",
@@ -10709,6 +10753,7 @@ namespace M200_DRALAVO
 			// 
 			// r3state
 			// 
+			this.r3state.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.r3state.Items.AddRange(new object[] {
             "Normal",
             "Inverted"});
@@ -10719,6 +10764,7 @@ namespace M200_DRALAVO
 			// 
 			// r4hold
 			// 
+			this.r4hold.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.r4hold.Items.AddRange(new object[] {
             "Last",
             "On",
@@ -10730,6 +10776,7 @@ namespace M200_DRALAVO
 			// 
 			// r4state
 			// 
+			this.r4state.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.r4state.Items.AddRange(new object[] {
             "Normal",
             "Inverted"});
@@ -10757,6 +10804,7 @@ namespace M200_DRALAVO
 			// 
 			// fdsReject
 			// 
+			this.fdsReject.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fdsReject.Location = new System.Drawing.Point(596, 238);
 			this.fdsReject.Name = "fdsReject";
 			this.fdsReject.Size = new System.Drawing.Size(112, 21);
@@ -10764,6 +10812,7 @@ namespace M200_DRALAVO
 			// 
 			// fbsReject
 			// 
+			this.fbsReject.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fbsReject.Location = new System.Drawing.Point(596, 130);
 			this.fbsReject.Name = "fbsReject";
 			this.fbsReject.Size = new System.Drawing.Size(112, 21);
@@ -10771,6 +10820,7 @@ namespace M200_DRALAVO
 			// 
 			// fasReject
 			// 
+			this.fasReject.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fasReject.Location = new System.Drawing.Point(596, 76);
 			this.fasReject.Name = "fasReject";
 			this.fasReject.Size = new System.Drawing.Size(112, 21);
@@ -10778,6 +10828,7 @@ namespace M200_DRALAVO
 			// 
 			// fdpReject
 			// 
+			this.fdpReject.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fdpReject.Location = new System.Drawing.Point(596, 211);
 			this.fdpReject.Name = "fdpReject";
 			this.fdpReject.Size = new System.Drawing.Size(112, 21);
@@ -10785,6 +10836,7 @@ namespace M200_DRALAVO
 			// 
 			// fcpReject
 			// 
+			this.fcpReject.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fcpReject.Location = new System.Drawing.Point(596, 157);
 			this.fcpReject.Name = "fcpReject";
 			this.fcpReject.Size = new System.Drawing.Size(112, 21);
@@ -10792,6 +10844,7 @@ namespace M200_DRALAVO
 			// 
 			// fbpReject
 			// 
+			this.fbpReject.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fbpReject.Location = new System.Drawing.Point(596, 103);
 			this.fbpReject.Name = "fbpReject";
 			this.fbpReject.Size = new System.Drawing.Size(112, 21);
@@ -10799,6 +10852,7 @@ namespace M200_DRALAVO
 			// 
 			// fapReject
 			// 
+			this.fapReject.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fapReject.Location = new System.Drawing.Point(596, 49);
 			this.fapReject.Name = "fapReject";
 			this.fapReject.Size = new System.Drawing.Size(112, 21);
@@ -10806,6 +10860,7 @@ namespace M200_DRALAVO
 			// 
 			// fcsReject
 			// 
+			this.fcsReject.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fcsReject.Location = new System.Drawing.Point(596, 184);
 			this.fcsReject.Name = "fcsReject";
 			this.fcsReject.Size = new System.Drawing.Size(112, 21);
@@ -11188,6 +11243,13 @@ namespace M200_DRALAVO
         internal System.Windows.Forms.TextBox TextBox1;
         internal System.Windows.Forms.ComboBox flowdatalogtype;
 		internal System.Windows.Forms.Label labelFlowdatalogtype;
+		internal Label labelInterval;
+		internal Label labelPIDTr;
+		internal Label labelPIDTd;
+		internal Label labelPowerFailure;
+		internal Label labelRrFailure;
+		internal Label labelRgFailure;
+		internal Label labelSoftwareFailure;
         internal System.Windows.Forms.TextBox interval;
         internal GroupBox GroupBox11;
         internal System.Windows.Forms.TextBox comments;

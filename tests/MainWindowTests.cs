@@ -16,5 +16,19 @@ namespace M200_DRALAVO.Tests
                 }
             });
         }
+
+        // A Get that brings the same sensor type back still shows its name.
+        [Fact]
+        public void GetOfAnUnchangedSensorTypeStillShowsIt()
+        {
+            Ui.Run(() =>
+            {
+                using (M200_Config form = Ui.Open(Ui.Analytical2))
+                {
+                    Ui.Press(form, "button_ChannelGet");
+                    Assert.Equal("pH/ORP", form.sensorTypeCHA.Text);
+                }
+            });
+        }
     }
 }
