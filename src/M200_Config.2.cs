@@ -648,20 +648,19 @@ namespace M200_DRALAVO
                 {
                     try
                     {
-                        ClearControl();
-
                         ReadDatFile(ref f);
                     }
                     catch (Exception ex)
                     {
                         ShowOKErrorMsgBox($"{Resources.Error_ReadFile}{ex.Message}");
+                        f = null;
                     }
 
                     if (bReadFileError)
                     {
                         ShowOKErrorMsgBox(Resources.Error_DataFileIsInvalid);
                     }
-                    else
+                    else if (f != null)
                     {
                         labelconfigfilename.Text = Resources.FileReadStr;
                         flowFNLabel.Text = Resources.FileReadStr;

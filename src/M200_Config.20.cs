@@ -588,7 +588,7 @@ namespace M200_DRALAVO
 				{
 					control.Text = tmpTextInfo;
 				}
-				ShowM200InputErrorMsgDlg(M200_DRALAVO.Properties.Resources.InputRangeMsg + warnStr);
+				ShowM200InputErrorMsgDlg(warnStr);
 			}
 		}
 

@@ -72,6 +72,9 @@ namespace M200_DRALAVO
                 return;
             }
 
+            // The file is for this instrument: only now are the screen's values cleared.
+            ClearControl();
+
             // Read units from file. Units are not used.
             Convert.ToString(bf.Deserialize(input));
 

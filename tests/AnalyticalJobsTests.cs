@@ -27,6 +27,7 @@ namespace M200_DRALAVO.Tests
         // the group's Send, and the group's Get (which clears the group first) shows it again.
         [Theory]
         [InlineData("button_ChannelSend", "button_ChannelGet", "sensorTypeCHB", "#3", "G0201", "030", "#3")]
+        [InlineData("button_ChannelSend", "button_ChannelGet", "sensorTypeCHA", "#6", "G0200", "001", "#6")]
         [InlineData("button_PHSend", "button_PHGet", "ch2pht", "30.5", "G4401", "30.500", "30.500")]
         [InlineData("dosend", "doget", "ch2salinity", "12.5", "G4001", "12.5000", "12.500")]
         [InlineData("button_MeasSend", "button_MeasGet", "bchannel", "#1", "G0301", "1", "#1")]

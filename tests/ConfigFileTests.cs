@@ -85,7 +85,7 @@ namespace M200_DRALAVO.Tests
         }
 
         [Fact]
-        public void ReadRefusesAnotherModelsFileAndReportsAnUnreadableOne()
+        public void ReadRefusesAnotherModelsFileAndReportsAnUnreadableOneLeavingTheScreen()
         {
             Ui.Run(() =>
             {
@@ -95,12 +95,15 @@ namespace M200_DRALAVO.Tests
                 using (M200_Config form = Ui.Open(Ui.Analytical1))
                 {
                     List<string> seen = new List<string>();
+                    Ui.Put(form, "name1", "KEEP");
                     using (Dismiss(seen))
                     {
                         Read(form, flowFile);
-                        Assert.Equal(string.Empty, form.txtfilename.Text);
+                        Assert.Equal("KEEP", form.name1.Text);
                         Read(form, junk);
                     }
+                    Assert.Equal(string.Empty, form.txtfilename.Text);
+                    Assert.NotEqual(Properties.Resources.FileReadStr, form.labelconfigfilename.Text);
                     Assert.Equal(2, seen.Count);
                     Assert.Equal(Properties.Resources.Error_DataFileIsInvalid, seen[0]);
                     Assert.StartsWith(Properties.Resources.Error_ReadFile, seen[1]);
