@@ -653,6 +653,7 @@ namespace M200_DRALAVO
                     catch (Exception ex)
                     {
                         ShowOKErrorMsgBox($"{Resources.Error_ReadFile}{ex.Message}");
+                        // A file that could not be read is not named below as the file read.
                         f = null;
                     }
 
