@@ -23,7 +23,7 @@ namespace M200_DRALAVO
 			// the array slot always ends up holding a number and never keeps a stale value.
 			if (string.IsNullOrEmpty(this.t2am.Text))
 			{
-				this.t2am.Text = "60.0";
+				this.t2am.Text = (60.0).ToString("f1");
 			}
 			try
 			{
@@ -42,7 +42,7 @@ namespace M200_DRALAVO
 			this.t2am.Text = this.dFlowType2M[0].ToString("f4");
 			if (string.IsNullOrEmpty(this.ak1.Text))
 			{
-				this.ak1.Text = "100.0";
+				this.ak1.Text = (100.0).ToString("f1");
 			}
 			try
 			{
@@ -72,7 +72,7 @@ namespace M200_DRALAVO
 			this.af1.Text = this.dFlowF1[0].ToString("f4");
 			if (string.IsNullOrEmpty(this.ak2.Text))
 			{
-				this.ak2.Text = "100.0";
+				this.ak2.Text = (100.0).ToString("f1");
 			}
 			try
 			{
@@ -98,7 +98,7 @@ namespace M200_DRALAVO
 			this.af2.Text = this.dFlowF2[0].ToString("f4");
 			if (string.IsNullOrEmpty(this.ak3.Text))
 			{
-				this.ak3.Text = "100.0";
+				this.ak3.Text = (100.0).ToString("f1");
 			}
 			try
 			{
@@ -124,7 +124,7 @@ namespace M200_DRALAVO
 			this.af3.Text = this.dFlowF3[0].ToString("f4");
 			if (string.IsNullOrEmpty(this.ak4.Text))
 			{
-				this.ak4.Text = "100.0";
+				this.ak4.Text = (100.0).ToString("f1");
 			}
 			try
 			{
@@ -150,7 +150,7 @@ namespace M200_DRALAVO
 			this.af4.Text = this.dFlowF4[0].ToString("f4");
 			if (string.IsNullOrEmpty(this.ak5.Text))
 			{
-				this.ak5.Text = "100.0";
+				this.ak5.Text = (100.0).ToString("f1");
 			}
 			try
 			{
@@ -176,7 +176,7 @@ namespace M200_DRALAVO
 			this.af5.Text = this.dFlowF5[0].ToString("f4");
 			if (string.IsNullOrEmpty(this.ak6.Text))
 			{
-				this.ak6.Text = "100.0";
+				this.ak6.Text = (100.0).ToString("f1");
 			}
 			try
 			{
@@ -206,7 +206,7 @@ namespace M200_DRALAVO
 			{
 				if (string.IsNullOrEmpty(this.t2bm.Text))
 				{
-					this.t2bm.Text = "60.0";
+					this.t2bm.Text = (60.0).ToString("f1");
 				}
 				try
 				{
@@ -219,7 +219,7 @@ namespace M200_DRALAVO
 				this.t2bm.Text = this.dFlowType2M[1].ToString("f4");
 				if (string.IsNullOrEmpty(this.bk1.Text))
 				{
-					this.bk1.Text = "100.0";
+					this.bk1.Text = (100.0).ToString("f1");
 				}
 				try
 				{
@@ -245,7 +245,7 @@ namespace M200_DRALAVO
 				this.bf1.Text = this.dFlowF1[1].ToString("f4");
 				if (string.IsNullOrEmpty(this.bk2.Text))
 				{
-					this.bk2.Text = "100.0";
+					this.bk2.Text = (100.0).ToString("f1");
 				}
 				try
 				{
@@ -271,7 +271,7 @@ namespace M200_DRALAVO
 				this.bf2.Text = this.dFlowF2[1].ToString("f4");
 				if (string.IsNullOrEmpty(this.bk3.Text))
 				{
-					this.bk3.Text = "100.0";
+					this.bk3.Text = (100.0).ToString("f1");
 				}
 				try
 				{
@@ -297,7 +297,7 @@ namespace M200_DRALAVO
 				this.bf3.Text = this.dFlowF3[1].ToString("f4");
 				if (string.IsNullOrEmpty(this.bk4.Text))
 				{
-					this.bk4.Text = "100.0";
+					this.bk4.Text = (100.0).ToString("f1");
 				}
 				try
 				{
@@ -323,7 +323,7 @@ namespace M200_DRALAVO
 				this.bf4.Text = this.dFlowF4[1].ToString("f4");
 				if (string.IsNullOrEmpty(this.bk5.Text))
 				{
-					this.bk5.Text = "100.0";
+					this.bk5.Text = (100.0).ToString("f1");
 				}
 				try
 				{
@@ -349,7 +349,7 @@ namespace M200_DRALAVO
 				this.bf5.Text = this.dFlowF5[1].ToString("f4");
 				if (string.IsNullOrEmpty(this.bk6.Text))
 				{
-					this.bk6.Text = "100.0";
+					this.bk6.Text = (100.0).ToString("f1");
 				}
 				try
 				{
@@ -375,7 +375,7 @@ namespace M200_DRALAVO
 				this.bf6.Text = this.dFlowF6[1].ToString("f4");
 				if (string.IsNullOrEmpty(this.t2cm.Text))
 				{
-					this.t2cm.Text = "60.0";
+					this.t2cm.Text = (60.0).ToString("f1");
 				}
 				try
 				{
@@ -388,7 +388,7 @@ namespace M200_DRALAVO
 				this.t2cm.Text = this.dFlowType2M[2].ToString("f4");
 				if (string.IsNullOrEmpty(this.ck1.Text))
 				{
-					this.ck1.Text = "100.0";
+					this.ck1.Text = (100.0).ToString("f1");
 				}
 				try
 				{
@@ -414,7 +414,7 @@ namespace M200_DRALAVO
 				this.cf1.Text = this.dFlowF1[2].ToString("f4");
 				if (string.IsNullOrEmpty(this.ck2.Text))
 				{
-					this.ck2.Text = "100.0";
+					this.ck2.Text = (100.0).ToString("f1");
 				}
 				try
 				{
@@ -440,7 +440,7 @@ namespace M200_DRALAVO
 				this.cf2.Text = this.dFlowF2[2].ToString("f4");
 				if (string.IsNullOrEmpty(this.ck3.Text))
 				{
-					this.ck3.Text = "100.0";
+					this.ck3.Text = (100.0).ToString("f1");
 				}
 				try
 				{
@@ -466,7 +466,7 @@ namespace M200_DRALAVO
 				this.cf3.Text = this.dFlowF3[2].ToString("f4");
 				if (string.IsNullOrEmpty(this.ck4.Text))
 				{
-					this.ck4.Text = "100.0";
+					this.ck4.Text = (100.0).ToString("f1");
 				}
 				try
 				{
@@ -492,7 +492,7 @@ namespace M200_DRALAVO
 				this.cf4.Text = this.dFlowF4[2].ToString("f4");
 				if (string.IsNullOrEmpty(this.ck5.Text))
 				{
-					this.ck5.Text = "100.0";
+					this.ck5.Text = (100.0).ToString("f1");
 				}
 				try
 				{
@@ -518,7 +518,7 @@ namespace M200_DRALAVO
 				this.cf5.Text = this.dFlowF5[2].ToString("f4");
 				if (string.IsNullOrEmpty(this.ck6.Text))
 				{
-					this.ck6.Text = "100.0";
+					this.ck6.Text = (100.0).ToString("f1");
 				}
 				try
 				{
@@ -544,7 +544,7 @@ namespace M200_DRALAVO
 				this.cf6.Text = this.dFlowF6[2].ToString("f4");
 				if (string.IsNullOrEmpty(this.t2dm.Text))
 				{
-					this.t2dm.Text = "60.0";
+					this.t2dm.Text = (60.0).ToString("f1");
 				}
 				try
 				{
@@ -557,7 +557,7 @@ namespace M200_DRALAVO
 				this.t2dm.Text = this.dFlowType2M[3].ToString("f4");
 				if (string.IsNullOrEmpty(this.dk1.Text))
 				{
-					this.dk1.Text = "100.0";
+					this.dk1.Text = (100.0).ToString("f1");
 				}
 				try
 				{
@@ -583,7 +583,7 @@ namespace M200_DRALAVO
 				this.df1.Text = this.dFlowF1[3].ToString("f4");
 				if (string.IsNullOrEmpty(this.dk2.Text))
 				{
-					this.dk2.Text = "100.0";
+					this.dk2.Text = (100.0).ToString("f1");
 				}
 				try
 				{
@@ -609,7 +609,7 @@ namespace M200_DRALAVO
 				this.df2.Text = this.dFlowF2[3].ToString("f4");
 				if (string.IsNullOrEmpty(this.dk3.Text))
 				{
-					this.dk3.Text = "100.0";
+					this.dk3.Text = (100.0).ToString("f1");
 				}
 				try
 				{
@@ -635,7 +635,7 @@ namespace M200_DRALAVO
 				this.df3.Text = this.dFlowF3[3].ToString("f4");
 				if (string.IsNullOrEmpty(this.dk4.Text))
 				{
-					this.dk4.Text = "100.0";
+					this.dk4.Text = (100.0).ToString("f1");
 				}
 				try
 				{
@@ -661,7 +661,7 @@ namespace M200_DRALAVO
 				this.df4.Text = this.dFlowF4[3].ToString("f4");
 				if (string.IsNullOrEmpty(this.dk5.Text))
 				{
-					this.dk5.Text = "100.0";
+					this.dk5.Text = (100.0).ToString("f1");
 				}
 				try
 				{
@@ -687,7 +687,7 @@ namespace M200_DRALAVO
 				this.df5.Text = this.dFlowF5[3].ToString("f4");
 				if (string.IsNullOrEmpty(this.dk6.Text))
 				{
-					this.dk6.Text = "100.0";
+					this.dk6.Text = (100.0).ToString("f1");
 				}
 				try
 				{

@@ -790,7 +790,7 @@ namespace M200_DRALAVO
             NewProgressBar.Value = 0; NewProgressBar.Maximum = 3;
             BWID = M200_DRALAVO.Data.BackWorkOperationID.BWFLOWALARMSEND;
             BWSendMode.RunWorkerAsync();
-            StatusBarPanel1.Text = "Send Flow Display Setup";
+            StatusBarPanel1.Text = "Send Alarm Setup";
 
         }
 

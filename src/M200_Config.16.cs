@@ -77,9 +77,8 @@ namespace M200_DRALAVO
             catch (Exception ex)
             {
                // Index 10 cannot be sent as a single digit, so the device uses ':' for it; any
-               // other unparsable character falls back to 0. A reply shorter than 7 characters
-               // throws again here, and nothing catches it inside this method.
-               if (Response.Substring(6, 1) == ":")
+               // other unparsable character, or a reply shorter than 7 characters, falls back to 0.
+               if (Response.Length > 6 && Response.Substring(6, 1) == ":")
                   this.iPHBuffer[0] = (byte) 10;
                else
                   this.iPHBuffer[0] = (byte) 0;
@@ -232,7 +231,7 @@ namespace M200_DRALAVO
             }
             catch (Exception ex)
             {
-               if (Response.Substring(6, 1) == ":")
+               if (Response.Length > 6 && Response.Substring(6, 1) == ":")
                   this.iPHBuffer[1] = (byte) 10;
                else
                   this.iPHBuffer[1] = (byte) 0;

@@ -69,18 +69,16 @@ namespace M200_DRALAVO
             if (bReceive)
             {
 
-                // When the reply is shorter than 8 characters, tmp is not reassigned. It keeps
-                // null, or the text from an earlier parse in this method, so the mode and range
-                // checks run against old data rather than this reply.
-                if (strReplyString.Length >= 8)
-                    tmp = strReplyString.Substring(6, 2);
+                // When the reply is shorter than 8 characters, tmp is empty, so the mode and range
+                // parses fail and store -1.
+                tmp = strReplyString.Length >= 8 ? strReplyString.Substring(6, 2) : string.Empty;
                 try
                 {
                     iModes[0] = Convert.ToByte(tmp);
 
                     // Convert.ToByte already rejects values outside 0..255, so only the upper
                     // bound of 89 filters anything here. Any failure, whether it is a non-numeric,
-                    // out-of-range or null tmp, is stored as -1.
+                    // out-of-range or empty tmp, is stored as -1.
                     if (iModes[0] < 0 || iModes[0] > 89)
                     {
                         throw new Exception();
@@ -91,8 +89,7 @@ namespace M200_DRALAVO
                     iModes[0] = -1;
                 }
 
-                if (strReplyString.Length >= 8)
-                    tmp = strReplyString.Substring(8, strReplyString.Length - 8);
+                tmp = strReplyString.Length >= 8 ? strReplyString.Substring(8, strReplyString.Length - 8) : string.Empty;
 
                 try
                 {
@@ -127,12 +124,8 @@ namespace M200_DRALAVO
             }
             else
             {
-                // As with channel A, tmp is set only when the reply is long enough. With a short
-                // reply, the mode parse reuses the value left from channel A's range.
-                if (strReplyString.Length >= 8)
-                {
-                    tmp = strReplyString.Substring(6, 2);
-                }
+                // As with channel A, tmp is empty when the reply is too short, so -1 is stored.
+                tmp = strReplyString.Length >= 8 ? strReplyString.Substring(6, 2) : string.Empty;
 
                 try
                 {
@@ -148,8 +141,7 @@ namespace M200_DRALAVO
                     iModes[1] = -1;
                 }
 
-                if (strReplyString.Length >= 10)
-                    tmp = strReplyString.Substring(8, 2);
+                tmp = strReplyString.Length >= 10 ? strReplyString.Substring(8, 2) : string.Empty;
 
                 try
                 {

@@ -1391,13 +1391,14 @@ namespace M200_DRALAVO
                 {
                     iPIDSecondRelay = System.Convert.ToByte(strReceive.Substring(8, 1));
                     // The second analog output selection is always the same digit as the second
-                    // relay. It is set only when that digit parses.
+                    // relay.
                     iPIDSecondAout = iPIDSecondRelay;
 
                 }
                 catch (Exception ex)
                 {
                     iPIDSecondRelay = 0;
+                    iPIDSecondAout = 0;
                 }
             }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using M200_DRALAVO;
 using M200_DRALAVO.Data;
@@ -350,8 +351,7 @@ namespace M200_DRALAVO
 		}
 
 		/// <summary>
-		/// Same contract as GetCommandInt. Convert.ToSingle uses the current culture to parse the
-		/// reply.
+		/// Same contract as GetCommandInt. The reply is parsed with en-US, as the device writes it.
 		/// </summary>
 		bool GetCommandFloat(string cmd, ref string lastStr, ref byte counter, ref M200SingleDataStruct byteData)
 		{
@@ -361,7 +361,7 @@ namespace M200_DRALAVO
 			{
 				try
 				{
-					byteData.Data = Convert.ToSingle(lastStr.Substring(6, byteData.BitNum));
+					byteData.Data = Convert.ToSingle(lastStr.Substring(6, byteData.BitNum), new CultureInfo("en-US", false));
 
 					if (byteData.Data < byteData.Min || byteData.Data > byteData.Max)
 						throw new Exception();
@@ -380,7 +380,7 @@ namespace M200_DRALAVO
 		}
 
 		/// <summary>
-		/// Same contract as GetCommandInt, parsed as a double using the current culture.
+		/// Same contract as GetCommandInt, parsed as a double with en-US, as the device writes it.
 		/// </summary>
 		bool GetCommandDouble(string cmd, ref string lastStr, ref byte counter, ref M200DoubleDataStruct byteData)
 		{
@@ -390,7 +390,7 @@ namespace M200_DRALAVO
 			{
 				try
 				{
-					byteData.Data = Convert.ToDouble(lastStr.Substring(6, byteData.BitNum));
+					byteData.Data = Convert.ToDouble(lastStr.Substring(6, byteData.BitNum), new CultureInfo("en-US", false));
 
 					if (byteData.Data < byteData.Min || byteData.Data > byteData.Max)
 						throw new Exception();

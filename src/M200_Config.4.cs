@@ -1047,6 +1047,14 @@ namespace M200_DRALAVO
                                  sResponse.Substring(6, 8) == "52003529" || 
                                  sResponse.Substring(6, 8) == "52003581" || 
                                  sResponse.Substring(6, 8) == "52003748" || 
+                                 sResponse.Substring(6, 8) == "52003583" || 
+                                 sResponse.Substring(6, 8) == "52003693" || 
+                                 sResponse.Substring(6, 8) == "52003697" || 
+                                 sResponse.Substring(6, 8) == "52005433" || 
+                                 sResponse.Substring(6, 8) == "52005464" || 
+                                 sResponse.Substring(6, 8) == "52005465" ||
+                                 sResponse.Substring(6, 8) == "30018467" ||
+                                 sResponse.Substring(6, 8) == "30018468" ||
                                  sResponse.Substring(6, 8) == "52003857")	// CDT, ALL 4000		
                         {
                             iSensorConnected[1] = 0;

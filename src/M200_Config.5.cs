@@ -167,7 +167,7 @@ namespace M200_DRALAVO
             {
                 // Empty text gets its default before parsing, so the catch below only handles text
                 // that is present but malformed.
-                acellm.Text = "0.1";
+                acellm.Text = (0.1).ToString("f1");
             }
             try
             {
@@ -181,7 +181,7 @@ namespace M200_DRALAVO
             acellm.Text = dCellMultiplier[0].ToString("f4");
             if (string.IsNullOrEmpty(atempm.Text))
             {
-                atempm.Text = "1.0";
+                atempm.Text = (1.0).ToString("f1");
             }
             try
             {
@@ -259,7 +259,7 @@ namespace M200_DRALAVO
                 }
                 if (string.IsNullOrEmpty(bcellm.Text))
                 {
-                    bcellm.Text = "0.1";
+                    bcellm.Text = (0.1).ToString("f1");
                 }
                 try
                 {
@@ -272,7 +272,7 @@ namespace M200_DRALAVO
                 bcellm.Text = dCellMultiplier[1].ToString("f4");
                 if (string.IsNullOrEmpty(btempm.Text))
                 {
-                    btempm.Text = "1.0";
+                    btempm.Text = (1.0).ToString("f1");
                 }
                 try
                 {
@@ -731,7 +731,7 @@ namespace M200_DRALAVO
         {
             if (string.IsNullOrEmpty(ch1ip.Text))
             {
-                ch1ip.Text = "7.0";
+                ch1ip.Text = (7.0).ToString("f1");
             }
             try
             {
@@ -761,10 +761,9 @@ namespace M200_DRALAVO
                 {
                     phBufferCHA.SelectedIndex = 0;
                 }
-                // Converts the list position into a buffer id by way of the stored sensor type.
-                // This only matches the list contents if iSensorType was kept in step with the
-                // current selection.
-                iPHBuffer[0] = (byte)GetphBufferId((M200_DRALAVO.Data.SensorTypes)iSensorType[0], phBufferCHA.SelectedIndex);
+                // Converts the list position into a buffer id by way of the selected sensor type,
+                // the type the list was built for.
+                iPHBuffer[0] = (byte)GetphBufferId(channelASensorType, phBufferCHA.SelectedIndex);
                 if (phDriftCHA.SelectedIndex < 0)
                 {
                     phDriftCHA.SelectedIndex = 0;
@@ -778,7 +777,7 @@ namespace M200_DRALAVO
             }
             if (string.IsNullOrEmpty(ch1pht.Text))
             {
-                ch1pht.Text = "25.0";
+                ch1pht.Text = (25.0).ToString("f1");
             }
             try
             {
@@ -814,7 +813,7 @@ namespace M200_DRALAVO
             {
                 if (string.IsNullOrEmpty(ch2ip.Text))
                 {
-                    ch2ip.Text = "7.0";
+                    ch2ip.Text = (7.0).ToString("f1");
                 }
                 try
                 {
@@ -844,7 +843,7 @@ namespace M200_DRALAVO
                     {
                         phBufferCHB.SelectedIndex = 0;
                     }
-                    iPHBuffer[1] = (byte)GetphBufferId((M200_DRALAVO.Data.SensorTypes)iSensorType[1], phBufferCHB.SelectedIndex);
+                    iPHBuffer[1] = (byte)GetphBufferId(channelBSensorType, phBufferCHB.SelectedIndex);
                     if (phDriftCHB.SelectedIndex < 0)
                     {
                         phDriftCHB.SelectedIndex = 0;
@@ -858,7 +857,7 @@ namespace M200_DRALAVO
                 }
                 if (string.IsNullOrEmpty(ch2pht.Text))
                 {
-                    ch2pht.Text = "25.0";
+                    ch2pht.Text = (25.0).ToString("f1");
                 }
                 try
                 {

@@ -41,7 +41,7 @@ namespace M200_DRALAVO
             #region "CH1 Humidity Setup Data" // For Class M
             if (String.IsNullOrEmpty(ch1humidity.Text))
             {
-                ch1humidity.Text = "100.0";
+                ch1humidity.Text = (100.0).ToString("f1");
             }
             try
             {
@@ -61,7 +61,7 @@ namespace M200_DRALAVO
             #region "CH1 Atmospheric Pressure Setup Data"
             if (String.IsNullOrEmpty(atm1pressure.Text))
             {
-                atm1pressure.Text = "759.75";
+                atm1pressure.Text = (759.75).ToString("f2");
             }
             try
             {
@@ -79,7 +79,7 @@ namespace M200_DRALAVO
             #region "CH1 Process Pressure Setup Data"
             if (String.IsNullOrEmpty(a3propressure.Text))
             {
-                a3propressure.Text = "759.75";
+                a3propressure.Text = (759.75).ToString("f2");
             }
             try
             {
@@ -158,7 +158,7 @@ namespace M200_DRALAVO
                 #region "CH2 Humidity Setup Data" // For Class M
                 if (String.IsNullOrEmpty(ch2humidity.Text))
                 {
-                    ch2humidity.Text = "100.0";
+                    ch2humidity.Text = (100.0).ToString("f1");
                 }
                 try
                 {
@@ -176,7 +176,7 @@ namespace M200_DRALAVO
                 #region "CH2 Atmospheric Pressure Setup Data"
                 if (String.IsNullOrEmpty(b2tmpressure.Text))
                 {
-                    b2tmpressure.Text = "759.75";
+                    b2tmpressure.Text = (759.75).ToString("f2");
                 }
                 try
                 {
@@ -192,7 +192,7 @@ namespace M200_DRALAVO
                 #region "CH2 Process Pressure Setup Data"
                 if (String.IsNullOrEmpty(b4propressure.Text))
                 {
-                    b4propressure.Text = "759.75";
+                    b4propressure.Text = (759.75).ToString("f2");
                 }
                 try
                 {
@@ -564,8 +564,8 @@ namespace M200_DRALAVO
             else
             {
                 {
-                    // This always uses bDRALAVOUnitsIndex, even when input entry 2 chose the mode from
-                    // MixUnits_Index above.
+                    // For input entry 2, LoadMixContents makes bDRALAVOUnitsIndex MixUnits_Index
+                    // itself, so this row follows the mode list above either way.
                     iTempNum = bDRALAVOUnitsIndex[bmode.SelectedIndex];
                     iRanges[1] = m_m200Units.UnitRangeMap[iTempNum][brange.SelectedIndex];
                 }
@@ -633,7 +633,7 @@ namespace M200_DRALAVO
             #region "CHA Compensation Linear Setup Data"
             if (string.IsNullOrEmpty(linear1.Text))
             {
-                linear1.Text = "2.0";
+                linear1.Text = (2.0).ToString("f1");
             }
             try
             {
@@ -653,7 +653,7 @@ namespace M200_DRALAVO
             #region "CHB Compensation Linear Setup Data"
             if (string.IsNullOrEmpty(linear2.Text))
             {
-                linear2.Text = "2.0";
+                linear2.Text = (2.0).ToString("f1");
             }
             try
             {
@@ -671,7 +671,7 @@ namespace M200_DRALAVO
             #region "CHC Compensation Linear Setup Data"
             if (string.IsNullOrEmpty(linear3.Text))
             {
-                linear3.Text = "2.0";
+                linear3.Text = (2.0).ToString("f1");
             }
             try
             {
@@ -689,7 +689,7 @@ namespace M200_DRALAVO
             #region "CHD Compensation Linear Setup Data"
             if (string.IsNullOrEmpty(linear4.Text))
             {
-                linear4.Text = "2.0";
+                linear4.Text = (2.0).ToString("f1");
             }
             try
             {

@@ -156,7 +156,7 @@ namespace M200_DRALAVO
             // The hold fixed value defaults to 4.0 both when empty and when unparsable. It is
             // shown with two decimals, so "12" becomes "12.00".
             if (string.IsNullOrEmpty(a1fixedvalue.Text))
-                a1fixedvalue.Text = "4.0";
+                a1fixedvalue.Text = (4.0).ToString("f1");
             try
             {
                 dAoutHoldOnFixedValue[0] = Convert.ToDouble(a1fixedvalue.Text);
@@ -165,7 +165,7 @@ namespace M200_DRALAVO
             a1fixedvalue.Text = dAoutHoldOnFixedValue[0].ToString("f2");
 
             if (string.IsNullOrEmpty(a2fixedvalue.Text))
-                a2fixedvalue.Text = "4.0";
+                a2fixedvalue.Text = (4.0).ToString("f1");
             try
             {
                 dAoutHoldOnFixedValue[1] = Convert.ToDouble(a2fixedvalue.Text);
@@ -303,7 +303,7 @@ namespace M200_DRALAVO
                 bAoutHoldType[3] = (byte)a4hold.SelectedIndex;
 
                 if (string.IsNullOrEmpty(a3fixedvalue.Text))
-                    a3fixedvalue.Text = "4.0";
+                    a3fixedvalue.Text = (4.0).ToString("f1");
                 try
                 {
                     dAoutHoldOnFixedValue[2] = Convert.ToDouble(a3fixedvalue.Text);
@@ -312,7 +312,7 @@ namespace M200_DRALAVO
                 a3fixedvalue.Text = dAoutHoldOnFixedValue[2].ToString("f2");
 
                 if (string.IsNullOrEmpty(a4fixedvalue.Text))
-                    a4fixedvalue.Text = "4.0";
+                    a4fixedvalue.Text = (4.0).ToString("f1");
                 try
                 {
                     dAoutHoldOnFixedValue[3] = Convert.ToDouble(a4fixedvalue.Text);
@@ -568,9 +568,8 @@ namespace M200_DRALAVO
             if (b_ret)
             {
                 // Diff values have no unit of their own. They are scaled with the unit of the main
-                // value at the same index, as iSpUnit holds it when this line runs.
+                // value at the same index; CH1's is read below, after G1400.
                 dSpValue_2[0] = Utils.ConvertCommunicationStringToDouble(str);
-                dSpValue_2[0] = dSpValue_2[0] / unitValue[iSpUnit[0]];
             }
             else
                 dSpValue_2[0] = 0;
@@ -618,8 +617,8 @@ namespace M200_DRALAVO
             b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
             bSpIgnorOver[3] = m200_data.Data;
 
-            // CH1's main value is read here, after the diff reads. It sets iSpUnit[0], which G1500
-            // used for scaling earlier in this method.
+            // CH1's main value is read here, after the diff reads. It sets iSpUnit[0], which then
+            // scales the G1500 diff value.
             cmd = "G1400";
             b_ret = GetCommandRun(cmd, ref str, ref device_id);
             if (b_ret)
@@ -631,6 +630,7 @@ namespace M200_DRALAVO
             }
             else
                 dSpValue[0] = 0;
+            dSpValue_2[0] = dSpValue_2[0] / unitValue[iSpUnit[0]];
 
             // G1503 runs after G1403, so iSpUnit[3] is already current here.
             cmd = "G1503";

@@ -63,9 +63,8 @@ namespace M200_DRALAVO
 		}
 		/// <summary>
 		/// Normalises relay fields before sending. Empty text becomes 0, and unparsable delays
-		/// become 0 and are written back as three digits, for example "7" becomes "007". Hysteresis
-		/// has no catch, so invalid hysteresis text throws here. Unselected combo boxes default to
-		/// index 0.
+		/// become 0 and are written back as three digits, for example "7" becomes "007".
+		/// Unparsable hysteresis text becomes 0. Unselected combo boxes default to index 0.
 		/// </summary>
 		private void CheckRelaySetupData()
 		{
@@ -125,22 +124,50 @@ namespace M200_DRALAVO
 			{
 				r1h.Text = "0";
 			}
-			iRHyster[0] = System.Convert.ToDouble(r1h.Text);
+			try
+			{
+				iRHyster[0] = System.Convert.ToDouble(r1h.Text);
+			}
+			catch (Exception)
+			{
+				iRHyster[0] = 0;
+			}
 			if (string.IsNullOrEmpty(r2h.Text))
 			{
 				r2h.Text = "0";
 			}
-			iRHyster[1] = System.Convert.ToDouble(r2h.Text);
+			try
+			{
+				iRHyster[1] = System.Convert.ToDouble(r2h.Text);
+			}
+			catch (Exception)
+			{
+				iRHyster[1] = 0;
+			}
 			if (string.IsNullOrEmpty(r3h.Text))
 			{
 				r3h.Text = "0";
 			}
-			iRHyster[2] = System.Convert.ToDouble(r3h.Text);
+			try
+			{
+				iRHyster[2] = System.Convert.ToDouble(r3h.Text);
+			}
+			catch (Exception)
+			{
+				iRHyster[2] = 0;
+			}
 			if (string.IsNullOrEmpty(r4h.Text))
 			{
 				r4h.Text = "0";
 			}
-			iRHyster[3] = System.Convert.ToDouble(r4h.Text);
+			try
+			{
+				iRHyster[3] = System.Convert.ToDouble(r4h.Text);
+			}
+			catch (Exception)
+			{
+				iRHyster[3] = 0;
+			}
 			if (r1hold.SelectedIndex < 0)
 			{
 				r1hold.SelectedIndex = 0;

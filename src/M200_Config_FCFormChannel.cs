@@ -416,7 +416,7 @@ namespace M200_DRALAVO
 
             if (string.IsNullOrEmpty(fam.Text))
             {
-                fam.Text = "1.0";
+                fam.Text = (1.0).ToString("f1");
             }
 
             try
@@ -511,7 +511,7 @@ namespace M200_DRALAVO
 
                 if (string.IsNullOrEmpty(fbm.Text))
                 {
-                    fbm.Text = "1.0";
+                    fbm.Text = (1.0).ToString("f1");
                 }
 
                 try
@@ -528,7 +528,7 @@ namespace M200_DRALAVO
                
                 if (string.IsNullOrEmpty(fcm.Text))
                 {
-                    fcm.Text = "1.0";
+                    fcm.Text = (1.0).ToString("f1");
                 }
 
                 try
@@ -545,7 +545,7 @@ namespace M200_DRALAVO
 
                 if (string.IsNullOrEmpty(fdm.Text))
                 {
-                    fdm.Text = "1.0";
+                    fdm.Text = (1.0).ToString("f1");
                 }
 
                 try

@@ -116,9 +116,12 @@ namespace M200_DRALAVO.Tests
             });
         }
 
-        // A field left empty takes its Check method's fallback on the way out.
+        // A field left empty or unreadable takes its Check method's fallback on the way out, and
+        // a pH buffer goes out as the id of the chosen sensor type's list.
         [Theory]
         [InlineData("ch1pht", "", "button_PHSend", "G4400", "25.000", "25.00")]
+        [InlineData("sensorTypeCHA", "#7", "button_PHSend", "G4200", ":", "pH/pNa")]
+        [InlineData("r1h", "-", "relaysend", "G1800", "0.00000", "-")]
         [InlineData("ch1humidity", "", "dosend", "G4100", "100.0000", "100")]
         [InlineData("r1delay", "", "relaysend", "G1700", "000", "000")]
         [InlineData("pidgain", "", "pidsend", "G5500", "0", "0.0000")]

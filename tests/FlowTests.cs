@@ -56,6 +56,7 @@ namespace M200_DRALAVO.Tests
         [InlineData("fmoderangeget", "S0400=80|SFF00=2", "fapReject", "CH C")]
         [InlineData("fdisplayget", "S5202=ABCD", "fname3", "ABCD")]
         [InlineData("falarmget", "S4A00=3", "falarmrelay", "3")]
+        [InlineData("SPGet", "S1400=1.000K|S1500=2.000K", "sp1v2", "2.0000")]
         public void GetShowsTheTransmittersValues(string button, string commands, string control, string shown)
         {
             Ui.Run(() =>
@@ -73,15 +74,16 @@ namespace M200_DRALAVO.Tests
         /// <summary>
         /// Each Send of the 1-channel model puts the typed value into the transmitter (typed
         /// values are split by '|' as name=value; a combo box takes #index). An empty K field
-        /// is sent as CheckFlowKF's default.
+        /// is sent as CheckFlowKF's default, also where the decimal separator is a comma.
         /// </summary>
         [Theory]
         [InlineData("fchannelsend", "fapipe=12.5|apipeunit=#1", "G6600", "0000012.501")]
         [InlineData("kfsend", "ak2=", "G7900", "100.0000")]
+        [InlineData("kfsend", "ak2=", "G7900", "100.0000", "de-DE")]
         [InlineData("fmoderangesend", "fbsmode=#3|fbsrange=#2", "G0401", "32")]
         [InlineData("fdisplaysend", "fname2=ab", "G5201", "AB  ")]
         [InlineData("falarmsend", "falarmrelay=#2", "G4A00", "2")]
-        public void SendPutsTheTypedValuesIntoTheTransmitter(string button, string typed, string get, string held)
+        public void SendPutsTheTypedValuesIntoTheTransmitter(string button, string typed, string get, string held, string culture = null)
         {
             Ui.Run(() =>
             {
@@ -92,7 +94,7 @@ namespace M200_DRALAVO.Tests
                     Assert.Equal(held, Ui.Get(get).TrimEnd(' ').PadRight(held.Length));
                     Ui.AssertEnded(form, button);
                 }
-            });
+            }, culture);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -32,15 +33,19 @@ namespace M200_DRALAVO.Tests
             thread.Start();
         }
 
-        public static void Run(Action action)
+        /// <summary>Runs the action on the window thread, under the named culture if one is given.</summary>
+        public static void Run(Action action, string culture = null)
         {
             ExceptionDispatchInfo error = null;
             using (ManualResetEventSlim done = new ManualResetEventSlim())
             {
                 work.Add(() =>
                 {
+                    CultureInfo before = Thread.CurrentThread.CurrentCulture;
+                    if (culture != null) Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
                     try { action(); }
                     catch (Exception e) { error = ExceptionDispatchInfo.Capture(e is TargetInvocationException ? e.InnerException : e); }
+                    Thread.CurrentThread.CurrentCulture = before;
                     done.Set();
                 });
                 done.Wait();
