@@ -589,9 +589,12 @@ namespace M200_DRALAVO
          }
          else
          {
-            // These control changes run on the worker thread.
-            this.labelFlowdatalogtype.Enabled = false;
-            this.flowdatalogtype.Enabled = false;
+            // This runs on the worker thread, so the control changes are handed to the window's.
+            this.BeginInvoke((MethodInvoker) delegate
+            {
+               this.labelFlowdatalogtype.Enabled = false;
+               this.flowdatalogtype.Enabled = false;
+            });
             Command = "D";
          }
          this.m_deviceManager.SendandReadNew(Command, ref Response);

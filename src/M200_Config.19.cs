@@ -550,8 +550,8 @@ namespace M200_DRALAVO {
             }
 
             else if (this.BWID == BackWorkOperationID.BWMETERSTATUS) {
-                // Exceptions from displaying meter status are swallowed. In that case SystemTimer
-                // stays as it was instead of being re-enabled, and polling stops.
+                // Exceptions from displaying meter status are swallowed, and SystemTimer is
+                // re-enabled all the same, so polling goes on.
                 try {
                     if (m_deviceManager.IsM200Flow) {
                         DisplapFlowMeasurements();
@@ -564,6 +564,7 @@ namespace M200_DRALAVO {
 
                 }
                 catch (Exception) {
+                    this.SystemTimer.Enabled = true;
                 }
             }
             else if (this.BWID == BackWorkOperationID.BWDATALOGING) {

@@ -231,7 +231,7 @@ namespace M200_DRALAVO
             Int16 iLoop = 0;
             byte bSensorNumber = 0;
 
-            f = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write);
+            f = new FileStream(fileName, FileMode.Create, FileAccess.Write);
 
             formatter.Serialize(f, m_deviceManager.CurrentDeviceType);
 

@@ -557,6 +557,7 @@ namespace M200_DRALAVO
 
             About about_obj = new About();
             about_obj.ShowDialog();
+            about_obj.Dispose();
         }
 
 

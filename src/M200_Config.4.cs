@@ -90,8 +90,10 @@ namespace M200_DRALAVO
 			}
 			catch (System.Exception exc)
 			{
-				// Handle the error.
+				// Handle the error, and give the button and the status bar back.
 			    ErrorExceptions.HandleException(this.Name, exc);
+			    StatusBarPanel1.Text = "";
+			    SendButton.Enabled = true;
 			}
 		}
 	    #endregion

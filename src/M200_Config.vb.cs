@@ -82,11 +82,11 @@ namespace M200_DRALAVO
                     break;
                 }
             }
-            // If no token qualified, cmd is empty here and cmd[0] throws IndexOutOfRangeException.
+            // If no token qualified, cmd is empty here and gives an empty unit and value.
             cmd = cmd.Trim();
             // A leading H, L, B or O flag letter joined to the unit is dropped before the unit
             // codes are expanded.
-            if (cmd[0] == 'H' || cmd[0] == 'L' || cmd[0] == 'B' || cmd[0] == 'O')
+            if (cmd.Length > 0 && (cmd[0] == 'H' || cmd[0] == 'L' || cmd[0] == 'B' || cmd[0] == 'O'))
             {
                 cmd = cmd.Remove(0, 1);
             }
@@ -145,8 +145,8 @@ namespace M200_DRALAVO
             SystemTimer.Enabled = false;
 
             // The timer is already disabled at this point, so changing to another tab ends polling
-            // until something restarts the timer.
-            if (M200_Tabs.SelectedIndex != 3 && M200_Tabs.SelectedIndex != 5) return;
+            // until something restarts the timer. Only the model's own status tab starts a poll.
+            if (M200_Tabs.SelectedIndex != (m_deviceManager.IsM200Flow ? 5 : 3)) return;
             // This flag makes dataLogTimer_Elapsed skip its ticks while the status read is
             // running.
             bLoadingAndSending = true;
@@ -762,11 +762,12 @@ namespace M200_DRALAVO
                     }
                     catch (Exception)
                     {
-                        // If a write fails, the timer is stopped and the file is closed, but
-                        // cbDatalogFlag stays set.
+                        // If a write fails, the timer is stopped, the file is closed and the error
+                        // shown, but cbDatalogFlag stays set until the button turns logging off.
                         dataLogTimer.Stop();
                         bWrite.Close();
                         outdata.Close();
+                        ShowOKErrorMsgBox(Resources.Error_WriteFile);
                     }
                 }
                 string strMsg = null;
@@ -792,6 +793,8 @@ namespace M200_DRALAVO
             {
                 dataLogTimer.Enabled = false;
                 cbDatalogFlag = false;
+                bWrite.Close();
+                outdata.Close();
                 return;
             }
 

@@ -48,6 +48,13 @@ namespace M200_DRALAVO.Tests
                     form.M200_Tabs.SelectedTab = form.Service;
                     Assert.False(form.SystemTimer.Enabled);
                     Ui.WaitIdle(form);
+
+                    // A poll that ends after the tab changed turns the timer back on; its next
+                    // tick, on a tab other than the status tab, starts nothing and holds nothing.
+                    form.M200_Tabs.SelectedIndex = 3;
+                    form.SystemTimer.Enabled = true;
+                    Ui.Pump(() => false, 3);
+                    Ui.AssertEnded(form);
                     form.SystemTimer.Enabled = false;
                 }
             });
@@ -88,6 +95,33 @@ namespace M200_DRALAVO.Tests
             Assert.Contains("Date, Time, a Value, a Units,", log);
             Assert.Equal(3, log.Split(new[] { ", 7.00,pH, 25.0,DegC, 1.234,uS/cm, 25.0,DegC," }, StringSplitOptions.None).Length);
             Assert.EndsWith(Environment.NewLine + "calibrated today" + Environment.NewLine, log);
+        }
+
+        [Fact]
+        public void DatalogOfAnAnalyticalModelLogsAReplyWithFewerMeasurements()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "m200_" + Guid.NewGuid().ToString("N") + ".csv");
+            Ui.Run(() =>
+            {
+                Ui.UseModel(Ui.Analytical1);
+                string state = Environment.GetEnvironmentVariable("M200_TRANSMITTER");
+                File.WriteAllText(state, File.ReadAllText(state).Replace("3=1.234 uS/cm\n4=25.0 DegC\n", ""));
+                using (M200_Config form = new M200_Config())
+                {
+                    form.Show();
+                    Ui.WaitIdle(form);
+                    Ui.AnswerFile(file);
+                    Ui.Click(form.cbSaveComments);
+                    form.interval.Text = "1";
+                    Ui.Click(form.datalogButton);
+                    Assert.True(Ui.Pump(() => form.datasaved.Text == "2", 20));
+                    Ui.Click(form.datalogButton);
+                    Ui.WaitIdle(form);
+                }
+            });
+            string log = File.ReadAllText(file);
+            File.Delete(file);
+            Assert.Equal(3, log.Split(new[] { ", 7.00,pH, 25.0,DegC, ,, ,," }, StringSplitOptions.None).Length);
         }
 
         [Fact]

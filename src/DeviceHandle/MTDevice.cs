@@ -11,9 +11,9 @@ namespace M200_DRALAVO.DeviceHandle {
     internal class MTDevice {
         public enum HandleType { hid, read, write }
         private Modules.DeviceType m_type;
-        private int m_hidHandle;
-        private int m_readHandle;
-        private int m_writeHandle;
+        private int m_hidHandle = -1;
+        private int m_readHandle = -1;
+        private int m_writeHandle = -1;
         private Hid m_hid;
         private bool m_isDetected;
         private bool m_getmetermodel;
@@ -431,8 +431,10 @@ namespace M200_DRALAVO.DeviceHandle {
 
                         Hid.OutputReportViaControlTransfer outputReportCtrl = new Hid.OutputReportViaControlTransfer();
                         success = outputReportCtrl.Write(outputBuffer, m_writeHandle);
-                        if (!success)
+                        if (!success) {
+                            buttonEnable = true;
                             return;
+                        }
                     }
                     success = false;
                     if (m_hid.Capabilities.InputReportByteLength > 0) {

@@ -341,10 +341,9 @@ namespace M200_DRALAVO.Util
 			string workstring = null;
 
 			s = s.Trim();
-			// PadRight takes a total width, so 29 - s.Length pads only strings shorter than 14.5
-			// characters. For example, a 10-character string becomes 19 characters long. A string
-			// longer than 29 makes the width negative, and PadRight throws.
-			workstring = s.PadRight(29 - s.Length);
+			// PadRight takes a total width, so every line is 29 characters long; a longer string
+			// is returned as it is.
+			workstring = s.PadRight(29);
 
 			return workstring;
 		}
