@@ -103,13 +103,8 @@ namespace M200_DRALAVO.Tests
             string file = Path.Combine(Path.GetTempPath(), "m200_" + Guid.NewGuid().ToString("N") + ".csv");
             Ui.Run(() =>
             {
-                Ui.UseModel(Ui.Analytical1);
-                string state = Environment.GetEnvironmentVariable("M200_TRANSMITTER");
-                File.WriteAllText(state, File.ReadAllText(state).Replace("3=1.234 uS/cm\n4=25.0 DegC\n", ""));
-                using (M200_Config form = new M200_Config())
+                using (M200_Config form = Ui.Open(Ui.Analytical1, s => s.Replace("3=1.234 uS/cm\n4=25.0 DegC\n", "")))
                 {
-                    form.Show();
-                    Ui.WaitIdle(form);
                     Ui.AnswerFile(file);
                     Ui.Click(form.cbSaveComments);
                     form.interval.Text = "1";
@@ -161,13 +156,8 @@ namespace M200_DRALAVO.Tests
         {
             Ui.Run(() =>
             {
-                Ui.UseModel(Ui.Flow4);
-                string state = Environment.GetEnvironmentVariable("M200_TRANSMITTER");
-                File.WriteAllText(state, File.ReadAllText(state).Replace("3C00=1.000000000", "3C00=2.000000000").Replace("6D00=1.0000", "6D00=1.5000"));
-                using (M200_Config form = new M200_Config())
+                using (M200_Config form = Ui.Open(Ui.Flow4, s => s.Replace("3C00=1.000000000", "3C00=2.000000000").Replace("6D00=1.0000", "6D00=1.5000")))
                 {
-                    form.Show();
-                    Ui.WaitIdle(form);
                     Assert.Equal("2.000000000", form.aout1s.Text);
                     Assert.Equal("1.5000", form.flowchas.Text);
 

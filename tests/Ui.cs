@@ -74,10 +74,14 @@ namespace M200_DRALAVO.Tests
             Environment.SetEnvironmentVariable("M200_TRANSMITTER", stateFile);
         }
 
-        /// <summary>Opens the main window on this model and waits for the Get all that Load starts.</summary>
-        public static M200_Config Open(string identify)
+        /// <summary>
+        /// Opens the main window on this model, its state changed by edit if one is given, and
+        /// waits for the Get all that Load starts.
+        /// </summary>
+        public static M200_Config Open(string identify, Func<string, string> edit = null)
         {
             UseModel(identify);
+            if (edit != null) File.WriteAllText(stateFile, edit(File.ReadAllText(stateFile)));
             M200_Config form = new M200_Config();
             form.Show();
             WaitIdle(form);
