@@ -7,7 +7,7 @@ using Xunit;
 
 namespace M200_DRALAVO.Tests
 {
-    /// <summary>Live status, datalog, command line and the service tab (issue 9).</summary>
+    /// <summary>Live status, datalog, command line and the service tab.</summary>
     public class ServiceTests
     {
         [Fact]
