@@ -18,16 +18,16 @@ namespace M200_DRALAVO
       /// </summary>
       private void BWLoadpHSetupData()
       {
-         byte num = 0;
-         string Command = string.Empty;
+         byte progress = 0;
+         string Command;
          string Response = string.Empty;
          Command = "G0F00";
-         bool flag = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         bool ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
          // The progress counter is a byte, one step per parameter read. It reaches 8 on a
          // one-channel device and 14 on a two-channel device, well below the byte limit.
-         num = (byte) ((int) num + 1);
-         this.BWSendMode.ReportProgress((int) num);
-         if (flag)
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
@@ -41,10 +41,10 @@ namespace M200_DRALAVO
          else
             this.dIP[0] = 0.0;
          Command = "G1000";
-         bool parameterNew = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         num = (byte) ((int) num + 1);
-         this.BWSendMode.ReportProgress((int) num);
-         if (parameterNew)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
@@ -58,10 +58,10 @@ namespace M200_DRALAVO
          else
             this.dSTC[0] = 0.0;
          Command = "G4200";
-         bool flag1 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         num = (byte) ((int) num + 1);
-         this.BWSendMode.ReportProgress((int) num);
-         if (flag1)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
@@ -71,7 +71,7 @@ namespace M200_DRALAVO
                this.iPHBuffer[0] = Convert.ToByte(Response.Substring(6, 1));
                // A byte can never be below 0, so only the upper bound of 10 actually rejects a
                // value here.
-               if ((int) this.iPHBuffer[0] < 0 || (int) this.iPHBuffer[0] > 10)
+               if (this.iPHBuffer[0] < 0 || this.iPHBuffer[0] > 10)
                   throw new Exception();
             }
             catch (Exception ex)
@@ -79,56 +79,56 @@ namespace M200_DRALAVO
                // Index 10 cannot be sent as a single digit, so the device uses ':' for it; any
                // other unparsable character, or a reply shorter than 7 characters, falls back to 0.
                if (Response.Length > 6 && Response.Substring(6, 1) == ":")
-                  this.iPHBuffer[0] = (byte) 10;
+                  this.iPHBuffer[0] = 10;
                else
-                  this.iPHBuffer[0] = (byte) 0;
+                  this.iPHBuffer[0] = 0;
             }
          }
          else
-            this.iPHBuffer[0] = (byte) 0;
+            this.iPHBuffer[0] = 0;
          Command = "G7100";
-         bool flag2 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         num = (byte) ((int) num + 1);
-         this.BWSendMode.ReportProgress((int) num);
-         if (flag2)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
                this.iPHDrift[0] = Convert.ToByte(Response.Substring(6, 1));
-               if ((int) this.iPHDrift[0] < 0 || (int) this.iPHDrift[0] > 1)
+               if (this.iPHDrift[0] < 0 || this.iPHDrift[0] > 1)
                   throw new Exception();
             }
             catch (Exception ex)
             {
-               this.iPHDrift[0] = (byte) 0;
+               this.iPHDrift[0] = 0;
             }
          }
          else
-            this.iPHDrift[0] = (byte) 0;
+            this.iPHDrift[0] = 0;
          Command = "G4300";
-         bool flag3 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         num = (byte) ((int) num + 1);
-         this.BWSendMode.ReportProgress((int) num);
-         if (flag3)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
                this.iPHManualTState[0] = Convert.ToByte(Response.Substring(6, 1));
-               if ((int) this.iPHManualTState[0] < 0 || (int) this.iPHManualTState[0] > 1)
+               if (this.iPHManualTState[0] < 0 || this.iPHManualTState[0] > 1)
                   throw new Exception();
             }
             catch (Exception ex)
             {
-               this.iPHManualTState[0] = (byte) 0;
+               this.iPHManualTState[0] = 0;
             }
          }
          else
-            this.iPHManualTState[0] = (byte) 0;
+            this.iPHManualTState[0] = 0;
          Command = "G4400";
-         bool flag4 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         num = (byte) ((int) num + 1);
-         this.BWSendMode.ReportProgress((int) num);
-         if (flag4)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
@@ -142,52 +142,52 @@ namespace M200_DRALAVO
          else
             this.dIPManualTemp[0] = 0.0;
          Command = "GD400";
-         bool flag5 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         num = (byte) ((int) num + 1);
-         this.BWSendMode.ReportProgress((int) num);
-         if (flag5)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
                this.iCalInfoSlope = Convert.ToByte(Response.Substring(6, 1));
-               if ((int) this.iCalInfoSlope < 0 || (int) this.iCalInfoSlope > 1)
+               if (this.iCalInfoSlope < 0 || this.iCalInfoSlope > 1)
                   throw new Exception();
             }
             catch (Exception ex)
             {
-               this.iCalInfoSlope = (byte) 0;
+               this.iCalInfoSlope = 0;
             }
          }
          else
-            this.iCalInfoSlope = (byte) 0;
+            this.iCalInfoSlope = 0;
          Command = "GD500";
-         bool flag6 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         num = (byte) ((int) num + 1);
-         this.BWSendMode.ReportProgress((int) num);
-         if (flag6)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
                this.iCalInfoOffset = Convert.ToByte(Response.Substring(6, 1));
-               if ((int) this.iCalInfoOffset < 0 || (int) this.iCalInfoOffset > 1)
+               if (this.iCalInfoOffset < 0 || this.iCalInfoOffset > 1)
                   throw new Exception();
             }
             catch (Exception ex)
             {
-               this.iCalInfoOffset = (byte) 0;
+               this.iCalInfoOffset = 0;
             }
          }
          else
-            this.iCalInfoOffset = (byte) 0;
+            this.iCalInfoOffset = 0;
          // The remaining reads are for the second channel. The calibration slope and offset flags
          // (GD400/GD500) are read only once, and are not repeated for channel 1.
          if (!this.m_deviceManager.IsM200_2CH)
             return;
          Command = "G0F01";
-         bool flag7 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         num = (byte) ((int) num + 1);
-         this.BWSendMode.ReportProgress((int) num);
-         if (flag7)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
@@ -201,10 +201,10 @@ namespace M200_DRALAVO
          else
             this.dIP[1] = 0.0;
          Command = "G1001";
-         bool flag8 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         num = (byte) ((int) num + 1);
-         this.BWSendMode.ReportProgress((int) num);
-         if (flag8)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
@@ -218,70 +218,70 @@ namespace M200_DRALAVO
          else
             this.dSTC[1] = 0.0;
          Command = "G4201";
-         bool flag9 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         num = (byte) ((int) num + 1);
-         this.BWSendMode.ReportProgress((int) num);
-         if (flag9)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
                this.iPHBuffer[1] = Convert.ToByte(Response.Substring(6, 1));
-               if ((int) this.iPHBuffer[1] < 0 || (int) this.iPHBuffer[1] > 10)
+               if (this.iPHBuffer[1] < 0 || this.iPHBuffer[1] > 10)
                   throw new Exception();
             }
             catch (Exception ex)
             {
                if (Response.Length > 6 && Response.Substring(6, 1) == ":")
-                  this.iPHBuffer[1] = (byte) 10;
+                  this.iPHBuffer[1] = 10;
                else
-                  this.iPHBuffer[1] = (byte) 0;
+                  this.iPHBuffer[1] = 0;
             }
          }
          else
-            this.iPHBuffer[1] = (byte) 0;
+            this.iPHBuffer[1] = 0;
          Command = "G7101";
-         bool flag10 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         num = (byte) ((int) num + 1);
-         this.BWSendMode.ReportProgress((int) num);
-         if (flag10)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
                this.iPHDrift[1] = Convert.ToByte(Response.Substring(6, 1));
-               if ((int) this.iPHDrift[1] < 0 || (int) this.iPHDrift[1] > 1)
+               if (this.iPHDrift[1] < 0 || this.iPHDrift[1] > 1)
                   throw new Exception();
             }
             catch (Exception ex)
             {
-               this.iPHDrift[1] = (byte) 0;
+               this.iPHDrift[1] = 0;
             }
          }
          else
-            this.iPHDrift[1] = (byte) 0;
+            this.iPHDrift[1] = 0;
          Command = "G4301";
-         bool flag11 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         num = (byte) ((int) num + 1);
-         this.BWSendMode.ReportProgress((int) num);
-         if (flag11)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
                this.iPHManualTState[1] = Convert.ToByte(Response.Substring(6, 1));
-               if ((int) this.iPHManualTState[1] < 0 || (int) this.iPHManualTState[1] > 1)
+               if (this.iPHManualTState[1] < 0 || this.iPHManualTState[1] > 1)
                   throw new Exception();
             }
             catch (Exception ex)
             {
-               this.iPHManualTState[1] = (byte) 0;
+               this.iPHManualTState[1] = 0;
             }
          }
          else
-            this.iPHManualTState[1] = (byte) 0;
+            this.iPHManualTState[1] = 0;
          Command = "G4401";
-         bool flag12 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         num = (byte) ((int) num + 1);
-         this.BWSendMode.ReportProgress((int) num);
-         if (flag12)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
@@ -307,34 +307,33 @@ namespace M200_DRALAVO
          // Each entry sets a value and then reads it back in the same command string, joined by
          // ';'. Values are formatted with en-US so the decimal separator is always '.', whatever
          // the PC's regional settings. For example, 7.5 becomes "7.500".
-         commands.Add("S0F00=" + this.dIP[0].ToString("f3", (IFormatProvider) new CultureInfo("en-US", false)) + ";G0F00");
-         commands.Add("S1000=" + this.dSTC[0].ToString("f3", (IFormatProvider) new CultureInfo("en-US", false)) + ";G1000");
-         string str = string.Empty;
+         commands.Add("S0F00=" + this.dIP[0].ToString("f3", new CultureInfo("en-US", false)) + ";G0F00");
+         commands.Add("S1000=" + this.dSTC[0].ToString("f3", new CultureInfo("en-US", false)) + ";G1000");
+         string bufferText;
          // Mirrors the load path: buffer index 10 goes out as ':' so the value stays one character
          // wide; indices 0 to 9 go out as their digit.
-         if ((int) this.iPHBuffer[0] == 10)
-            str = ":";
+         if (this.iPHBuffer[0] == 10)
+            bufferText = ":";
          else
-            str = this.iPHBuffer[0].ToString();
-         commands.Add("S4200=" + str + ";G4200");
+            bufferText = this.iPHBuffer[0].ToString();
+         commands.Add("S4200=" + bufferText + ";G4200");
          commands.Add("S7100=" + this.iPHDrift[0].ToString() + ";G7100");
          commands.Add("S4300=" + this.iPHManualTState[0].ToString() + ";G4300");
-         commands.Add("S4400=" + this.dIPManualTemp[0].ToString("f3", (IFormatProvider) new CultureInfo("en-US", false)) + ";G4400");
+         commands.Add("S4400=" + this.dIPManualTemp[0].ToString("f3", new CultureInfo("en-US", false)) + ";G4400");
          commands.Add("SD400=" + this.iCalInfoSlope.ToString() + ";GD400");
          commands.Add("SD500=" + this.iCalInfoOffset.ToString() + ";GD500");
          if (this.m_deviceManager.IsM200_2CH)
          {
-            commands.Add("S0F01=" + this.dIP[1].ToString("f3", (IFormatProvider) new CultureInfo("en-US", false)) + ";G0F01");
-            commands.Add("S1001=" + this.dSTC[1].ToString("f3", (IFormatProvider) new CultureInfo("en-US", false)) + ";G1001");
-            str = string.Empty;
-            if ((int) this.iPHBuffer[1] == 10)
-               str = ":";
+            commands.Add("S0F01=" + this.dIP[1].ToString("f3", new CultureInfo("en-US", false)) + ";G0F01");
+            commands.Add("S1001=" + this.dSTC[1].ToString("f3", new CultureInfo("en-US", false)) + ";G1001");
+            if (this.iPHBuffer[1] == 10)
+               bufferText = ":";
             else
-               str = this.iPHBuffer[1].ToString();
-            commands.Add("S4201=" + str + ";G4201");
+               bufferText = this.iPHBuffer[1].ToString();
+            commands.Add("S4201=" + bufferText + ";G4201");
             commands.Add("S7101=" + this.iPHDrift[1].ToString() + ";G7101");
             commands.Add("S4301=" + this.iPHManualTState[1].ToString() + ";G4301");
-            commands.Add("S4401=" + this.dIPManualTemp[1].ToString("f3", (IFormatProvider) new CultureInfo("en-US", false)) + ";G4401");
+            commands.Add("S4401=" + this.dIPManualTemp[1].ToString("f3", new CultureInfo("en-US", false)) + ";G4401");
          }
          this.SendParameterNew(commands);
       }
@@ -346,78 +345,78 @@ namespace M200_DRALAVO
       /// </summary>
       private void BWLoadHoldSetup()
       {
-         byte num = 0;
-         string Command = string.Empty;
+         byte progress = 0;
+         string Command;
          string Response = string.Empty;
          Command = "G4500";
-         bool flag = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         num = (byte) ((int) num + 1);
-         this.BWSendMode.ReportProgress((int) num);
-         if (flag)
+         bool ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
                this.iDigitalLine1 = Convert.ToByte(Response.Substring(6, 1));
-               if ((int) this.iDigitalLine1 < 0 || (int) this.iDigitalLine1 > 2)
+               if (this.iDigitalLine1 < 0 || this.iDigitalLine1 > 2)
                   throw new Exception();
             }
             catch (Exception ex)
             {
-               this.iDigitalLine1 = (byte) 0;
+               this.iDigitalLine1 = 0;
             }
          }
          else
-            this.iDigitalLine1 = (byte) 0;
+            this.iDigitalLine1 = 0;
          // Single-channel devices skip this read, so iDigitalLine2 keeps whatever value it held
          // before this call.
          if (this.m_deviceManager.IsM200Flow_4CH || this.m_deviceManager.IsM200_2CH)
          {
             Command = "G4501";
-            bool flag1 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-            num = (byte) ((int) num + 1);
-            this.BWSendMode.ReportProgress((int) num);
-            if (flag1)
+            ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+            progress++;
+            this.BWSendMode.ReportProgress(progress);
+            if (ok)
             {
                try
                {
                   this.iDigitalLine2 = Convert.ToByte(Response.Substring(6, 1));
-                  if ((int) this.iDigitalLine2 < 0 || (int) this.iDigitalLine2 > 2)
+                  if (this.iDigitalLine2 < 0 || this.iDigitalLine2 > 2)
                      throw new Exception();
                }
                catch (Exception ex)
                {
-                  this.iDigitalLine2 = (byte) 0;
+                  this.iDigitalLine2 = 0;
                }
             }
             else
-               this.iDigitalLine2 = (byte) 0;
+               this.iDigitalLine2 = 0;
          }
          Command = "G7300";
-         bool flag2 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         num = (byte) ((int) num + 1);
-         this.BWSendMode.ReportProgress((int) num);
-         if (flag2)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
                this.iUSB = Convert.ToByte(Response.Substring(6, 1));
-               if ((int) this.iUSB < 0 || (int) this.iUSB > 1)
+               if (this.iUSB < 0 || this.iUSB > 1)
                   throw new Exception();
             }
             catch (Exception ex)
             {
-               this.iUSB = (byte) 0;
+               this.iUSB = 0;
             }
          }
          else
-            this.iUSB = (byte) 0;
+            this.iUSB = 0;
          Command = "G7000";
-         bool flag3 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         num = (byte) ((int) num + 1);
-         this.BWSendMode.ReportProgress((int) num);
-         if (!flag3)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (!ok)
          {
-            this.iCalHold = (byte) 0;
+            this.iCalHold = 0;
          }
          else
          {
@@ -426,16 +425,16 @@ namespace M200_DRALAVO
                this.iCalHold = Convert.ToByte(Response.Substring(6, 1));
                // An in-range 0 or 1 returns here and skips the catch. Any other value falls
                // through to the throw, which resets it to 0.
-               if ((int) this.iCalHold >= 0)
+               if (this.iCalHold >= 0)
                {
-                  if ((int) this.iCalHold <= 1)
+                  if (this.iCalHold <= 1)
                      return;
                }
                throw new Exception();
             }
             catch (Exception ex)
             {
-               this.iCalHold = (byte) 0;
+               this.iCalHold = 0;
             }
          }
       }
@@ -578,11 +577,11 @@ namespace M200_DRALAVO
       /// </summary>
       private void BWGETDATA()
       {
-         string Command = string.Empty;
+         string Command;
          string Response = string.Empty;
          if (this.m_deviceManager.IsM200Flow_4CH)
          {
-            if (this.flowdatalogtypeSelectedIndex == (byte) 0)
+            if (this.flowdatalogtypeSelectedIndex == 0)
                Command = "D*P";
             else
                Command = "D*S";
@@ -608,13 +607,13 @@ namespace M200_DRALAVO
       /// </summary>
       private void BWLoadDOSetup()
       {
-         byte num = 0;
+         byte progress = 0;
          string Response = string.Empty;
          string Command = "G4000";
-         bool parameterNew = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         byte Progress1 = (byte) ((int) num + 1);
-         this.BWSendMode.ReportProgress((int) Progress1);
-         if (parameterNew)
+         bool ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
@@ -628,10 +627,10 @@ namespace M200_DRALAVO
          else
             this.dSalinity[0] = 0.0;
          Command = "G4100";
-         bool flag1 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         byte Progress2 = (byte) ((int) Progress1 + 1);
-         this.BWSendMode.ReportProgress((int) Progress2);
-         if (flag1)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
@@ -645,10 +644,10 @@ namespace M200_DRALAVO
          else
             this.dHumidity[0] = 0.0;
          Command = "G3E00";
-         bool flag2 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         byte Progress3 = (byte) ((int) Progress2 + 1);
-         this.BWSendMode.ReportProgress((int) Progress3);
-         if (flag2)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
@@ -661,19 +660,19 @@ namespace M200_DRALAVO
             catch (Exception ex)
             {
                this.dAtmPressure[0] = 0.0;
-               this.iAtmUnit[0] = (byte) 0;
+               this.iAtmUnit[0] = 0;
             }
          }
          else
          {
             this.dAtmPressure[0] = 0.0;
-            this.iAtmUnit[0] = (byte) 0;
+            this.iAtmUnit[0] = 0;
          }
          Command = "G3F00";
-         bool flag3 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         byte Progress4 = (byte) ((int) Progress3 + 1);
-         this.BWSendMode.ReportProgress((int) Progress4);
-         if (flag3)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
@@ -683,19 +682,19 @@ namespace M200_DRALAVO
             catch (Exception ex)
             {
                this.dProPressure[0] = 0.0;
-               this.iProUnit[0] = (byte) 0;
+               this.iProUnit[0] = 0;
             }
          }
          else
          {
             this.dProPressure[0] = 0.0;
-            this.iProUnit[0] = (byte) 0;
+            this.iProUnit[0] = 0;
          }
          Command = "GD600";
-         bool flag4 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         byte Progress5 = (byte) ((int) Progress4 + 1);
-         this.BWSendMode.ReportProgress((int) Progress5);
-         if (flag4)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
@@ -705,42 +704,42 @@ namespace M200_DRALAVO
             }
             catch (Exception ex)
             {
-               this.iProcCalPressure[0] = (byte) 0;
+               this.iProcCalPressure[0] = 0;
             }
          }
          else
-            this.iProcCalPressure[0] = (byte) 0;
+            this.iProcCalPressure[0] = 0;
          // When the whole configuration is being read or sent together, the pH pass already
          // handles G7100, so it is skipped here to avoid a duplicate read.
          if (!this.getOrsendALL)
          {
             Command = "G7100";
             bool driftRead = this.m_deviceManager.GetParameterNew(Command, ref Response);
-            Progress5 = (byte) ((int) Progress5 + 1);
-            this.BWSendMode.ReportProgress((int) Progress5);
+            progress++;
+            this.BWSendMode.ReportProgress(progress);
             if (driftRead)
             {
                try
                {
                   this.iPHDrift[0] = Convert.ToByte(Response.Substring(6, 1));
-                  if ((int) this.iPHDrift[0] < 0 || (int) this.iPHDrift[0] > 1)
+                  if (this.iPHDrift[0] < 0 || this.iPHDrift[0] > 1)
                      throw new Exception();
                }
                catch (Exception ex)
                {
-                  this.iPHDrift[0] = (byte) 0;
+                  this.iPHDrift[0] = 0;
                }
             }
             else
-               this.iPHDrift[0] = (byte) 0;
+               this.iPHDrift[0] = 0;
          }
          if (!this.m_deviceManager.IsM200_2CH)
             return;
          Command = "G4001";
-         bool flag5 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         Progress5 = (byte) ((int) Progress5 + 1);
-         this.BWSendMode.ReportProgress((int) Progress5);
-         if (flag5)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
@@ -754,10 +753,10 @@ namespace M200_DRALAVO
          else
             this.dSalinity[1] = 0.0;
          Command = "G4101";
-         bool flag6 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         Progress5 = (byte) ((int) Progress5 + 1);
-         this.BWSendMode.ReportProgress((int) Progress5);
-         if (flag6)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
@@ -771,10 +770,10 @@ namespace M200_DRALAVO
          else
             this.dHumidity[1] = 0.0;
          Command = "G3E01";
-         bool flag7 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         Progress5 = (byte) ((int) Progress5 + 1);
-         this.BWSendMode.ReportProgress((int) Progress5);
-         if (flag7)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
@@ -784,19 +783,19 @@ namespace M200_DRALAVO
             catch (Exception ex)
             {
                this.dAtmPressure[1] = 0.0;
-               this.iAtmUnit[1] = (byte) 0;
+               this.iAtmUnit[1] = 0;
             }
          }
          else
          {
             this.dAtmPressure[1] = 0.0;
-            this.iAtmUnit[1] = (byte) 0;
+            this.iAtmUnit[1] = 0;
          }
          Command = "G3F01";
-         bool flag8 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         Progress5 = (byte) ((int) Progress5 + 1);
-         this.BWSendMode.ReportProgress((int) Progress5);
-         if (flag8)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
@@ -806,19 +805,19 @@ namespace M200_DRALAVO
             catch (Exception ex)
             {
                this.dProPressure[1] = 0.0;
-               this.iProUnit[1] = (byte) 0;
+               this.iProUnit[1] = 0;
             }
          }
          else
          {
             this.dProPressure[1] = 0.0;
-            this.iProUnit[1] = (byte) 0;
+            this.iProUnit[1] = 0;
          }
          Command = "GD601";
-         bool flag9 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         Progress5 = (byte) ((int) Progress5 + 1);
-         this.BWSendMode.ReportProgress((int) Progress5);
-         if (flag9)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         progress++;
+         this.BWSendMode.ReportProgress(progress);
+         if (ok)
          {
             try
             {
@@ -826,37 +825,37 @@ namespace M200_DRALAVO
             }
             catch (Exception ex)
             {
-               this.iProcCalPressure[1] = (byte) 0;
+               this.iProcCalPressure[1] = 0;
             }
          }
          else
-            this.iProcCalPressure[1] = (byte) 0;
+            this.iProcCalPressure[1] = 0;
          // The same drift rule applies to channel 1. An in-range value returns straight from
          // inside the try below.
          if (this.getOrsendALL)
             return;
          Command = "G7101";
-         bool parameterNew1 = this.m_deviceManager.GetParameterNew(Command, ref Response);
-         this.BWSendMode.ReportProgress((int) (byte) ((int) Progress5 + 1));
-         if (!parameterNew1)
+         ok = this.m_deviceManager.GetParameterNew(Command, ref Response);
+         this.BWSendMode.ReportProgress((byte) (progress + 1));
+         if (!ok)
          {
-            this.iPHDrift[1] = (byte) 0;
+            this.iPHDrift[1] = 0;
          }
          else
          {
             try
             {
                this.iPHDrift[1] = Convert.ToByte(Response.Substring(6, 1));
-               if ((int) this.iPHDrift[1] >= 0)
+               if (this.iPHDrift[1] >= 0)
                {
-                  if ((int) this.iPHDrift[1] <= 1)
+                  if (this.iPHDrift[1] <= 1)
                      return;
                }
                throw new Exception();
             }
             catch (Exception ex)
             {
-               this.iPHDrift[1] = (byte) 0;
+               this.iPHDrift[1] = 0;
             }
          }
       }
@@ -869,22 +868,22 @@ namespace M200_DRALAVO
       private void BWSendDOSetupData()
       {
          List<string> commands = new List<string>();
-         commands.Add("S4000=" + this.dSalinity[0].ToString("f4", (IFormatProvider) new CultureInfo("en-US", false)) + ";G4000");
-         commands.Add("S4100=" + this.dHumidity[0].ToString("f4", (IFormatProvider) new CultureInfo("en-US", false)) + ";G4100");
+         commands.Add("S4000=" + this.dSalinity[0].ToString("f4", new CultureInfo("en-US", false)) + ";G4000");
+         commands.Add("S4100=" + this.dHumidity[0].ToString("f4", new CultureInfo("en-US", false)) + ";G4100");
          // The pressure is padded to five integer and four decimal digits, and the unit digit
          // follows with no separator. Load reads that unit back from index 16 of the reply. For
          // example, 1013.25 with unit 2 becomes "01013.25002".
-         commands.Add("S3E00=" + this.dAtmPressure[0].ToString("00000.0000", (IFormatProvider) new CultureInfo("en-US", false)) + this.iAtmUnit[0].ToString() + ";G3E00");
-         commands.Add("S3F00=" + this.dProPressure[0].ToString("00000.0000", (IFormatProvider) new CultureInfo("en-US", false)) + this.iProUnit[0].ToString() + ";G3F00");
+         commands.Add("S3E00=" + this.dAtmPressure[0].ToString("00000.0000", new CultureInfo("en-US", false)) + this.iAtmUnit[0].ToString() + ";G3E00");
+         commands.Add("S3F00=" + this.dProPressure[0].ToString("00000.0000", new CultureInfo("en-US", false)) + this.iProUnit[0].ToString() + ";G3F00");
          commands.Add("SD600=" + this.iProcCalPressure[0].ToString() + ";GD600");
          if (!this.getOrsendALL)
             commands.Add("S7100=" + this.iPHDrift[0].ToString() + ";G7100");
          if (this.m_deviceManager.IsM200_2CH)
          {
-            commands.Add("S4001=" + this.dSalinity[1].ToString("f4", (IFormatProvider) new CultureInfo("en-US", false)) + ";G4001");
-            commands.Add("S4101=" + this.dHumidity[1].ToString("f4", (IFormatProvider) new CultureInfo("en-US", false)) + ";G4101");
-            commands.Add("S3E01=" + this.dAtmPressure[1].ToString("00000.0000", (IFormatProvider) new CultureInfo("en-US", false)) + this.iAtmUnit[1].ToString() + ";G3E01");
-            commands.Add("S3F01=" + this.dProPressure[1].ToString("00000.0000", (IFormatProvider) new CultureInfo("en-US", false)) + this.iProUnit[1].ToString() + ";G3F01");
+            commands.Add("S4001=" + this.dSalinity[1].ToString("f4", new CultureInfo("en-US", false)) + ";G4001");
+            commands.Add("S4101=" + this.dHumidity[1].ToString("f4", new CultureInfo("en-US", false)) + ";G4101");
+            commands.Add("S3E01=" + this.dAtmPressure[1].ToString("00000.0000", new CultureInfo("en-US", false)) + this.iAtmUnit[1].ToString() + ";G3E01");
+            commands.Add("S3F01=" + this.dProPressure[1].ToString("00000.0000", new CultureInfo("en-US", false)) + this.iProUnit[1].ToString() + ";G3F01");
             commands.Add("SD601=" + this.iProcCalPressure[1].ToString() + ";GD601");
             if (!this.getOrsendALL)
                commands.Add("S7101=" + this.iPHDrift[1].ToString() + ";G7101");
