@@ -11,13 +11,13 @@ namespace M200_DRALAVO
     {
         private void BWLoadMeasurementSetup()
 		{
-			string tmp= null;
+			string tmp;
             // Set before any reads begin, and nothing in this method clears it. The flag stays
             // true after loading finishes or fails partway through.
             DisMeasurementFlag = true;
 		
 			byte bCheckSum=0; 
-			string strSetupCommand = string.Empty;
+			string strSetupCommand;
 			string strReplyString = string.Empty;
 
 			// The same ProbeStruct is reused for each GetCommandByte call. Its Max, Min, Default
@@ -45,18 +45,18 @@ namespace M200_DRALAVO
 
 			strSetupCommand = "G0300";
 			ProbeStruct.Max=2;ProbeStruct.Min=0;ProbeStruct.Default=0;ProbeStruct.BitNum=1;
-			// bSuccess is overwritten on every call and never checked. Whatever GetCommandByte
+			// The result of GetCommandByte is never checked. Whatever GetCommandByte
 			// leaves in ProbeStruct.Data is stored even when the read fails.
-			bool bSuccess = GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
+			GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
 			iMeasurementOnChannel[0] = ProbeStruct.Data;
 			strSetupCommand = "G0301";
-			bSuccess = GetCommandByte(strSetupCommand, ref bCheckSum ,ref ProbeStruct);
+			GetCommandByte(strSetupCommand, ref bCheckSum ,ref ProbeStruct);
 			iMeasurementOnChannel[1] = ProbeStruct.Data;
 			strSetupCommand = "G0302";
-			bSuccess = GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
+			GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
 			iMeasurementOnChannel[2] = ProbeStruct.Data;
 			strSetupCommand = "G0303";
-			bSuccess = GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
+			GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
 			iMeasurementOnChannel[3] = ProbeStruct.Data;
 
  
@@ -431,19 +431,19 @@ namespace M200_DRALAVO
             // Averaging is read with limits 0..4 in one digit. The display-resolution reads below
             // run without resetting the struct, so they share these same limits.
             ProbeStruct.BitNum=1 ; ProbeStruct.Min=0; ProbeStruct.Max=4;ProbeStruct.Default=0;
-            bSuccess = GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
+            GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
             iAvgMode[0] = ProbeStruct.Data;
 
             strSetupCommand = "G0501";
-            bSuccess = GetCommandByte(strSetupCommand, ref bCheckSum ,ref ProbeStruct);
+            GetCommandByte(strSetupCommand, ref bCheckSum ,ref ProbeStruct);
             iAvgMode[1] = ProbeStruct.Data;
 
             strSetupCommand = "G0502";
-            bSuccess = GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
+            GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
             iAvgMode[2] = ProbeStruct.Data;
 
             strSetupCommand = "G0503";
-            bSuccess = GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
+            GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
             iAvgMode[3] = ProbeStruct.Data;
 
             #endregion
@@ -452,19 +452,19 @@ namespace M200_DRALAVO
 
             // 显示分辨率
             strSetupCommand = "G0E00";
-           bSuccess = GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
+           GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
            iDisplayResolution[0] = ProbeStruct.Data;
 
             strSetupCommand = "G0E01";
-            bSuccess = GetCommandByte(strSetupCommand, ref bCheckSum,ref ProbeStruct);
+            GetCommandByte(strSetupCommand, ref bCheckSum,ref ProbeStruct);
             iDisplayResolution[1] = ProbeStruct.Data;
 
             strSetupCommand = "G0E02";
-            bSuccess = GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
+            GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
             iDisplayResolution[2] = ProbeStruct.Data;
 
             strSetupCommand = "G0E03";
-            bSuccess = GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
+            GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
             iDisplayResolution[3] = ProbeStruct.Data;
             #endregion
         }
@@ -647,7 +647,7 @@ namespace M200_DRALAVO
 		{
 					
 			byte bCheckSum=0;  
-			string strReplyString = string.Empty; string strSetupCommand = string.Empty;
+			string strReplyString = string.Empty; string strSetupCommand;
             strSetupCommand = "G4A00";// Error UV
 
 			bool bReceive= m_deviceManager.GetParameterNew( strSetupCommand,  ref strReplyString);
