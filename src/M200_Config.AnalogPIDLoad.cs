@@ -15,8 +15,8 @@ namespace M200_DRALAVO
         private void BWLoadAnalogSetup()
         {
             byte iPercent = 0;
-            byte aoutNumber = 0;
-            string command = string.Empty;
+            byte aoutNumber;
+            string command;
             string strReceive = string.Empty;
 
             // aoutNumber is the highest signal selection a channel may report: 8 on the
@@ -1005,7 +1005,7 @@ namespace M200_DRALAVO
         private void BWLoadPIDSetup()
         {
             byte iPercent = 0;
-            string command = string.Empty;
+            string command;
             string strReceive = string.Empty;
 
 
