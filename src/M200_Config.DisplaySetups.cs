@@ -83,22 +83,22 @@ namespace M200_DRALAVO
 			// it already had.
 			try
 			{
-				int num = -1;
-				List<int> list = null;
+				int unitKey = -1;
+				List<int> unitRanges = null;
 				if (amode.SelectedIndex > -1)
 				{
-					num = aDRALAVOUnitsIndex[amode.SelectedIndex];
+					unitKey = aDRALAVOUnitsIndex[amode.SelectedIndex];
 					// The range combo lists the ranges in the same order as UnitRangeMap for this
 					// unit, so the position in this list is the combo index. If the stored range
 					// is not in the list, the range selection is left unchanged.
-					list = m_m200Units.UnitRangeMap[num];
+					unitRanges = m_m200Units.UnitRangeMap[unitKey];
 					if (iRanges[0] > -1)
 					{
-						foreach (int range in list)
+						foreach (int range in unitRanges)
 						{
 							if (range == iRanges[0])
 							{
-								arange.SelectedIndex = list.IndexOf(range);
+								arange.SelectedIndex = unitRanges.IndexOf(range);
 								break;
 							}
 						}
@@ -110,15 +110,15 @@ namespace M200_DRALAVO
 				}
 				if (bmode.SelectedIndex > -1)
 				{
-					num = bDRALAVOUnitsIndex[bmode.SelectedIndex];
-					list = m_m200Units.UnitRangeMap[num];
+					unitKey = bDRALAVOUnitsIndex[bmode.SelectedIndex];
+					unitRanges = m_m200Units.UnitRangeMap[unitKey];
 					if (iRanges[1] > -1)
 					{
-						foreach (int range in list)
+						foreach (int range in unitRanges)
 						{
 							if (range == iRanges[1])
 							{
-								brange.SelectedIndex = list.IndexOf(range);
+								brange.SelectedIndex = unitRanges.IndexOf(range);
 								break;
 							}
 						}
@@ -130,15 +130,15 @@ namespace M200_DRALAVO
 				}
 				if (cmode.SelectedIndex > -1)
 				{
-					num = cDRALAVOUnitsIndex[cmode.SelectedIndex];
-					list = m_m200Units.UnitRangeMap[num];
+					unitKey = cDRALAVOUnitsIndex[cmode.SelectedIndex];
+					unitRanges = m_m200Units.UnitRangeMap[unitKey];
 					if (iRanges[2] > -1)
 					{
-						foreach (int range in list)
+						foreach (int range in unitRanges)
 						{
 							if (range == iRanges[2])
 							{
-								crange.SelectedIndex = list.IndexOf(range);
+								crange.SelectedIndex = unitRanges.IndexOf(range);
 								break;
 							}
 						}
@@ -150,15 +150,15 @@ namespace M200_DRALAVO
 				}
 				if (dmode.SelectedIndex > -1)
 				{
-					num = dDRALAVOUnitsIndex[dmode.SelectedIndex];
-					list = m_m200Units.UnitRangeMap[num];
+					unitKey = dDRALAVOUnitsIndex[dmode.SelectedIndex];
+					unitRanges = m_m200Units.UnitRangeMap[unitKey];
 					if (iRanges[3] > -1)
 					{
-						foreach (int range in list)
+						foreach (int range in unitRanges)
 						{
 							if (range == iRanges[3])
 							{
-								drange.SelectedIndex = list.IndexOf(range);
+								drange.SelectedIndex = unitRanges.IndexOf(range);
 								break;
 							}
 						}
@@ -189,11 +189,11 @@ namespace M200_DRALAVO
 			baverage.SelectedIndex = iAvgMode[1];
 			caverage.SelectedIndex = iAvgMode[2];
 			daverage.SelectedIndex = iAvgMode[3];
-			// Display resolution is stored as a non-int type and is cast to a combo index.
-			line1resolution.SelectedIndex = (int) iDisplayResolution[0];
-			line2resolution.SelectedIndex = (int) iDisplayResolution[1];
-			line3resolution.SelectedIndex = (int) iDisplayResolution[2];
-			line4resolution.SelectedIndex = (int) iDisplayResolution[3];
+			// Display resolution is stored as a byte and is used directly as a combo index.
+			line1resolution.SelectedIndex = iDisplayResolution[0];
+			line2resolution.SelectedIndex = iDisplayResolution[1];
+			line3resolution.SelectedIndex = iDisplayResolution[2];
+			line4resolution.SelectedIndex = iDisplayResolution[3];
 		}
 
 		private void DisplayAlarmCleanSetup()
@@ -203,25 +203,25 @@ namespace M200_DRALAVO
 			// the rest of this method.
 			if (m_deviceManager.IsM200Flow)
 			{
-				falarmrelay.SelectedIndex = (int) iAlarmRelay;
-				fpowerf.SelectedIndex = (int) iPowerFailure;
-				fsoftwaref.SelectedIndex = (int) iSoftwareFailure;
+				falarmrelay.SelectedIndex = iAlarmRelay;
+				fpowerf.SelectedIndex = iPowerFailure;
+				fsoftwaref.SelectedIndex = iSoftwareFailure;
 				alarmgroup.Visible = false;
 				pidmenu.Enabled = true;
 				return;
 			}
-			alarmrelay.SelectedIndex = (int) iAlarmRelay;
-			powerf.SelectedIndex = (int) iPowerFailure;
-			Softwaref.SelectedIndex = (int) iSoftwareFailure;
-			cleanrelay.SelectedIndex = (int) iCleanRelay;
+			alarmrelay.SelectedIndex = iAlarmRelay;
+			powerf.SelectedIndex = iPowerFailure;
+			Softwaref.SelectedIndex = iSoftwareFailure;
+			cleanrelay.SelectedIndex = iCleanRelay;
 			// The clean interval is shown with two decimals, and the clean time as a whole number.
 			cleanint.Text = dCleanInterval.ToString("f2");
 			cleantime.Text = dCleanTime.ToString("f0");
-			chaDiscon.SelectedIndex = (int) iChADisconnect;
-			chbDiscon.SelectedIndex = (int) iChBDisconnect;
-			dryCondSensor.SelectedIndex = (int) iCellOpenFailure;
-			condCellShort.SelectedIndex = (int) iCellShortFailure;
-			cellDev.SelectedIndex = (int) iCellDeviation;
+			chaDiscon.SelectedIndex = iChADisconnect;
+			chbDiscon.SelectedIndex = iChBDisconnect;
+			dryCondSensor.SelectedIndex = iCellOpenFailure;
+			condCellShort.SelectedIndex = iCellShortFailure;
+			cellDev.SelectedIndex = iCellDeviation;
 			alarmgroup.Visible = true;
 			pidmenu.Enabled = false;
 			// On non-M200 units the two cell alarm labels get fixed captions. The cell diagnostic
@@ -233,7 +233,7 @@ namespace M200_DRALAVO
 			}
 			if (m_deviceManager.IsM200)
 			{
-				bool flag;
+				bool hasCondSensor;
 				if (m_deviceManager.IsM200_2CH)
 				{
 					// These enables read the sensor-type combos, so DisplayMeasurementSetup has to
@@ -241,36 +241,36 @@ namespace M200_DRALAVO
 					// either channel has a matching sensor.
 					rgalarmf.Enabled = isCHpHpNa(sensorTypeCHA.SelectedIndex) || isCHpHpNa(sensorTypeCHB.SelectedIndex);
 					rralarmf.Enabled = isCHpH(sensorTypeCHA.SelectedIndex) || isCHpH(sensorTypeCHB.SelectedIndex);
-					flag = (isCHCond(sensorTypeCHA.SelectedIndex) || isCHCond(sensorTypeCHB.SelectedIndex));
+					hasCondSensor = (isCHCond(sensorTypeCHA.SelectedIndex) || isCHCond(sensorTypeCHB.SelectedIndex));
 				}
 				else
 				{
 					rgalarmf.Enabled = isCHpHpNa(sensorTypeCHA.SelectedIndex);
 					rralarmf.Enabled = isCHpH(sensorTypeCHA.SelectedIndex);
-					flag = isCHCond(sensorTypeCHA.SelectedIndex);
+					hasCondSensor = isCHCond(sensorTypeCHA.SelectedIndex);
 				}
-				dryCondSensor.Enabled = flag;
-				condCellShort.Enabled = flag;
-				cellDev.Enabled = flag;
+				dryCondSensor.Enabled = hasCondSensor;
+				condCellShort.Enabled = hasCondSensor;
+				cellDev.Enabled = hasCondSensor;
 				// The stored failure settings are written only to enabled combos, so a disabled
 				// combo keeps its previous selection.
 				if (rgalarmf.Enabled)
 				{
-					rgalarmf.SelectedIndex = (int) iRgDiagFailure;
+					rgalarmf.SelectedIndex = iRgDiagFailure;
 				}
 				if (rralarmf.Enabled)
 				{
-					rralarmf.SelectedIndex = (int) iRrDiagFailure;
+					rralarmf.SelectedIndex = iRrDiagFailure;
 				}
 			}
 		}
 
 		private void DisplayDisplaySetup()
 		{
-			line1sig.SelectedIndex = (int) iDisplayOnMeasurement[0];
-			line2sig.SelectedIndex = (int) iDisplayOnMeasurement[1];
-			line3sig.SelectedIndex = (int) iDisplayOnMeasurement[2];
-			line4sig.SelectedIndex = (int) iDisplayOnMeasurement[3];
+			line1sig.SelectedIndex = iDisplayOnMeasurement[0];
+			line2sig.SelectedIndex = iDisplayOnMeasurement[1];
+			line3sig.SelectedIndex = iDisplayOnMeasurement[2];
+			line4sig.SelectedIndex = iDisplayOnMeasurement[3];
 			name1.Text = sName;
 			// A name of nine spaces is treated as unset and shown as an empty box.
 			if (name1.Text == "         ")
@@ -282,16 +282,16 @@ namespace M200_DRALAVO
 			{
 				name2.Text = "";
 			}
-			backlight.SelectedIndex = (int) iBackLihgt;
-			errordisplay.SelectedIndex = (int) iErrorDisplay;
+			backlight.SelectedIndex = iBackLihgt;
+			errordisplay.SelectedIndex = iErrorDisplay;
 		}
 
 		private void DisplayHoldSetup()
 		{
-			calhold.SelectedIndex = (int) iCalHold;
-			usb.SelectedIndex = (int) iUSB;
-			digitline1.SelectedIndex = (int) iDigitalLine1;
-			digitline2.SelectedIndex = (int) iDigitalLine2;
+			calhold.SelectedIndex = iCalHold;
+			usb.SelectedIndex = iUSB;
+			digitline1.SelectedIndex = iDigitalLine1;
+			digitline2.SelectedIndex = iDigitalLine2;
 			// The second digital line can be edited only on the four-channel flow and two-channel
 			// models.
 			if (!m_deviceManager.IsM200Flow_4CH && !m_deviceManager.IsM200_2CH)
@@ -303,9 +303,9 @@ namespace M200_DRALAVO
 		private void DisplaySystemSetup()
 		{
 			language.SelectedIndex = iLanguage;
-			caloffon.SelectedIndex = (int) iCalMenuOffOn;
-			lockout.SelectedIndex = (int) iLockoutStates;
-			usb.SelectedIndex = (int) iUSB;
+			caloffon.SelectedIndex = iCalMenuOffOn;
+			lockout.SelectedIndex = iLockoutStates;
+			usb.SelectedIndex = iUSB;
 			// Passwords are shown zero-padded to five digits, so 42 appears as "00042".
 			masterpass.Text = iPassword.ToString("D5");
 			userpass.Text = iPassword_1.ToString("D5");
@@ -372,10 +372,10 @@ namespace M200_DRALAVO
 			fbsaverage.SelectedIndex = iAvgMode[3];
 			fcsaverage.SelectedIndex = iAvgMode[5];
 			fdsaverage.SelectedIndex = iAvgMode[7];
-			fasresolution.SelectedIndex = (int) iDisplayResolution[1];
-			fbsresolution.SelectedIndex = (int) iDisplayResolution[3];
-			fcsresolution.SelectedIndex = (int) iDisplayResolution[5];
-			fdsresolution.SelectedIndex = (int) iDisplayResolution[7];
+			fasresolution.SelectedIndex = iDisplayResolution[1];
+			fbsresolution.SelectedIndex = iDisplayResolution[3];
+			fcsresolution.SelectedIndex = iDisplayResolution[5];
+			fdsresolution.SelectedIndex = iDisplayResolution[7];
 			if (m_deviceManager.IsM200Flow_4CH)
 			{
 				fapmode.SelectedIndex = iModes[0];
@@ -390,10 +390,10 @@ namespace M200_DRALAVO
 				fbpaverage.SelectedIndex = iAvgMode[2];
 				fcpaverage.SelectedIndex = iAvgMode[4];
 				fdpaverage.SelectedIndex = iAvgMode[6];
-				fapresolution.SelectedIndex = (int) iDisplayResolution[0];
-				fbpresolution.SelectedIndex = (int) iDisplayResolution[2];
-				fcpresolution.SelectedIndex = (int) iDisplayResolution[4];
-				fdpresolution.SelectedIndex = (int) iDisplayResolution[6];
+				fapresolution.SelectedIndex = iDisplayResolution[0];
+				fbpresolution.SelectedIndex = iDisplayResolution[2];
+				fcpresolution.SelectedIndex = iDisplayResolution[4];
+				fdpresolution.SelectedIndex = iDisplayResolution[6];
 				// The stored reject value is looked up in FLOWREJECT and then located among the
 				// combo's items by value. A value that is not listed gives -1, which clears the
 				// selection.
@@ -420,62 +420,62 @@ namespace M200_DRALAVO
 				fline2s.Items.Clear();
 				fline3s.Items.Clear();
 				fline4s.Items.Clear();
-				ComboBox.ObjectCollection obj = fline1s.Items;
-				object[] array = new object[8];
-				array[0] = "A";
-				array[1] = "a";
-				array[2] = "B";
-				array[3] = "b";
-				array[4] = "C";
-				array[5] = "c";
-				array[6] = "D";
-				array[7] = "d";
-				obj.AddRange(array);
-				ComboBox.ObjectCollection obj2 = fline2s.Items;
-				object[] array2 = new object[8];
-				array2[0] = "A";
-				array2[1] = "a";
-				array2[2] = "B";
-				array2[3] = "b";
-				array2[4] = "C";
-				array2[5] = "c";
-				array2[6] = "D";
-				array2[7] = "d";
-				obj2.AddRange(array2);
-				ComboBox.ObjectCollection obj3 = fline3s.Items;
-				object[] array3 = new object[8];
-				array3[0] = "A";
-				array3[1] = "a";
-				array3[2] = "B";
-				array3[3] = "b";
-				array3[4] = "C";
-				array3[5] = "c";
-				array3[6] = "D";
-				array3[7] = "d";
-				obj3.AddRange(array3);
-				ComboBox.ObjectCollection obj4 = fline4s.Items;
-				array = new object[8];
-				array[0] = "A";
-				array[1] = "a";
-				array[2] = "B";
-				array[3] = "b";
-				array[4] = "C";
-				array[5] = "c";
-				array[6] = "D";
-				array[7] = "d";
-				obj4.AddRange(array);
+				ComboBox.ObjectCollection comboItems = fline1s.Items;
+				object[] itemsToAdd = new object[8];
+				itemsToAdd[0] = "A";
+				itemsToAdd[1] = "a";
+				itemsToAdd[2] = "B";
+				itemsToAdd[3] = "b";
+				itemsToAdd[4] = "C";
+				itemsToAdd[5] = "c";
+				itemsToAdd[6] = "D";
+				itemsToAdd[7] = "d";
+				comboItems.AddRange(itemsToAdd);
+				comboItems = fline2s.Items;
+				itemsToAdd = new object[8];
+				itemsToAdd[0] = "A";
+				itemsToAdd[1] = "a";
+				itemsToAdd[2] = "B";
+				itemsToAdd[3] = "b";
+				itemsToAdd[4] = "C";
+				itemsToAdd[5] = "c";
+				itemsToAdd[6] = "D";
+				itemsToAdd[7] = "d";
+				comboItems.AddRange(itemsToAdd);
+				comboItems = fline3s.Items;
+				itemsToAdd = new object[8];
+				itemsToAdd[0] = "A";
+				itemsToAdd[1] = "a";
+				itemsToAdd[2] = "B";
+				itemsToAdd[3] = "b";
+				itemsToAdd[4] = "C";
+				itemsToAdd[5] = "c";
+				itemsToAdd[6] = "D";
+				itemsToAdd[7] = "d";
+				comboItems.AddRange(itemsToAdd);
+				comboItems = fline4s.Items;
+				itemsToAdd = new object[8];
+				itemsToAdd[0] = "A";
+				itemsToAdd[1] = "a";
+				itemsToAdd[2] = "B";
+				itemsToAdd[3] = "b";
+				itemsToAdd[4] = "C";
+				itemsToAdd[5] = "c";
+				itemsToAdd[6] = "D";
+				itemsToAdd[7] = "d";
+				comboItems.AddRange(itemsToAdd);
 				fline1p.Enabled = true;
 				fline2p.Enabled = true;
 				fline3p.Enabled = true;
 				fline4p.Enabled = true;
-				fline1p.SelectedIndex = (int) iDisplayOnMeasurement[0];
-				fline2p.SelectedIndex = (int) iDisplayOnMeasurement[1];
-				fline3p.SelectedIndex = (int) iDisplayOnMeasurement[2];
-				fline4p.SelectedIndex = (int) iDisplayOnMeasurement[3];
-				fline1s.SelectedIndex = (int) iDisplayOnMeasurement[4];
-				fline2s.SelectedIndex = (int) iDisplayOnMeasurement[5];
-				fline3s.SelectedIndex = (int) iDisplayOnMeasurement[6];
-				fline4s.SelectedIndex = (int) iDisplayOnMeasurement[7];
+				fline1p.SelectedIndex = iDisplayOnMeasurement[0];
+				fline2p.SelectedIndex = iDisplayOnMeasurement[1];
+				fline3p.SelectedIndex = iDisplayOnMeasurement[2];
+				fline4p.SelectedIndex = iDisplayOnMeasurement[3];
+				fline1s.SelectedIndex = iDisplayOnMeasurement[4];
+				fline2s.SelectedIndex = iDisplayOnMeasurement[5];
+				fline3s.SelectedIndex = iDisplayOnMeasurement[6];
+				fline4s.SelectedIndex = iDisplayOnMeasurement[7];
 				fname1.MaxLength = 4;
 				fname2.MaxLength = 4;
 				fname3.MaxLength = 4;
@@ -512,42 +512,42 @@ namespace M200_DRALAVO
 				fline2s.Items.Clear();
 				fline3s.Items.Clear();
 				fline4s.Items.Clear();
-				ComboBox.ObjectCollection obj5 = fline1s.Items;
-				object[] array4 = new object[4];
-				array4[0] = "a";
-				array4[1] = "b";
-				array4[2] = "c";
-				array4[3] = "d";
-				obj5.AddRange(array4);
-				ComboBox.ObjectCollection obj6 = fline2s.Items;
-				object[] array5 = new object[4];
-				array5[0] = "a";
-				array5[1] = "b";
-				array5[2] = "c";
-				array5[3] = "d";
-				obj6.AddRange(array5);
-				ComboBox.ObjectCollection obj7 = fline3s.Items;
-				object[] array6 = new object[4];
-				array6[0] = "a";
-				array6[1] = "b";
-				array6[2] = "c";
-				array6[3] = "d";
-				obj7.AddRange(array6);
-				ComboBox.ObjectCollection obj8 = fline4s.Items;
-				array4 = new object[4];
-				array4[0] = "a";
-				array4[1] = "b";
-				array4[2] = "c";
-				array4[3] = "d";
-				obj8.AddRange(array4);
+				ComboBox.ObjectCollection comboItems = fline1s.Items;
+				object[] itemsToAdd = new object[4];
+				itemsToAdd[0] = "a";
+				itemsToAdd[1] = "b";
+				itemsToAdd[2] = "c";
+				itemsToAdd[3] = "d";
+				comboItems.AddRange(itemsToAdd);
+				comboItems = fline2s.Items;
+				itemsToAdd = new object[4];
+				itemsToAdd[0] = "a";
+				itemsToAdd[1] = "b";
+				itemsToAdd[2] = "c";
+				itemsToAdd[3] = "d";
+				comboItems.AddRange(itemsToAdd);
+				comboItems = fline3s.Items;
+				itemsToAdd = new object[4];
+				itemsToAdd[0] = "a";
+				itemsToAdd[1] = "b";
+				itemsToAdd[2] = "c";
+				itemsToAdd[3] = "d";
+				comboItems.AddRange(itemsToAdd);
+				comboItems = fline4s.Items;
+				itemsToAdd = new object[4];
+				itemsToAdd[0] = "a";
+				itemsToAdd[1] = "b";
+				itemsToAdd[2] = "c";
+				itemsToAdd[3] = "d";
+				comboItems.AddRange(itemsToAdd);
 				fline1p.Enabled = false;
 				fline2p.Enabled = false;
 				fline3p.Enabled = false;
 				fline4p.Enabled = false;
-				fline1s.SelectedIndex = (int) iDisplayOnMeasurement[0];
-				fline2s.SelectedIndex = (int) iDisplayOnMeasurement[1];
-				fline3s.SelectedIndex = (int) iDisplayOnMeasurement[2];
-				fline4s.SelectedIndex = (int) iDisplayOnMeasurement[3];
+				fline1s.SelectedIndex = iDisplayOnMeasurement[0];
+				fline2s.SelectedIndex = iDisplayOnMeasurement[1];
+				fline3s.SelectedIndex = iDisplayOnMeasurement[2];
+				fline4s.SelectedIndex = iDisplayOnMeasurement[3];
 				fname3.Enabled = false;
 				fname4.Enabled = false;
 				fname1.Text = sName;
@@ -561,8 +561,8 @@ namespace M200_DRALAVO
 					fname2.Text = "";
 				}
 			}
-			fbacklight.SelectedIndex = (int) iBackLihgt;
-			ferrordisplay.SelectedIndex = (int) iErrorDisplay;
+			fbacklight.SelectedIndex = iBackLihgt;
+			ferrordisplay.SelectedIndex = iErrorDisplay;
 		}
 
 		private void DisplayAnalogSetup()
@@ -576,90 +576,90 @@ namespace M200_DRALAVO
 			{
 				// Nine items: a blank entry, then the primary and secondary of each of the four
 				// channels.
-				ComboBox.ObjectCollection obj = a1sig.Items;
-				object[] array = new object[9];
-				array[0] = "";
-				array[1] = "A";
-				array[2] = "a";
-				array[3] = "B";
-				array[4] = "b";
-				array[5] = "C";
-				array[6] = "c";
-				array[7] = "D";
-				array[8] = "d";
-				obj.AddRange(array);
-				ComboBox.ObjectCollection obj2 = a2sig.Items;
-				object[] array2 = new object[9];
-				array2[0] = "";
-				array2[1] = "A";
-				array2[2] = "a";
-				array2[3] = "B";
-				array2[4] = "b";
-				array2[5] = "C";
-				array2[6] = "c";
-				array2[7] = "D";
-				array2[8] = "d";
-				obj2.AddRange(array2);
-				ComboBox.ObjectCollection obj3 = a3sig.Items;
-				object[] array3 = new object[9];
-				array3[0] = "";
-				array3[1] = "A";
-				array3[2] = "a";
-				array3[3] = "B";
-				array3[4] = "b";
-				array3[5] = "C";
-				array3[6] = "c";
-				array3[7] = "D";
-				array3[8] = "d";
-				obj3.AddRange(array3);
-				ComboBox.ObjectCollection obj4 = a4sig.Items;
-				array = new object[9];
-				array[0] = "";
-				array[1] = "A";
-				array[2] = "a";
-				array[3] = "B";
-				array[4] = "b";
-				array[5] = "C";
-				array[6] = "c";
-				array[7] = "D";
-				array[8] = "d";
-				obj4.AddRange(array);
+				ComboBox.ObjectCollection comboItems = a1sig.Items;
+				object[] itemsToAdd = new object[9];
+				itemsToAdd[0] = "";
+				itemsToAdd[1] = "A";
+				itemsToAdd[2] = "a";
+				itemsToAdd[3] = "B";
+				itemsToAdd[4] = "b";
+				itemsToAdd[5] = "C";
+				itemsToAdd[6] = "c";
+				itemsToAdd[7] = "D";
+				itemsToAdd[8] = "d";
+				comboItems.AddRange(itemsToAdd);
+				comboItems = a2sig.Items;
+				itemsToAdd = new object[9];
+				itemsToAdd[0] = "";
+				itemsToAdd[1] = "A";
+				itemsToAdd[2] = "a";
+				itemsToAdd[3] = "B";
+				itemsToAdd[4] = "b";
+				itemsToAdd[5] = "C";
+				itemsToAdd[6] = "c";
+				itemsToAdd[7] = "D";
+				itemsToAdd[8] = "d";
+				comboItems.AddRange(itemsToAdd);
+				comboItems = a3sig.Items;
+				itemsToAdd = new object[9];
+				itemsToAdd[0] = "";
+				itemsToAdd[1] = "A";
+				itemsToAdd[2] = "a";
+				itemsToAdd[3] = "B";
+				itemsToAdd[4] = "b";
+				itemsToAdd[5] = "C";
+				itemsToAdd[6] = "c";
+				itemsToAdd[7] = "D";
+				itemsToAdd[8] = "d";
+				comboItems.AddRange(itemsToAdd);
+				comboItems = a4sig.Items;
+				itemsToAdd = new object[9];
+				itemsToAdd[0] = "";
+				itemsToAdd[1] = "A";
+				itemsToAdd[2] = "a";
+				itemsToAdd[3] = "B";
+				itemsToAdd[4] = "b";
+				itemsToAdd[5] = "C";
+				itemsToAdd[6] = "c";
+				itemsToAdd[7] = "D";
+				itemsToAdd[8] = "d";
+				comboItems.AddRange(itemsToAdd);
 			}
 			else
 			{
 				// Five items: a blank entry, then one signal per channel.
-				ComboBox.ObjectCollection obj5 = a1sig.Items;
-				object[] array4 = new object[5];
-				array4[0] = "";
-				array4[1] = "a";
-				array4[2] = "b";
-				array4[3] = "c";
-				array4[4] = "d";
-				obj5.AddRange(array4);
-				ComboBox.ObjectCollection obj6 = a2sig.Items;
-				object[] array5 = new object[5];
-				array5[0] = "";
-				array5[1] = "a";
-				array5[2] = "b";
-				array5[3] = "c";
-				array5[4] = "d";
-				obj6.AddRange(array5);
-				ComboBox.ObjectCollection obj7 = a3sig.Items;
-				object[] array6 = new object[5];
-				array6[0] = "";
-				array6[1] = "a";
-				array6[2] = "b";
-				array6[3] = "c";
-				array6[4] = "d";
-				obj7.AddRange(array6);
-				ComboBox.ObjectCollection obj8 = a4sig.Items;
-				array4 = new object[5];
-				array4[0] = "";
-				array4[1] = "a";
-				array4[2] = "b";
-				array4[3] = "c";
-				array4[4] = "d";
-				obj8.AddRange(array4);
+				ComboBox.ObjectCollection comboItems = a1sig.Items;
+				object[] itemsToAdd = new object[5];
+				itemsToAdd[0] = "";
+				itemsToAdd[1] = "a";
+				itemsToAdd[2] = "b";
+				itemsToAdd[3] = "c";
+				itemsToAdd[4] = "d";
+				comboItems.AddRange(itemsToAdd);
+				comboItems = a2sig.Items;
+				itemsToAdd = new object[5];
+				itemsToAdd[0] = "";
+				itemsToAdd[1] = "a";
+				itemsToAdd[2] = "b";
+				itemsToAdd[3] = "c";
+				itemsToAdd[4] = "d";
+				comboItems.AddRange(itemsToAdd);
+				comboItems = a3sig.Items;
+				itemsToAdd = new object[5];
+				itemsToAdd[0] = "";
+				itemsToAdd[1] = "a";
+				itemsToAdd[2] = "b";
+				itemsToAdd[3] = "c";
+				itemsToAdd[4] = "d";
+				comboItems.AddRange(itemsToAdd);
+				comboItems = a4sig.Items;
+				itemsToAdd = new object[5];
+				itemsToAdd[0] = "";
+				itemsToAdd[1] = "a";
+				itemsToAdd[2] = "b";
+				itemsToAdd[3] = "c";
+				itemsToAdd[4] = "d";
+				comboItems.AddRange(itemsToAdd);
 			}
 			// Outputs 3 and 4 exist only on the four-channel flow and two-channel models. In the
 			// enabled branch, decade, fixed value and mid are left in whatever state they had
@@ -736,12 +736,12 @@ namespace M200_DRALAVO
 			{
 				a2sig.SelectedIndex = iAoutSignal[1] + 1;
 			}
-			a1err.SelectedIndex = (int) bAoutErr[0];
-			a2err.SelectedIndex = (int) bAoutErr[1];
-			a1type.SelectedIndex = (int) bAoutType[0];
-			a2type.SelectedIndex = (int) bAoutType[1];
-			a1range.SelectedIndex = (int) bAoutRange[0];
-			a2range.SelectedIndex = (int) bAoutRange[1];
+			a1err.SelectedIndex = bAoutErr[0];
+			a2err.SelectedIndex = bAoutErr[1];
+			a1type.SelectedIndex = bAoutType[0];
+			a2type.SelectedIndex = bAoutType[1];
+			a1range.SelectedIndex = bAoutRange[0];
+			a2range.SelectedIndex = bAoutRange[1];
 			a1_unit.SelectedIndex = iAoutUnit[0];
 			a2_unit.SelectedIndex = iAoutUnit[1];
 			// Output limits are shown with four decimals, and hold fixed values with two.
@@ -751,10 +751,10 @@ namespace M200_DRALAVO
 			a2mid.Text = dAoutMid[1].ToString("f4");
 			a1max.Text = dAoutMax[0].ToString("f4");
 			a2max.Text = dAoutMax[1].ToString("f4");
-			a1decade.SelectedIndex = (int) bAoutDecade[0];
-			a2decade.SelectedIndex = (int) bAoutDecade[1];
-			a1hold.SelectedIndex = (int) bAoutHoldType[0];
-			a2hold.SelectedIndex = (int) bAoutHoldType[1];
+			a1decade.SelectedIndex = bAoutDecade[0];
+			a2decade.SelectedIndex = bAoutDecade[1];
+			a1hold.SelectedIndex = bAoutHoldType[0];
+			a2hold.SelectedIndex = bAoutHoldType[1];
 			a1fixedvalue.Text = dAoutHoldOnFixedValue[0].ToString("f2");
 			a2fixedvalue.Text = dAoutHoldOnFixedValue[1].ToString("f2");
 			// On the other models outputs 3 and 4 are not loaded, so the disabled controls keep
@@ -787,12 +787,12 @@ namespace M200_DRALAVO
 			{
 				a4sig.SelectedIndex = iAoutSignal[3] + 1;
 			}
-			a3err.SelectedIndex = (int) bAoutErr[2];
-			a4err.SelectedIndex = (int) bAoutErr[3];
-			a3type.SelectedIndex = (int) bAoutType[2];
-			a4type.SelectedIndex = (int) bAoutType[3];
-			a3range.SelectedIndex = (int) bAoutRange[2];
-			a4range.SelectedIndex = (int) bAoutRange[3];
+			a3err.SelectedIndex = bAoutErr[2];
+			a4err.SelectedIndex = bAoutErr[3];
+			a3type.SelectedIndex = bAoutType[2];
+			a4type.SelectedIndex = bAoutType[3];
+			a3range.SelectedIndex = bAoutRange[2];
+			a4range.SelectedIndex = bAoutRange[3];
 			a3_unit.SelectedIndex = iAoutUnit[2];
 			a4_unit.SelectedIndex = iAoutUnit[3];
 			a3min.Text = dAoutMin[2].ToString("f4");
@@ -801,10 +801,10 @@ namespace M200_DRALAVO
 			a4mid.Text = dAoutMid[3].ToString("f4");
 			a3max.Text = dAoutMax[2].ToString("f4");
 			a4max.Text = dAoutMax[3].ToString("f4");
-			a3decade.SelectedIndex = (int) bAoutDecade[2];
-			a4decade.SelectedIndex = (int) bAoutDecade[3];
-			a3hold.SelectedIndex = (int) bAoutHoldType[2];
-			a4hold.SelectedIndex = (int) bAoutHoldType[3];
+			a3decade.SelectedIndex = bAoutDecade[2];
+			a4decade.SelectedIndex = bAoutDecade[3];
+			a3hold.SelectedIndex = bAoutHoldType[2];
+			a4hold.SelectedIndex = bAoutHoldType[3];
 			a3fixedvalue.Text = dAoutHoldOnFixedValue[2].ToString("f2");
 			a4fixedvalue.Text = dAoutHoldOnFixedValue[3].ToString("f2");
 		}
