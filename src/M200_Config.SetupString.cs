@@ -19,13 +19,13 @@ namespace M200_DRALAVO
 		private void CreateSetupString()
 		{
 
-			// b is the row index and b2 the inclusive last row for each table. b2 is reassigned
+			// row is the table row and lastRow the inclusive last row for each table. lastRow is reassigned
 			// before nearly every loop, so a section added between two others must set its own
 			// bound rather than rely on the previous one.
-			byte b = 0;
-			byte b2 = 0;
+			byte row = 0;
+			byte lastRow = 0;
 			int j = 0;
-			string text = string.Empty;
+			string unitColumn = string.Empty;
 			int k = 0;
 
 			// The flow branch builds the flow-specific sections of page 1; the else branch builds
@@ -75,34 +75,34 @@ namespace M200_DRALAVO
 				// model, and 0 gives a single row on other flow models.
 				if (m_deviceManager.IsM200Flow_4CH)
 				{
-					b2 = 3;
+					lastRow = 3;
 				}
 				else
 				{
-					b2 = 0;
+					lastRow = 0;
 				}
 				sMeterSetup = sMeterSetup + "\tSensor Type\tMulitiplier\tAdder\t\tExt Reset On\tPIPE ID\tUnit" + Environment.NewLine;
-				for (b = 0; b <= b2; b += 1)
+				for (row = 0; row <= lastRow; row += 1)
 				{
 					// The pipe ID is printed with four fixed decimals, so 2.5 appears as 2.5000.
 					sMeterSetup = string.Concat(new string[]
 					{
 						sMeterSetup,
-						Constants.CHANNELNAME[(int)b],
+						Constants.CHANNELNAME[row],
 						"\t",
-						Constants.FLOWSENSORTYPE[(int)this.iSensorType[(int)b]],
+						Constants.FLOWSENSORTYPE[this.iSensorType[row]],
 						"\t\t",
-						Utils.FormatFloatDigits(this.dCellMultiplier[(int)b]),
+						Utils.FormatFloatDigits(this.dCellMultiplier[row]),
 						"\t\t",
-						Utils.FormatFloatDigits(this.dCellAdder[(int)b]),
+						Utils.FormatFloatDigits(this.dCellAdder[row]),
 						"\t\t",
-						Constants.NOORYES[(int)this.bExtReset[(int)b]],
+						Constants.NOORYES[this.bExtReset[row]],
 						"\t",
-						Constants.DI1ORDI2[(int)this.bExtResetType[(int)b]],
+						Constants.DI1ORDI2[this.bExtResetType[row]],
 						"\t",
-						this.dPipeID[(int)b].ToString("f4"),
+						this.dPipeID[row].ToString("f4"),
 						"\t",
-						Constants.IDUNIT[Convert.ToInt32(this.dPipeIDUnit[(int)b])],
+						Constants.IDUNIT[Convert.ToInt32(this.dPipeIDUnit[row])],
 						Environment.NewLine
 					});
 				}
@@ -111,47 +111,47 @@ namespace M200_DRALAVO
 				// keep each printed line within the page width. The second block prints no channel
 				// name, so its rows line up with the first block only by their order.
 				sMeterSetup += "\tM\t\tK1\t\tF1\t\tK2\t\tF2\t\tK3\t\tF3" + Environment.NewLine;
-				for (b = 0; b <= b2; b += 1)
+				for (row = 0; row <= lastRow; row += 1)
 				{
 					sMeterSetup = string.Concat(new string[]
 					{
 						sMeterSetup,
-						Constants.CHANNELNAME[(int)b],
+						Constants.CHANNELNAME[row],
 						"\t",
-						Utils.FormatFloatDigits(this.dFlowType2M[(int)b]),
+						Utils.FormatFloatDigits(this.dFlowType2M[row]),
 						"\t\t",
-						Utils.FormatFloatDigits(this.dFlowK1[(int)b]),
+						Utils.FormatFloatDigits(this.dFlowK1[row]),
 						"\t\t",
-						Utils.FormatFloatDigits(this.dFlowF1[(int)b]),
+						Utils.FormatFloatDigits(this.dFlowF1[row]),
 						"\t\t",
-						Utils.FormatFloatDigits(this.dFlowK2[(int)b]),
+						Utils.FormatFloatDigits(this.dFlowK2[row]),
 						"\t\t",
-						Utils.FormatFloatDigits(this.dFlowF2[(int)b]),
+						Utils.FormatFloatDigits(this.dFlowF2[row]),
 						"\t\t",
-						Utils.FormatFloatDigits(this.dFlowK3[(int)b]),
+						Utils.FormatFloatDigits(this.dFlowK3[row]),
 						"\t\t",
-						Utils.FormatFloatDigits(this.dFlowF3[(int)b]),
+						Utils.FormatFloatDigits(this.dFlowF3[row]),
 						Environment.NewLine
 					});
 				}
 				sMeterSetup += "\tK4\t\tF4\t\tK5\t\tF5\t\tK6\t\tF6" + Environment.NewLine;
-				for (b = 0; b <= b2; b += 1)
+				for (row = 0; row <= lastRow; row += 1)
 				{
 					sMeterSetup = string.Concat(new string[]
 					{
 						sMeterSetup,
 						"\t",
-						Utils.FormatFloatDigits(this.dFlowK4[(int)b]),
+						Utils.FormatFloatDigits(this.dFlowK4[row]),
 						"\t\t",
-						Utils.FormatFloatDigits(this.dFlowF4[(int)b]),
+						Utils.FormatFloatDigits(this.dFlowF4[row]),
 						"\t\t",
-						Utils.FormatFloatDigits(this.dFlowK5[(int)b]),
+						Utils.FormatFloatDigits(this.dFlowK5[row]),
 						"\t\t",
-						Utils.FormatFloatDigits(this.dFlowF5[(int)b]),
+						Utils.FormatFloatDigits(this.dFlowF5[row]),
 						"\t\t",
-						Utils.FormatFloatDigits(this.dFlowK6[(int)b]),
+						Utils.FormatFloatDigits(this.dFlowK6[row]),
 						"\t\t",
-						Utils.FormatFloatDigits(this.dFlowF6[(int)b]),
+						Utils.FormatFloatDigits(this.dFlowF6[row]),
 						Environment.NewLine
 					});
 				}
@@ -166,25 +166,25 @@ namespace M200_DRALAVO
 				if (m_deviceManager.IsM200Flow_4CH)
 				{
 					sMeterSetup = sMeterSetup + "\tReject" + Environment.NewLine;
-					// With b2 = 7 the 4-channel flow model prints eight measurement rows, indices
+					// With lastRow = 7 the 4-channel flow model prints eight measurement rows, indices
 					// 0 through 7.
-					b2 = 7;
-					for (b = 0; b <= b2; b += 1)
+					lastRow = 7;
+					for (row = 0; row <= lastRow; row += 1)
 					{
 						sMeterSetup = string.Concat(new string[]
 						{
 							sMeterSetup,
-							Constants.FLOWMEASUREMENTNAME[(int)b],
+							Constants.FLOWMEASUREMENTNAME[row],
 							"\t",
-							Constants.FLOWMODE[(int)this.iModes[(int)b]],
+							Constants.FLOWMODE[this.iModes[row]],
 							"\t",
-							Constants.FLOWRANGE[(int)this.iRanges[(int)b]],
+							Constants.FLOWRANGE[this.iRanges[row]],
 							"\t",
-							Constants.AVERAGING[(int)this.iAvgMode[(int)b]],
+							Constants.AVERAGING[this.iAvgMode[row]],
 							"\t\t",
-							Constants.FLOWRESOLUTION[(int)this.iDisplayResolution[(int)b]],
+							Constants.FLOWRESOLUTION[this.iDisplayResolution[row]],
 							"\t\t",
-							Constants.FLOWREJECT[(int)this.iReject[(int)b]],
+							Constants.FLOWREJECT[this.iReject[row]],
 							Environment.NewLine
 						});
 					}
@@ -192,24 +192,24 @@ namespace M200_DRALAVO
 				else
 				{
 					sMeterSetup += Environment.NewLine;
-					b2 = 7;
+					lastRow = 7;
 					// Other flow models step through odd indices only, 1, 3, 5 and 7, which prints
 					// four rows. Their names come from FLOWMEASUREMENTNAME_1 at those same odd
 					// positions, so that array must have at least eight entries.
-					for (b = 1; b <= b2; b += 2)
+					for (row = 1; row <= lastRow; row += 2)
 					{
 						sMeterSetup = string.Concat(new string[]
 						{
 							sMeterSetup,
-							Constants.FLOWMEASUREMENTNAME_1[(int)b],
+							Constants.FLOWMEASUREMENTNAME_1[row],
 							"\t",
-							Constants.FLOWMODE[(int)this.iModes[(int)b]],
+							Constants.FLOWMODE[this.iModes[row]],
 							"\t",
-							Constants.FLOWRANGE[(int)this.iRanges[(int)b]],
+							Constants.FLOWRANGE[this.iRanges[row]],
 							"\t",
-							Constants.AVERAGING[(int)this.iAvgMode[(int)b]],
+							Constants.AVERAGING[this.iAvgMode[row]],
 							"\t\t",
-							Constants.FLOWRESOLUTION[(int)this.iDisplayResolution[(int)b]],
+							Constants.FLOWRESOLUTION[this.iDisplayResolution[row]],
 							Environment.NewLine
 						});
 					}
@@ -225,11 +225,11 @@ namespace M200_DRALAVO
 				sMeterSetup = string.Concat(new string[]
 				{
 					sMeterSetup,
-					Constants.RELAYNAME[(int)this.iAlarmRelay],
+					Constants.RELAYNAME[this.iAlarmRelay],
 					"\t\t",
-					Constants.NOORYES[(int)this.iPowerFailure],
+					Constants.NOORYES[this.iPowerFailure],
 					"\t\t",
-					Constants.NOORYES[(int)this.iSoftwareFailure],
+					Constants.NOORYES[this.iSoftwareFailure],
 					Environment.NewLine
 				});
 				sMeterSetup += "-------------------------------------------------------------------------------------------------------------------------------------------------------------------" + Environment.NewLine + Environment.NewLine;
@@ -242,15 +242,15 @@ namespace M200_DRALAVO
 				// counter, while the measurement text comes from the stored selection.
 				if (m_deviceManager.IsM200Flow_4CH)
 				{
-					b2 = 7;
-					for (b = 0; b <= b2; b += 1)
+					lastRow = 7;
+					for (row = 0; row <= lastRow; row += 1)
 					{
 						sMeterSetup = string.Concat(new string[]
 						{
 							sMeterSetup,
-							Constants.FLOW2MEASUREMENTDISPLAY[(int)b],
+							Constants.FLOW2MEASUREMENTDISPLAY[row],
 							"\tOn Measurement\t\t",
-							Constants.FLOWMEASUREMENTNAME_2[(int)this.iDisplayOnMeasurement[(int)b]],
+							Constants.FLOWMEASUREMENTNAME_2[this.iDisplayOnMeasurement[row]],
 							Environment.NewLine
 						});
 					}
@@ -259,21 +259,21 @@ namespace M200_DRALAVO
 				}
 				else
 				{
-					b2 = 3;
-					for (b = 0; b <= b2; b += 1)
+					lastRow = 3;
+					for (row = 0; row <= lastRow; row += 1)
 					{
 						sMeterSetup = string.Concat(new string[]
 						{
 							sMeterSetup,
-							Constants.FLOW1MEASUREMENTDISPLAY[(int)b],
+							Constants.FLOW1MEASUREMENTDISPLAY[row],
 							"\tOn Measurement\t\t",
-							Constants.FLOWMEASUREMENTNAME_Model1[(int)this.iDisplayOnMeasurement[(int)b]],
+							Constants.FLOWMEASUREMENTNAME_Model1[this.iDisplayOnMeasurement[row]],
 							Environment.NewLine
 						});
 					}
 					sMeterSetup = sMeterSetup + "Name 1\t" + this.sName + "\t\tName 2\t" + this.sName_1 + Environment.NewLine;
 				}
-				sMeterSetup = sMeterSetup + "BackLigh\t" + Constants.BACKLIGHT3[(int)this.iBackLihgt] + "\t\tError Display\t" + Constants.OFFORON[(int)this.iErrorDisplay] + Environment.NewLine;
+				sMeterSetup = sMeterSetup + "BackLigh\t" + Constants.BACKLIGHT3[this.iBackLihgt] + "\t\tError Display\t" + Constants.OFFORON[this.iErrorDisplay] + Environment.NewLine;
 				sMeterSetup += "-------------------------------------------------------------------------------------------------------------------------------------------------------------------" + Environment.NewLine + Environment.NewLine;
 			}
 			else
@@ -307,33 +307,33 @@ namespace M200_DRALAVO
 
 				sMeterSetup += "Channel Setup" + Environment.NewLine;
 				sMeterSetup += "--------------------------------------------------------------------------------------------------------------------------------------------------------------" + Environment.NewLine;
-				// b2 is set here to 1 on 2-channel models and 0 otherwise. The pH and DO loops
+				// lastRow is set here to 1 on 2-channel models and 0 otherwise. The pH and DO loops
 				// below reuse this value, so it must not be changed before those sections.
 				if (m_deviceManager.IsM200_2CH)
 				{
-					b2 = 1;
+					lastRow = 1;
 				}
 				else
 				{
-					b2 = 0;
+					lastRow = 0;
 				}
 				sMeterSetup = sMeterSetup + "\t\tSensor\t\tM/S\t\tA/Z\t\tTemp M\t\tTemp A" + Environment.NewLine;
-				for (b = 0; b <= b2; b += 1)
+				for (row = 0; row <= lastRow; row += 1)
 				{
 					sMeterSetup = string.Concat(new string[]
 					{
 						sMeterSetup,
-						Constants.CHANNELNAME[(int)b],
+						Constants.CHANNELNAME[row],
 						"\t\t",
-						Constants.AllSensorTypes[(int)this.GetSensorTypeIndexFromSensorType((byte)this.iSensorType[(int)b])],
+						Constants.AllSensorTypes[this.GetSensorTypeIndexFromSensorType((byte)this.iSensorType[row])],
 						"\t\t",
-						Utils.FormatFloatDigits(this.dCellMultiplier[(int)b]),
+						Utils.FormatFloatDigits(this.dCellMultiplier[row]),
 						"\t\t",
-						Utils.FormatFloatDigits(this.dCellAdder[(int)b]),
+						Utils.FormatFloatDigits(this.dCellAdder[row]),
 						"\t\t",
-						Utils.FormatFloatDigits(this.dCellTempMultipliter[(int)b]),
+						Utils.FormatFloatDigits(this.dCellTempMultipliter[row]),
 						"\t\t",
-						Utils.FormatFloatDigits(this.dCellTempAdder[(int)b]),
+						Utils.FormatFloatDigits(this.dCellTempAdder[row]),
 						Environment.NewLine
 					});
 				}
@@ -348,35 +348,35 @@ namespace M200_DRALAVO
 					this.CheckpHSetupData();
 					sMeterSetup += "--------------------------------------------------------------------------------------------------------------------------------------------------------------" + Environment.NewLine;
 					sMeterSetup = sMeterSetup + "\tpH IP\tpH STC\t\tpH Buffer\t\tpH Drift\t\tSTC Ref Temp" + Environment.NewLine;
-					for (b = 0; b <= b2; b += 1)
+					for (row = 0; row <= lastRow; row += 1)
 					{
-						string text3 = string.Empty;
+						string bufferColumn = string.Empty;
 						// Buffer names shorter than 8 characters get an extra tab so the following
 						// Drift column lines up at a tab stop. For example, a 5-character name
 						// gets three tabs and a 9-character name gets two.
-						if (Constants.pHBuffers[(int)this.iPHBuffer[(int)b]].Length < 8)
+						if (Constants.pHBuffers[this.iPHBuffer[row]].Length < 8)
 						{
-							text3 = Constants.pHBuffers[(int)this.iPHBuffer[(int)b]] + "\t\t\t";
+							bufferColumn = Constants.pHBuffers[this.iPHBuffer[row]] + "\t\t\t";
 						}
 						else
 						{
-							text3 = Constants.pHBuffers[(int)this.iPHBuffer[(int)b]] + "\t\t";
+							bufferColumn = Constants.pHBuffers[this.iPHBuffer[row]] + "\t\t";
 						}
 						sMeterSetup = string.Concat(new string[]
 						{
 							sMeterSetup,
-							Constants.CHANNELNAME[(int)b],
+							Constants.CHANNELNAME[row],
 							"\t",
-							this.dIP[(int)b].ToString("F3"),
+							this.dIP[row].ToString("F3"),
 							"\t",
-							this.dSTC[(int)b].ToString("F3"),
+							this.dSTC[row].ToString("F3"),
 							"\t\t",
-							text3,
-							Constants.AUTOORMANUAL_1[(int)this.iPHDrift[(int)b]],
+							bufferColumn,
+							Constants.AUTOORMANUAL_1[this.iPHDrift[row]],
 							"\t\t",
-							Constants.NOORYES[(int)this.iPHManualTState[(int)b]],
+							Constants.NOORYES[this.iPHManualTState[row]],
 							"\t",
-							this.dIPManualTemp[(int)b].ToString("F2"),
+							this.dIPManualTemp[row].ToString("F2"),
 							Environment.NewLine
 						});
 					}
@@ -386,9 +386,9 @@ namespace M200_DRALAVO
 					{
 						sMeterSetup,
 						"\t",
-						Constants.CALINFOSLOPE[(int)this.iCalInfoSlope],
+						Constants.CALINFOSLOPE[this.iCalInfoSlope],
 						"\t\t\t",
-						Constants.CALINFOOFFSET[(int)this.iCalInfoOffset],
+						Constants.CALINFOOFFSET[this.iCalInfoOffset],
 						Environment.NewLine
 					});
 					sMeterSetup += "--------------------------------------------------------------------------------------------------------------------------------------------------------------" + Environment.NewLine;
@@ -399,28 +399,28 @@ namespace M200_DRALAVO
 					sMeterSetup += Environment.NewLine + "DO Setup" + Environment.NewLine;
 					sMeterSetup += "--------------------------------------------------------------------------------------------------------------------------------------------------------------" + Environment.NewLine;
 					sMeterSetup = sMeterSetup + "\tSalinity\t\tHumidity%\tCal Pressure\tPro Pressure\tDo Drift\tProcCalPressure" + Environment.NewLine;
-					for (b = 0; b <= b2; b += 1)
+					for (row = 0; row <= lastRow; row += 1)
 					{
 						sMeterSetup = string.Concat(new string[]
 						{
 							sMeterSetup,
-							Constants.CHANNELNAME[(int)b],
+							Constants.CHANNELNAME[row],
 							"\t",
-							this.dSalinity[(int)b].ToString("f3"),
+							this.dSalinity[row].ToString("f3"),
 							"\t\t",
-							this.dHumidity[(int)b].ToString("f0"),
+							this.dHumidity[row].ToString("f0"),
 							"\t\t",
-							this.dAtmPressure[(int)b].ToString("F2"),
+							this.dAtmPressure[row].ToString("F2"),
 							"  ",
-							Constants.PRESSUREUNIT[(int)this.iAtmUnit[(int)b]],
+							Constants.PRESSUREUNIT[this.iAtmUnit[row]],
 							"\t",
-							this.dProPressure[(int)b].ToString("f2"),
+							this.dProPressure[row].ToString("f2"),
 							"  ",
-							Constants.PRESSUREUNIT[(int)this.iProUnit[(int)b]],
+							Constants.PRESSUREUNIT[this.iProUnit[row]],
 							"\t",
-							Constants.AUTOORMANUAL_1[(int)this.iPHDrift[(int)b]],
+							Constants.AUTOORMANUAL_1[this.iPHDrift[row]],
 							"\t",
-							Constants.CALPRESSURE[(int)this.iProcCalPressure[(int)b]],
+							Constants.CALPRESSURE[this.iProcCalPressure[row]],
 							Environment.NewLine
 						});
 					}
@@ -434,9 +434,9 @@ namespace M200_DRALAVO
 				// The analytical Measurement table always has four rows regardless of the channel
 				// count, so iModes, iRanges and the other measurement arrays need at least four
 				// entries.
-				b2 = 3;
+				lastRow = 3;
 
-				string[] array2 = new string[4];
+				string[] unitLabels = new string[4];
 				// Finds the unit label for each measurement by matching its mode against every
 				// unit entry. If several entries share a mode key, the last one enumerated wins. A
 				// measurement whose mode matches no entry keeps a null slot, and string
@@ -447,34 +447,33 @@ namespace M200_DRALAVO
 					{
 						if (this.iModes[j] == keyValuePair.Value.Key)
 						{
-							array2[j] = keyValuePair.Value.Value;
+							unitLabels[j] = keyValuePair.Value.Value;
 						}
 					}
 				}
-				for (k = 0; k <= b2; k += 1)
+				for (k = 0; k <= lastRow; k += 1)
 				{
-					text = string.Empty;
-					// The empty assignment just above is overwritten at once. The unit and its
+					// The unit and its
 					// trailing tab are built here so that a missing unit still leaves the column
 					// separator in place.
-					text = array2[k] + "\t";
+					unitColumn = unitLabels[k] + "\t";
 					sMeterSetup = string.Concat(new string[]
 					{
 						sMeterSetup,
 						Constants.FLOWMEASUREMENTNAME_Model1[k],
 						"\t",
-						Constants.CHANNELNAME_1[(int)this.iMeasurementOnChannel[k]],
+						Constants.CHANNELNAME_1[this.iMeasurementOnChannel[k]],
 						"\t",
-						text,
-						Constants.MEASURERANGE[(int)this.iRanges[k]],
+						unitColumn,
+						Constants.MEASURERANGE[this.iRanges[k]],
 						"\t\t",
-						Constants.COMPENSATION[(int)this.iCompMode[k]],
+						Constants.COMPENSATION[this.iCompMode[k]],
 						"\t",
 						this.dCompLinearValue[k].ToString("F3"),
 						"\t\t",
-						Constants.AVERAGING[(int)this.iAvgMode[k]],
+						Constants.AVERAGING[this.iAvgMode[k]],
 						"\t\t",
-						Constants.FLOWRESOLUTION[(int)this.iDisplayResolution[k]],
+						Constants.FLOWRESOLUTION[this.iDisplayResolution[k]],
 						Environment.NewLine
 					});
 				}
@@ -492,32 +491,32 @@ namespace M200_DRALAVO
 					sMeterSetup = string.Concat(new string[]
 					{
 						sMeterSetup,
-						Constants.RELAYNAME[(int)this.iAlarmRelay],
+						Constants.RELAYNAME[this.iAlarmRelay],
 						"\t\t",
-						Constants.NOORYES[(int)this.iPowerFailure],
+						Constants.NOORYES[this.iPowerFailure],
 						"\t\t",
-						Constants.NOORYES[(int)this.iSoftwareFailure],
+						Constants.NOORYES[this.iSoftwareFailure],
 						"\t\t",
-						Constants.NOORYES[(int)this.iRgDiagFailure],
+						Constants.NOORYES[this.iRgDiagFailure],
 						"\t\t",
-						Constants.NOORYES[(int)this.iRrDiagFailure],
+						Constants.NOORYES[this.iRrDiagFailure],
 						"\t\t",
-						Constants.NOORYES[(int)this.iChADisconnect],
+						Constants.NOORYES[this.iChADisconnect],
 						"\t\t",
-						Constants.NOORYES[(int)this.iChBDisconnect],
+						Constants.NOORYES[this.iChBDisconnect],
 						Environment.NewLine
 					});
 					sMeterSetup = sMeterSetup + "Dry Sensor\tCell Shorted\tCell Deviation\tClean Relay\tClean Interval\tClean Time" + Environment.NewLine;
 					sMeterSetup = string.Concat(new string[]
 					{
 						sMeterSetup,
-						Constants.NOORYES[(int)this.iCellOpenFailure],
+						Constants.NOORYES[this.iCellOpenFailure],
 						"\t\t",
-						Constants.NOORYES[(int)this.iCellShortFailure],
+						Constants.NOORYES[this.iCellShortFailure],
 						"\t\t",
-						Constants.NOORYES[(int)this.iCellDeviation],
+						Constants.NOORYES[this.iCellDeviation],
 						"\t\t",
-						Constants.RELAYNAME[(int)this.iCleanRelay],
+						Constants.RELAYNAME[this.iCleanRelay],
 						"\t\t",
 						this.dCleanInterval.ToString("f2"),
 						"\t\t",
@@ -531,22 +530,22 @@ namespace M200_DRALAVO
 					sMeterSetup = string.Concat(new string[]
 					{
 						sMeterSetup,
-						Constants.RELAYNAME[(int)this.iAlarmRelay],
+						Constants.RELAYNAME[this.iAlarmRelay],
 						"\t\t",
-						Constants.NOORYES[(int)this.iPowerFailure],
+						Constants.NOORYES[this.iPowerFailure],
 						"\t\t\t",
-						Constants.NOORYES[(int)this.iSoftwareFailure],
+						Constants.NOORYES[this.iSoftwareFailure],
 						"\t\t\t",
-						Constants.NOORYES[(int)this.iCellOpenFailure],
+						Constants.NOORYES[this.iCellOpenFailure],
 						"\t\t",
-						Constants.NOORYES[(int)this.iCellShortFailure],
+						Constants.NOORYES[this.iCellShortFailure],
 						Environment.NewLine
 					});
 					sMeterSetup = sMeterSetup + "Clean Relay\tClean Interval\tClean Time" + Environment.NewLine;
 					sMeterSetup = string.Concat(new string[]
 					{
 						sMeterSetup,
-						Constants.RELAYNAME[(int)this.iCleanRelay],
+						Constants.RELAYNAME[this.iCleanRelay],
 						"\t\t",
 						this.dCleanInterval.ToString("f2"),
 						"\t\t",
@@ -566,7 +565,7 @@ namespace M200_DRALAVO
 					sMeterSetup,
 					Constants.DISPLAYLINE[0],
 					"\tOn Measurement\t\t",
-					Constants.FLOWMEASUREMENTNAME_Model1[(int)this.iDisplayOnMeasurement[0]],
+					Constants.FLOWMEASUREMENTNAME_Model1[this.iDisplayOnMeasurement[0]],
 					"\t\tName 1\t\t",
 					this.sName,
 					Environment.NewLine
@@ -576,7 +575,7 @@ namespace M200_DRALAVO
 					sMeterSetup,
 					Constants.DISPLAYLINE[1],
 					"\tOn Measurement\t\t",
-					Constants.FLOWMEASUREMENTNAME_Model1[(int)this.iDisplayOnMeasurement[1]],
+					Constants.FLOWMEASUREMENTNAME_Model1[this.iDisplayOnMeasurement[1]],
 					"\t\tName 2\t\t",
 					this.sName_1,
 					Environment.NewLine
@@ -586,9 +585,9 @@ namespace M200_DRALAVO
 					sMeterSetup,
 					Constants.DISPLAYLINE[2],
 					"\tOn Measurement\t\t",
-					Constants.FLOWMEASUREMENTNAME_Model1[(int)this.iDisplayOnMeasurement[2]],
+					Constants.FLOWMEASUREMENTNAME_Model1[this.iDisplayOnMeasurement[2]],
 					"\t\tBackLight\t",
-					Constants.BACKLIGHT3[(int)this.iBackLihgt],
+					Constants.BACKLIGHT3[this.iBackLihgt],
 					Environment.NewLine
 				});
 				sMeterSetup = string.Concat(new string[]
@@ -596,9 +595,9 @@ namespace M200_DRALAVO
 					sMeterSetup,
 					Constants.DISPLAYLINE[3],
 					"\tOn Measurement\t\t",
-					Constants.FLOWMEASUREMENTNAME_Model1[(int)this.iDisplayOnMeasurement[3]],
+					Constants.FLOWMEASUREMENTNAME_Model1[this.iDisplayOnMeasurement[3]],
 					"\t\tError Display\t",
-					Constants.OFFORON[(int)this.iErrorDisplay],
+					Constants.OFFORON[this.iErrorDisplay],
 					Environment.NewLine
 				});
 				sMeterSetup += "--------------------------------------------------------------------------------------------------------------------------------------------------------------" + Environment.NewLine + Environment.NewLine;
@@ -614,13 +613,13 @@ namespace M200_DRALAVO
 			sMeterSetup = string.Concat(new string[]
 			{
 				sMeterSetup,
-				Constants.NOORYES[(int)this.iCalHold],
+				Constants.NOORYES[this.iCalHold],
 				"\t\t",
-				Constants.USBHOLD[(int)this.iUSB],
+				Constants.USBHOLD[this.iUSB],
 				"\t\t",
-				Constants.DIGITALINEHOLD[(int)this.iDigitalLine1],
+				Constants.DIGITALINEHOLD[this.iDigitalLine1],
 				"\t\t",
-				Constants.DIGITALINEHOLD[(int)this.iDigitalLine2],
+				Constants.DIGITALINEHOLD[this.iDigitalLine2],
 				Environment.NewLine
 			});
 			sMeterSetup += "--------------------------------------------------------------------------------------------------------------------------------------------------------------" + Environment.NewLine + Environment.NewLine;
@@ -634,9 +633,9 @@ namespace M200_DRALAVO
 				sMeterSetup,
 				Constants.LANGUAGE_1[this.iLanguage],
 				"\t",
-				Constants.NOORYES[(int)this.iCalMenuOffOn],
+				Constants.NOORYES[this.iCalMenuOffOn],
 				"\t\t",
-				Constants.NOORYES[(int)this.iLockoutStates],
+				Constants.NOORYES[this.iLockoutStates],
 				"\t\t",
 				this.iPassword.ToString("D5"),
 				"\t\t\t",
@@ -649,15 +648,15 @@ namespace M200_DRALAVO
 			sMeterSetup = string.Concat(new string[]
 			{
 				sMeterSetup,
-				Constants.OFFORON[(int)this.bCalKey],
+				Constants.OFFORON[this.bCalKey],
 				"\t\t",
-				Constants.OFFORON[(int)this.bQuickSetup],
+				Constants.OFFORON[this.bQuickSetup],
 				"\t\t",
-				Constants.OFFORON[(int)this.bConfigMenu],
+				Constants.OFFORON[this.bConfigMenu],
 				"\t\t",
-				Constants.OFFORON[(int)this.bSystemMenu],
+				Constants.OFFORON[this.bSystemMenu],
 				"\t\t",
-				Constants.OFFORON[(int)this.bServiceMenu],
+				Constants.OFFORON[this.bServiceMenu],
 				Environment.NewLine
 			});
 			sMeterSetup += "--------------------------------------------------------------------------------------------------------------------------------------------------------------" + Environment.NewLine + Environment.NewLine;
@@ -666,11 +665,11 @@ namespace M200_DRALAVO
 			// analytical model, and two rows (0..1) on all others.
 			if (m_deviceManager.IsM200Flow_4CH || m_deviceManager.IsM200_2CH)
 			{
-				b2 = 3;
+				lastRow = 3;
 			}
 			else
 			{
-				b2 = 1;
+				lastRow = 1;
 			}
 			this.CheckAnalogSetupData();
 			sMeterSetup_Page2 = sMeterSetup_Page2 + "Analog Setup" + Environment.NewLine;
@@ -680,36 +679,36 @@ namespace M200_DRALAVO
 			// three fixed decimals, and use FLOWAOUTHOLD. All other models use AOUTMEASURE,
 			// FormatFloatDigits and AOUTHOLD, so the same stored index can print different text
 			// depending on the model.
-			for (b = 0; b <= b2; b += 1)
+			for (row = 0; row <= lastRow; row += 1)
 			{
 				if (m_deviceManager.IsM200Flow_4CH)
 				{
 					sMeterSetup_Page2 = string.Concat(new string[]
 					{
 						sMeterSetup_Page2,
-						Constants.AOUTSIG[(int)b],
+						Constants.AOUTSIG[row],
 						"       ",
-						Constants.AOUTSIGFLOW2[(int)this.iAoutSignal[(int)b]],
+						Constants.AOUTSIGFLOW2[this.iAoutSignal[row]],
 						"     ",
-						Constants.AOUTALARM[(int)this.bAoutErr[(int)b]],
+						Constants.AOUTALARM[this.bAoutErr[row]],
 						"\t\t",
-						Constants.AOUTTYPE[(int)this.bAoutType[(int)b]],
+						Constants.AOUTTYPE[this.bAoutType[row]],
 						"\t",
-						Constants.AOUTRANGE[(int)this.bAoutRange[(int)b]],
+						Constants.AOUTRANGE[this.bAoutRange[row]],
 						"\t",
-						this.dAoutMin[(int)b].ToString("F3"),
+						this.dAoutMin[row].ToString("F3"),
 						"\t",
-						this.dAoutMid[(int)b].ToString("F3"),
+						this.dAoutMid[row].ToString("F3"),
 						"\t",
-						this.dAoutMax[(int)b].ToString("F3"),
+						this.dAoutMax[row].ToString("F3"),
 						"\t",
-						Constants.AOUTUNIT[(int)this.iAoutUnit[(int)b]],
+						Constants.AOUTUNIT[this.iAoutUnit[row]],
 						"\t",
-						(this.bAoutDecade[(int)b] + 1).ToString("D1"),
+						(this.bAoutDecade[row] + 1).ToString("D1"),
 						"\t",
-						Constants.FLOWAOUTHOLD[(int)this.bAoutHoldType[(int)b]],
+						Constants.FLOWAOUTHOLD[this.bAoutHoldType[row]],
 						"\t\t",
-						this.dAoutHoldOnFixedValue[(int)b].ToString("f2"),
+						this.dAoutHoldOnFixedValue[row].ToString("f2"),
 						Environment.NewLine
 					});
 				}
@@ -718,29 +717,29 @@ namespace M200_DRALAVO
 					sMeterSetup_Page2 = string.Concat(new string[]
 					{
 						sMeterSetup_Page2,
-						Constants.AOUTSIG[(int)b],
+						Constants.AOUTSIG[row],
 						"       ",
-						Constants.AOUTMEASURE[(int)this.iAoutSignal[(int)b]],
+						Constants.AOUTMEASURE[this.iAoutSignal[row]],
 						"     ",
-						Constants.AOUTALARM[(int)this.bAoutErr[(int)b]],
+						Constants.AOUTALARM[this.bAoutErr[row]],
 						"\t\t",
-						Constants.AOUTTYPE[(int)this.bAoutType[(int)b]],
+						Constants.AOUTTYPE[this.bAoutType[row]],
 						"\t",
-						Constants.AOUTRANGE[(int)this.bAoutRange[(int)b]],
+						Constants.AOUTRANGE[this.bAoutRange[row]],
 						"\t",
-						Utils.FormatFloatDigits(this.dAoutMin[(int)b]),
+						Utils.FormatFloatDigits(this.dAoutMin[row]),
 						"\t",
-						Utils.FormatFloatDigits(this.dAoutMid[(int)b]),
+						Utils.FormatFloatDigits(this.dAoutMid[row]),
 						"\t",
-						Utils.FormatFloatDigits(this.dAoutMax[(int)b]),
+						Utils.FormatFloatDigits(this.dAoutMax[row]),
 						"\t",
-						Constants.AOUTUNIT[(int)this.iAoutUnit[(int)b]],
+						Constants.AOUTUNIT[this.iAoutUnit[row]],
 						"\t",
-						(this.bAoutDecade[(int)b] + 1).ToString("D1"),
+						(this.bAoutDecade[row] + 1).ToString("D1"),
 						"\t",
-						Constants.AOUTHOLD[(int)this.bAoutHoldType[(int)b]],
+						Constants.AOUTHOLD[this.bAoutHoldType[row]],
 						"\t\t",
-						this.dAoutHoldOnFixedValue[(int)b].ToString("f2"),
+						this.dAoutHoldOnFixedValue[row].ToString("f2"),
 						Environment.NewLine
 					});
 				}
@@ -754,46 +753,46 @@ namespace M200_DRALAVO
 			// model, and four on all other models, including 1-channel flow.
 			if (m_deviceManager.IsM200Flow_4CH)
 			{
-				b2 = 7;
+				lastRow = 7;
 			}
 			else if (m_deviceManager.IsM200_2CH)
 			{
-				b2 = 5;
+				lastRow = 5;
 			}
 			else
 			{
-				b2 = 3;
+				lastRow = 3;
 			}
 			sMeterSetup_Page2 = sMeterSetup_Page2 + "\tMeas.\tType\tRelay\tOverange\tValue 1\t\tValue 2\t\tUnit" + Environment.NewLine;
-			for (b = 0; b <= b2; b += 1)
+			for (row = 0; row <= lastRow; row += 1)
 			{
 				// Most setpoint type names get a tab to fill the Type column. Any name containing
 				// "Between" is printed without one, since it already fills the column. This
 				// depends on the exact, case-sensitive text in SPTYPE_1.
-				string text4 = Constants.SPTYPE_1[this.iSpType[(int)b]] + "\t";
-				if (Constants.SPTYPE_1[this.iSpType[(int)b]].Contains("Between"))
+				string spTypeColumn = Constants.SPTYPE_1[this.iSpType[row]] + "\t";
+				if (Constants.SPTYPE_1[this.iSpType[row]].Contains("Between"))
 				{
-					text4 = Constants.SPTYPE_1[this.iSpType[(int)b]];
+					spTypeColumn = Constants.SPTYPE_1[this.iSpType[row]];
 				}
 				if (m_deviceManager.IsM200Flow_4CH)
 				{
 					sMeterSetup_Page2 = string.Concat(new string[]
 					{
 						sMeterSetup_Page2,
-						Constants.AOUTSIG[(int)b],
+						Constants.AOUTSIG[row],
 						"\t",
-						Constants.AOUTSIGFLOW2[(int)this.iSpSignal[(int)b]],
+						Constants.AOUTSIGFLOW2[this.iSpSignal[row]],
 						"\t",
-						text4,
-						Constants.RELAYNAME[(int)this.iSpRelay[(int)b]],
+						spTypeColumn,
+						Constants.RELAYNAME[this.iSpRelay[row]],
 						"\t",
-						Constants.NOORYES[(int)this.bSpIgnorOver[(int)b]],
+						Constants.NOORYES[this.bSpIgnorOver[row]],
 						"\t\t",
-						this.dSpValue[(int)b].ToString("F3"),
+						this.dSpValue[row].ToString("F3"),
 						"\t\t",
-						this.dSpValue_2[(int)b].ToString("F3"),
+						this.dSpValue_2[row].ToString("F3"),
 						"\t\t",
-						Constants.AOUTUNIT[(int)this.iSpUnit[(int)b]],
+						Constants.AOUTUNIT[this.iSpUnit[row]],
 						Environment.NewLine
 					});
 				}
@@ -802,20 +801,20 @@ namespace M200_DRALAVO
 					sMeterSetup_Page2 = string.Concat(new string[]
 					{
 						sMeterSetup_Page2,
-						Constants.AOUTSIG[(int)b],
+						Constants.AOUTSIG[row],
 						"\t",
-						Constants.AOUTMEASURE[(int)this.iSpSignal[(int)b]],
+						Constants.AOUTMEASURE[this.iSpSignal[row]],
 						"\t",
-						text4,
-						Constants.RELAYNAME[(int)this.iSpRelay[(int)b]],
+						spTypeColumn,
+						Constants.RELAYNAME[this.iSpRelay[row]],
 						"\t",
-						Constants.NOORYES[(int)this.bSpIgnorOver[(int)b]],
+						Constants.NOORYES[this.bSpIgnorOver[row]],
 						"\t\t",
-						Utils.FormatFloatDigits(this.dSpValue[(int)b]),
+						Utils.FormatFloatDigits(this.dSpValue[row]),
 						"\t\t",
-						Utils.FormatFloatDigits(this.dSpValue_2[(int)b]),
+						Utils.FormatFloatDigits(this.dSpValue_2[row]),
 						"\t\t",
-						Constants.AOUTUNIT[(int)this.iSpUnit[(int)b]],
+						Constants.AOUTUNIT[this.iSpUnit[row]],
 						Environment.NewLine
 					});
 				}
@@ -838,9 +837,9 @@ namespace M200_DRALAVO
 				"\t",
 				this.iRHyster[0].ToString("f5"),
 				"\t",
-				Constants.RELAYHOLD[(int)this.iRelayHold[0]],
+				Constants.RELAYHOLD[this.iRelayHold[0]],
 				"\t",
-				Constants.RELAYSTATE[(int)this.iRNormal[0]],
+				Constants.RELAYSTATE[this.iRNormal[0]],
 				Environment.NewLine
 			});
 			sMeterSetup_Page2 = string.Concat(new string[]
@@ -852,9 +851,9 @@ namespace M200_DRALAVO
 				"\t",
 				this.iRHyster[1].ToString("f5"),
 				"\t",
-				Constants.RELAYHOLD[(int)this.iRelayHold[1]],
+				Constants.RELAYHOLD[this.iRelayHold[1]],
 				"\t",
-				Constants.RELAYSTATE[(int)this.iRNormal[1]],
+				Constants.RELAYSTATE[this.iRNormal[1]],
 				Environment.NewLine
 			});
 			if (m_deviceManager.IsM200Flow)
@@ -868,9 +867,9 @@ namespace M200_DRALAVO
 					"\t",
 					this.iRHyster[2].ToString("f5"),
 					"\t",
-					Constants.RELAYHOLD[(int)this.iRelayHold[2]],
+					Constants.RELAYHOLD[this.iRelayHold[2]],
 					"\t",
-					Constants.RELAYSTATE[(int)this.iRNormal[2]],
+					Constants.RELAYSTATE[this.iRNormal[2]],
 					Environment.NewLine
 				});
 				sMeterSetup_Page2 = string.Concat(new string[]
@@ -882,9 +881,9 @@ namespace M200_DRALAVO
 					"\t",
 					this.iRHyster[3].ToString("f5"),
 					"\t",
-					Constants.RELAYHOLD[(int)this.iRelayHold[3]],
+					Constants.RELAYHOLD[this.iRelayHold[3]],
 					"\t",
-					Constants.RELAYSTATE[(int)this.iRNormal[3]],
+					Constants.RELAYSTATE[this.iRNormal[3]],
 					Environment.NewLine
 				});
 			}
@@ -900,9 +899,9 @@ namespace M200_DRALAVO
 				sMeterSetup_Page2 = string.Concat(new string[]
 				{
 					sMeterSetup_Page2,
-					Constants.PIDAUTOMANUAL[(int)this.iPIDAutoOrManual],
+					Constants.PIDAUTOMANUAL[this.iPIDAutoOrManual],
 					"\t\t\t",
-					Constants.NOORYES[(int)this.iPIDDisplay],
+					Constants.NOORYES[this.iPIDDisplay],
 					Environment.NewLine
 				});
 				sMeterSetup_Page2 += "--------------------------------------------------------------" + Environment.NewLine;
@@ -917,7 +916,7 @@ namespace M200_DRALAVO
 					sMeterSetup_Page2 = string.Concat(new string[]
 					{
 						sMeterSetup_Page2,
-						Constants.PIDONFLOWSIGNAL[(int)this.iPIDSig],
+						Constants.PIDONFLOWSIGNAL[this.iPIDSig],
 						"\t\t",
 						Utils.FormatFloatDigits(this.dPIDGain),
 						"\t\t",
@@ -929,7 +928,7 @@ namespace M200_DRALAVO
 						"\t\t",
 						Utils.FormatFloatDigits(this.dPIDSPValue),
 						"\t",
-						Constants.AOUTUNIT[(int)this.iPIDUnit],
+						Constants.AOUTUNIT[this.iPIDUnit],
 						Environment.NewLine,
 						Environment.NewLine
 					});
@@ -939,7 +938,7 @@ namespace M200_DRALAVO
 					sMeterSetup_Page2 = string.Concat(new string[]
 					{
 						sMeterSetup_Page2,
-						Constants.PIDONSIGNAL[(int)this.iPIDSig],
+						Constants.PIDONSIGNAL[this.iPIDSig],
 						"\t\t",
 						Utils.FormatFloatDigits(this.dPIDGain),
 						"\t\t",
@@ -951,7 +950,7 @@ namespace M200_DRALAVO
 						"\t\t",
 						Utils.FormatFloatDigits(this.dPIDSPValue),
 						"\t",
-						Constants.AOUTUNIT[(int)this.iPIDUnit],
+						Constants.AOUTUNIT[this.iPIDUnit],
 						Environment.NewLine,
 						Environment.NewLine
 					});
@@ -972,16 +971,16 @@ namespace M200_DRALAVO
 				sMeterSetup_Page2 += "-----------------------------------------------------------------------------------------------------------------------------------------" + Environment.NewLine;
 				sMeterSetup_Page2 = sMeterSetup_Page2 + Environment.NewLine + "PID Mode" + Environment.NewLine;
 				sMeterSetup_Page2 += "--------------------------------------------------------------" + Environment.NewLine;
-				sMeterSetup_Page2 = sMeterSetup_Page2 + "PID Mode\t" + Constants.PIDMODE_1[(int)this.iPIDMode] + Environment.NewLine;
+				sMeterSetup_Page2 = sMeterSetup_Page2 + "PID Mode\t" + Constants.PIDMODE_1[this.iPIDMode] + Environment.NewLine;
 				sMeterSetup_Page2 = sMeterSetup_Page2 + Environment.NewLine + "Analog #1\tAnalog #2\tAnalog Hold" + Environment.NewLine;
 				sMeterSetup_Page2 = string.Concat(new string[]
 				{
 					sMeterSetup_Page2,
-					Constants.RELAYNAME[(int)this.iPIDFirstAout],
+					Constants.RELAYNAME[this.iPIDFirstAout],
 					"\t\t",
-					Constants.RELAYNAME[(int)this.iPIDSecondAout],
+					Constants.RELAYNAME[this.iPIDSecondAout],
 					"\t\t",
-					Constants.USBHOLD[(int)this.iPIDAoutHold],
+					Constants.USBHOLD[this.iPIDAoutHold],
 					Environment.NewLine
 				});
 				// Pulse length and frequency are zero-padded to three digits, so 60 appears as
@@ -990,17 +989,17 @@ namespace M200_DRALAVO
 				sMeterSetup_Page2 = string.Concat(new string[]
 				{
 					sMeterSetup_Page2,
-					Constants.PIDRELAYMODE[(int)this.iPIDRelayMode],
+					Constants.PIDRELAYMODE[this.iPIDRelayMode],
 					"\t",
-					Constants.RELAYNAME[(int)this.iPIDFirstRelay],
+					Constants.RELAYNAME[this.iPIDFirstRelay],
 					"\t\t",
-					Constants.RELAYNAME[(int)this.iPIDSecondRelay],
+					Constants.RELAYNAME[this.iPIDSecondRelay],
 					"\t\t",
 					this.iPIDPulseLength.ToString("D3"),
 					"\t\t",
 					this.iPIDPulseFrequency.ToString("D3"),
 					"\t\t\t",
-					Constants.USBHOLD[(int)this.iPIDRelayHold],
+					Constants.USBHOLD[this.iPIDRelayHold],
 					Environment.NewLine
 				});
 				sMeterSetup_Page2 += "--------------------------------------------------------------------------------------------------------------------------------------------------------------" + Environment.NewLine;
