@@ -124,15 +124,15 @@ namespace M200_DRALAVO
 			
 			if (m_deviceManager.IsM200_1CH || m_deviceManager.IsM200_2CH)
 			{
-				if (iSensorType == 0x0B)
+				if (iSensorType == (byte) SensorTypes.ORP)
 				{
 					iReturn = 5;
 				}
-				else if (iSensorType == 0x0D)
+				else if (iSensorType == (byte) SensorTypes.pHpNa)
 				{
 					iReturn = 7;
 				}
-				else if (iSensorType == 5)
+				else if (iSensorType == (byte) SensorTypes.O3)
 				{
 					iReturn = 8;
 				}
@@ -170,15 +170,15 @@ namespace M200_DRALAVO
 			{
 				if (index == 5)
 				{
-					iReturn = 0x0B;
+					iReturn = (byte) SensorTypes.ORP;
 				}
 				else if (index == 7)
 				{
-					iReturn = 0x0D;
+					iReturn = (byte) SensorTypes.pHpNa;
 				}
 				else if (index == 8)
 				{
-					iReturn = 0x05;
+					iReturn = (byte) SensorTypes.O3;
 				}
 				else
 				{
@@ -268,12 +268,12 @@ namespace M200_DRALAVO
 			{
 				string s = setpointId.ToString();
 
-				foreach (Object obj in cb.Items)
+				foreach (Object item in cb.Items)
 				{
-					if (obj.ToString().Contains(s))
+					if (item.ToString().Contains(s))
 					{
 						//return the found index
-						return cb.Items.IndexOf(obj);
+						return cb.Items.IndexOf(item);
 					}
 				}
 			}
