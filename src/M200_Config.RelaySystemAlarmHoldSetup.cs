@@ -509,19 +509,19 @@ namespace M200_DRALAVO
 			TextBox textBox = (TextBox)sender;
 			if (!string.IsNullOrEmpty(textBox.Text) && !(textBox.Text == "-"))
 			{
-				float num = 0f;
-				string text = textBox.Text;
+				float enteredValue = 0f;
+				string enteredText = textBox.Text;
 				try
 				{
-					num = System.Convert.ToSingle(textBox.Text);
+					enteredValue = System.Convert.ToSingle(textBox.Text);
 				}
 				catch (System.FormatException)
 				{
 					// Unparsable text becomes -1, which falls outside the 0-based range, so it is
 					// reported as out of range instead of throwing.
-					num = -1f;
+					enteredValue = -1f;
 				}
-				if (this.isDoubleOutSection(0.0, 99999.0, num))
+				if (this.isDoubleOutSection(0.0, 99999.0, enteredValue))
 				{
 					// With a device attached, the field reverts to the last accepted value.
 					// Without one, it keeps the typed text and only the message is shown.
@@ -531,7 +531,7 @@ namespace M200_DRALAVO
 					}
 					else
 					{
-						textBox.Text = text;
+						textBox.Text = enteredText;
 					}
 					this.ShowM200InputErrorMsgDlg(Resources.InputRangeMsg + Resources.ZeroTo99999);
 				}
@@ -542,17 +542,17 @@ namespace M200_DRALAVO
 			TextBox textBox = (TextBox)sender;
 			if (!string.IsNullOrEmpty(textBox.Text) && !(textBox.Text == "-"))
 			{
-				float num = 0f;
-				string text = textBox.Text;
+				float enteredValue = 0f;
+				string enteredText = textBox.Text;
 				try
 				{
-					num = System.Convert.ToSingle(textBox.Text);
+					enteredValue = System.Convert.ToSingle(textBox.Text);
 				}
 				catch (System.FormatException)
 				{
-					num = -1f;
+					enteredValue = -1f;
 				}
-				if (this.isDoubleOutSection(0.0, 9999.0, num))
+				if (this.isDoubleOutSection(0.0, 9999.0, enteredValue))
 				{
 					if (m_deviceManager.IsDeviceDetected)
 					{
@@ -560,7 +560,7 @@ namespace M200_DRALAVO
 					}
 					else
 					{
-						textBox.Text = text;
+						textBox.Text = enteredText;
 					}
 					this.ShowM200InputErrorMsgDlg(Resources.ZeroTo9999);
 				}
@@ -570,7 +570,7 @@ namespace M200_DRALAVO
 					// The clean time may not exceed the interval converted to seconds. For
 					// example, an interval of 0.5 allows at most 1800. The check is skipped when
 					// the interval text does not parse.
-					if (float.TryParse(cleanint.Text, out interval) && num > interval * 3600f)
+					if (float.TryParse(cleanint.Text, out interval) && enteredValue > interval * 3600f)
 					{
 						if (m_deviceManager.IsDeviceDetected)
 						{
@@ -578,7 +578,7 @@ namespace M200_DRALAVO
 						}
 						else
 						{
-							textBox.Text = text;
+							textBox.Text = enteredText;
 						}
 						this.ShowM200InputErrorMsgDlg(Resources.CleanTimeExceedIntervalMsg);
 					}
@@ -604,7 +604,7 @@ namespace M200_DRALAVO
 					// If the alarm relay was unassigned (0) or was the relay now taken for
 					// cleaning, it drops back to "none". Otherwise it is set to the first
 					// remaining relay entry, not the relay it had before.
-					if (iAlarmRelay == 0 || cleanrelay.SelectedIndex == (int)iAlarmRelay)
+					if (iAlarmRelay == 0 || cleanrelay.SelectedIndex == iAlarmRelay)
 					{
 						alarmrelay.SelectedIndex = 0;
 						iAlarmRelay = 0;
@@ -724,31 +724,31 @@ namespace M200_DRALAVO
 				{
 					alarmrelay.Items.Clear();
 					alarmrelay.Items.AddRange(Constants.RELAYS);
-					alarmrelay.SelectedIndex = (int)iAlarmRelay;
+					alarmrelay.SelectedIndex = iAlarmRelay;
 					sp1r.Items.Clear();
 					sp1r.Items.AddRange(Constants.RELAYS);
-					sp1r.SelectedIndex = (int)iSpRelay[0];
+					sp1r.SelectedIndex = iSpRelay[0];
 					sp2r.Items.Clear();
 					sp2r.Items.AddRange(Constants.RELAYS);
-					sp2r.SelectedIndex = (int)iSpRelay[1];
+					sp2r.SelectedIndex = iSpRelay[1];
 					sp3r.Items.Clear();
 					sp3r.Items.AddRange(Constants.RELAYS);
-					sp3r.SelectedIndex = (int)iSpRelay[2];
+					sp3r.SelectedIndex = iSpRelay[2];
 					sp4r.Items.Clear();
 					sp4r.Items.AddRange(Constants.RELAYS);
-					sp4r.SelectedIndex = (int)iSpRelay[3];
+					sp4r.SelectedIndex = iSpRelay[3];
 					sp5r.Items.Clear();
 					sp5r.Items.AddRange(Constants.RELAYS);
-					sp5r.SelectedIndex = (int)iSpRelay[4];
+					sp5r.SelectedIndex = iSpRelay[4];
 					sp6r.Items.Clear();
 					sp6r.Items.AddRange(Constants.RELAYS);
-					sp6r.SelectedIndex = (int)iSpRelay[5];
+					sp6r.SelectedIndex = iSpRelay[5];
 					sp7r.Items.Clear();
 					sp7r.Items.AddRange(Constants.RELAYS);
-					sp7r.SelectedIndex = (int)iSpRelay[6];
+					sp7r.SelectedIndex = iSpRelay[6];
 					sp8r.Items.Clear();
 					sp8r.Items.AddRange(Constants.RELAYS);
-					sp8r.SelectedIndex = (int)iSpRelay[7];
+					sp8r.SelectedIndex = iSpRelay[7];
 					return;
 				}
 			}
@@ -839,44 +839,44 @@ namespace M200_DRALAVO
 				WriteString = WriteString.Replace("DegC", "  °C");
 				WriteString = WriteString.Replace("DegF", "  °F");
 				int startIndex = 0;
-				string[] array = WriteString.Split(new char[]
+				string[] tokens = WriteString.Split(new char[]
 				{
 					' '
 				});
-				string[] array2 = new string[2];
+				string[] measureParts = new string[2];
 				// startIndex is advanced by each call, so the four calls must stay in A, a, B, b
 				// order.
-				FindValidMeasureString(array, ref startIndex, ref array2);
-				LMeasure_A.Text = string.Concat(array2);
-				FindValidMeasureString(array, ref startIndex, ref array2);
-				LMeasure__a.Text = string.Concat(array2);
-				FindValidMeasureString(array, ref startIndex, ref array2);
-				LMeasure_B.Text = string.Concat(array2);
-				FindValidMeasureString(array, ref startIndex, ref array2);
-				LMeasure__b.Text = string.Concat(array2);
+				FindValidMeasureString(tokens, ref startIndex, ref measureParts);
+				LMeasure_A.Text = string.Concat(measureParts);
+				FindValidMeasureString(tokens, ref startIndex, ref measureParts);
+				LMeasure__a.Text = string.Concat(measureParts);
+				FindValidMeasureString(tokens, ref startIndex, ref measureParts);
+				LMeasure_B.Text = string.Concat(measureParts);
+				FindValidMeasureString(tokens, ref startIndex, ref measureParts);
+				LMeasure__b.Text = string.Concat(measureParts);
 			}
 			this.DisplaySetpointSetup();
 			msp1sig.Text = Constants.SPSIGNAL[sp1sig.SelectedIndex];
 			msp2sig.Text = Constants.SPSIGNAL[sp2sig.SelectedIndex];
 			msp3sig.Text = Constants.SPSIGNAL[sp3sig.SelectedIndex];
 			msp4sig.Text = Constants.SPSIGNAL[sp4sig.SelectedIndex];
-			msp1type.Text = Constants.SPTYPE[(int)iSpType[0]];
-			msp2type.Text = Constants.SPTYPE[(int)iSpType[1]];
-			msp3type.Text = Constants.SPTYPE[(int)iSpType[2]];
-			msp4type.Text = Constants.SPTYPE[(int)iSpType[3]];
-			sp1status.Text = Constants.SPSTATUS[(int)bSp1Status];
-			sp2status.Text = Constants.SPSTATUS[(int)bSp2Status];
-			sp3status.Text = Constants.SPSTATUS[(int)bSp3Status];
-			sp4status.Text = Constants.SPSTATUS[(int)bSp4Status];
-			msp1relay.Text = Constants.SPRELAY[(int)iSpRelay[0]];
-			msp2relay.Text = Constants.SPRELAY[(int)iSpRelay[1]];
-			msp3relay.Text = Constants.SPRELAY[(int)iSpRelay[2]];
-			msp4relay.Text = Constants.SPRELAY[(int)iSpRelay[3]];
+			msp1type.Text = Constants.SPTYPE[iSpType[0]];
+			msp2type.Text = Constants.SPTYPE[iSpType[1]];
+			msp3type.Text = Constants.SPTYPE[iSpType[2]];
+			msp4type.Text = Constants.SPTYPE[iSpType[3]];
+			sp1status.Text = Constants.SPSTATUS[bSp1Status];
+			sp2status.Text = Constants.SPSTATUS[bSp2Status];
+			sp3status.Text = Constants.SPSTATUS[bSp3Status];
+			sp4status.Text = Constants.SPSTATUS[bSp4Status];
+			msp1relay.Text = Constants.SPRELAY[iSpRelay[0]];
+			msp2relay.Text = Constants.SPRELAY[iSpRelay[1]];
+			msp3relay.Text = Constants.SPRELAY[iSpRelay[2]];
+			msp4relay.Text = Constants.SPRELAY[iSpRelay[3]];
 			// Relay numbers are 1-based, and 0 means unassigned, so the status array is indexed
 			// with relay-1 and an unassigned relay shows blank.
 			if (iSpRelay[0] != 0)
 			{
-				msp1rs.Text = bRelayStatus[(int)iSpRelay[0] - 1].ToString();
+				msp1rs.Text = bRelayStatus[iSpRelay[0] - 1].ToString();
 			}
 			else
 			{
@@ -884,7 +884,7 @@ namespace M200_DRALAVO
 			}
 			if (iSpRelay[1] != 0)
 			{
-				msp2rs.Text = bRelayStatus[(int)iSpRelay[1] - 1].ToString();
+				msp2rs.Text = bRelayStatus[iSpRelay[1] - 1].ToString();
 			}
 			else
 			{
@@ -892,7 +892,7 @@ namespace M200_DRALAVO
 			}
 			if (iSpRelay[2] != 0)
 			{
-				msp3rs.Text = bRelayStatus[(int)iSpRelay[2] - 1].ToString();
+				msp3rs.Text = bRelayStatus[iSpRelay[2] - 1].ToString();
 			}
 			else
 			{
@@ -900,7 +900,7 @@ namespace M200_DRALAVO
 			}
 			if (iSpRelay[3] != 0)
 			{
-				msp4rs.Text = bRelayStatus[(int)iSpRelay[3] - 1].ToString();
+				msp4rs.Text = bRelayStatus[iSpRelay[3] - 1].ToString();
 			}
 			else
 			{
@@ -910,17 +910,17 @@ namespace M200_DRALAVO
 			// single-channel units they are blanked.
 			if (m_deviceManager.IsM200_2CH)
 			{
-				sp5status.Text = Constants.SPSTATUS[(int)bSp5Status];
-				sp6status.Text = Constants.SPSTATUS[(int)bSp6Status];
+				sp5status.Text = Constants.SPSTATUS[bSp5Status];
+				sp6status.Text = Constants.SPSTATUS[bSp6Status];
 				msp5sig.Text = Constants.SPSIGNAL[sp5sig.SelectedIndex];
 				msp6sig.Text = Constants.SPSIGNAL[sp6sig.SelectedIndex];
-				msp5type.Text = Constants.SPTYPE[(int)iSpType[4]];
-				msp6type.Text = Constants.SPTYPE[(int)iSpType[5]];
-				msp5relay.Text = Constants.SPRELAY[(int)iSpRelay[4]];
-				msp6relay.Text = Constants.SPRELAY[(int)iSpRelay[5]];
+				msp5type.Text = Constants.SPTYPE[iSpType[4]];
+				msp6type.Text = Constants.SPTYPE[iSpType[5]];
+				msp5relay.Text = Constants.SPRELAY[iSpRelay[4]];
+				msp6relay.Text = Constants.SPRELAY[iSpRelay[5]];
 				if (iSpRelay[4] != 0)
 				{
-					msp5rs.Text = bRelayStatus[(int)iSpRelay[4] - 1].ToString();
+					msp5rs.Text = bRelayStatus[iSpRelay[4] - 1].ToString();
 				}
 				else
 				{
@@ -928,7 +928,7 @@ namespace M200_DRALAVO
 				}
 				if (iSpRelay[5] != 0)
 				{
-					msp6rs.Text = bRelayStatus[(int)iSpRelay[5] - 1].ToString();
+					msp6rs.Text = bRelayStatus[iSpRelay[5] - 1].ToString();
 				}
 				else
 				{
