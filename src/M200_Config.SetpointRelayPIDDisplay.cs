@@ -620,91 +620,91 @@ namespace M200_DRALAVO
             sCommand = "G1100";
             // The return flag is overwritten and never checked for byte reads. Data is copied
             // whether or not the read succeeded.
-            bool flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bool bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
             iSpSignal[0] = m200Struct.Data;
             sCommand = "G1101";
-            flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
             iSpSignal[1] = m200Struct.Data;
             sCommand = "G1102";
-            flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
             iSpSignal[2] = m200Struct.Data;
             sCommand = "G1103";
-            flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
             iSpSignal[3] = m200Struct.Data;
 
             // set point type
             m200Struct.Max = 7;
             sCommand = "G1200";
-            flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
             iSpType[0] = m200Struct.Data;
             sCommand = "G1201";
-            flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
             iSpType[1] = m200Struct.Data;
             sCommand = "G1202";
-            flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
             iSpType[2] = m200Struct.Data;
             sCommand = "G1203";
-            flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
             iSpType[3] = m200Struct.Data;
 
             // set point relay
             m200Struct.Max = relay_last_bit;
             sCommand = "G1300";
-            flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
             iSpRelay[0] = m200Struct.Data;
             sCommand = "G1301";
-            flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
             iSpRelay[1] = m200Struct.Data;
             sCommand = "G1302";
-            flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
             iSpRelay[2] = m200Struct.Data;
             sCommand = "G1303";
-            flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
             iSpRelay[3] = m200Struct.Data;
 
             // Get setpoint actual status
             m200Struct.Max = 1;
             sCommand = "G4E00";
-            flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
             bSp1Status = m200Struct.Data;
             sCommand = "G4E01";
-            flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
             bSp2Status = m200Struct.Data;
             sCommand = "G4E02";
-            flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
             bSp3Status = m200Struct.Data;
             sCommand = "G4E03";
-            flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
             bSp4Status = m200Struct.Data;
 
             // get current real relay status
             sCommand = "G4C00";
-            flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
             bRelayStatus[0] = m200Struct.Data;
             sCommand = "G4C01";
-            flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
             bRelayStatus[1] = m200Struct.Data;
             sCommand = "G4C02";
-            flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
             bRelayStatus[2] = m200Struct.Data;
             sCommand = "G4C03";
-            flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
             bRelayStatus[3] = m200Struct.Data;
 
             // get Aout signal
             m200Struct.Max = setpoint_max_signal;
             sCommand = "G1A00";
-            flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
             this.iAoutSignal[0] = m200Struct.Data;
             sCommand = "G1A01";
-            flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
             iAoutSignal[1] = m200Struct.Data;
 
             // get current mA
             sCommand = "G4D00";
             // Analog current is parsed only when the read succeeds. A failed read shows as 0 mA.
-            flag = GetCommandRun(sCommand, ref sResponse, ref nDevice);
-            if (flag == true)
+            bSuccess = GetCommandRun(sCommand, ref sResponse, ref nDevice);
+            if (bSuccess == true)
             {
                 dA1Current = Utils.ConvertCommunicationStringToDouble(sResponse);
             }
@@ -714,8 +714,8 @@ namespace M200_DRALAVO
             }
 
             sCommand = "G4D01";
-            flag = GetCommandRun(sCommand, ref sResponse, ref nDevice);
-            if (flag == true)
+            bSuccess = GetCommandRun(sCommand, ref sResponse, ref nDevice);
+            if (bSuccess == true)
             {
                 dA2Current = Utils.ConvertCommunicationStringToDouble(sResponse);
             }
@@ -730,54 +730,54 @@ namespace M200_DRALAVO
                 // ============ 第二個sensor啊...
                 m200Struct.Max = setpoint_max_signal;
                 sCommand = "G1104";
-                flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
                 iSpSignal[4] = m200Struct.Data;
                 sCommand = "G1105";
-                flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
                 iSpSignal[5] = m200Struct.Data;
 
                 m200Struct.Max = 7;
                 sCommand = "G1204";
-                flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
                 iSpType[4] = m200Struct.Data;
                 sCommand = "G1205";
-                flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
                 iSpType[5] = m200Struct.Data;
 
                 m200Struct.Max = relay_last_bit;
                 sCommand = "G1304";
-                flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
                 iSpRelay[4] = m200Struct.Data;
                 sCommand = "G1305";
-                flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
                 iSpRelay[5] = m200Struct.Data;
 
                 m200Struct.Max = 1;
                 sCommand = "G4E04";
-                flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
                 bSp5Status = m200Struct.Data;
                 sCommand = "G4E05";
-                flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
                 bSp6Status = m200Struct.Data;
 
                 sCommand = "G4C04";
-                flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
                 bRelayStatus[4] = m200Struct.Data;
                 sCommand = "G4C05";
-                flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
                 bRelayStatus[5] = m200Struct.Data;
 
                 m200Struct.Max = setpoint_max_signal;
                 sCommand = "G1A02";
-                flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
                 this.iAoutSignal[2] = m200Struct.Data;
                 sCommand = "G1A03";
-                flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
                 iAoutSignal[3] = m200Struct.Data;
 
                 sCommand = "G4D02";
-                flag = GetCommandRun(sCommand, ref sResponse, ref nDevice);
-                if (flag == true)
+                bSuccess = GetCommandRun(sCommand, ref sResponse, ref nDevice);
+                if (bSuccess == true)
                 {
                     dA3Current = Utils.ConvertCommunicationStringToDouble(sResponse);
                 }
@@ -787,8 +787,8 @@ namespace M200_DRALAVO
                 }
 
                 sCommand = "G4D03";
-                flag = GetCommandRun(sCommand, ref sResponse, ref nDevice);
-                if (flag == true)
+                bSuccess = GetCommandRun(sCommand, ref sResponse, ref nDevice);
+                if (bSuccess == true)
                 {
                     dA4Current = Utils.ConvertCommunicationStringToDouble(sResponse);
                 }
@@ -806,34 +806,34 @@ namespace M200_DRALAVO
 
                 sCommand = "G1106";
                 m200Struct.Max = setpoint_max_signal;
-                flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
                 iSpSignal[6] = m200Struct.Data;
                 sCommand = "G1107";
-                flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
                 iSpSignal[7] = m200Struct.Data;
 
                 m200Struct.Max = 7;
                 sCommand = "G1206";
-                flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
                 iSpType[6] = m200Struct.Data;
                 sCommand = "G1207";
-                flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
                 iSpType[7] = m200Struct.Data;
 
                 m200Struct.Max = relay_last_bit;
                 sCommand = "G1306";
-                flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
                 iSpRelay[6] = m200Struct.Data;
                 sCommand = "G1307";
-                flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
                 iSpRelay[7] = m200Struct.Data;
 
                 m200Struct.Max = 1;
                 sCommand = "G4E06";
-                flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
                 bSp7Status = m200Struct.Data;
                 sCommand = "G4E07";
-                flag = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
                 bSp8Status = m200Struct.Data;
             }
         } // end of BWGetMeterStatus
