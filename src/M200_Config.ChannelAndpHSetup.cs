@@ -17,11 +17,11 @@ namespace M200_DRALAVO
         private void GetSensorTypeFromMeter(string cmd, ref byte counter)
         {
             string result = string.Empty;
-            bool flag = GetCommandRun(cmd, ref result, ref counter);
-            int num = -1;
-            int num2 = -1;
-            int num3 = -1;
-            if (flag)
+            bool readOk = GetCommandRun(cmd, ref result, ref counter);
+            int sensorType = -1;
+            int manualType = -1;
+            int autoFlag = -1;
+            if (readOk)
             {
                 try
                 {
@@ -30,75 +30,75 @@ namespace M200_DRALAVO
                     // iSensorTypeAutoFlag stay -1.
                     if (result.Length == 8)
                     {
-                        num = Convert.ToByte(result.Substring(6, 2));
+                        sensorType = Convert.ToByte(result.Substring(6, 2));
                         // The byte conversion can never yield a negative value, so in practice
                         // this only rejects types above 13; the throw sends the reply to the
                         // catch, which zeroes all three values.
-                        if (num < 0 || num > 13)
+                        if (sensorType < 0 || sensorType > 13)
                         {
                             throw new Exception();
                         }
                     }
                     else if (result.Length == 9)
                     {
-                        num2 = Convert.ToByte(result.Substring(6, 2));
-                        if (num2 < 0 || num2 > 13)
+                        manualType = Convert.ToByte(result.Substring(6, 2));
+                        if (manualType < 0 || manualType > 13)
                         {
                             throw new Exception();
                         }
-                        num3 = Convert.ToByte(result.Substring(8, 1));
+                        autoFlag = Convert.ToByte(result.Substring(8, 1));
                         // An out-of-range flag is treated as manual (0) instead of rejecting the
-                        // whole reply, so the stored type in num2 is still kept.
-                        if (num3 < 0 || num3 > 1)
+                        // whole reply, so the stored type in manualType is still kept.
+                        if (autoFlag < 0 || autoFlag > 1)
                         {
-                            num3 = 0;
+                            autoFlag = 0;
                         }
                         // When the auto flag is set, the effective type is forced to 6, the same
                         // value CheckChannelSetupData treats as auto. The stored manual type is
                         // kept separately in iSensorTypeNew.
-                        if (num3 == 1)
+                        if (autoFlag == 1)
                         {
-                            num = 6;
+                            sensorType = (int)SensorTypes.Auto;
                         }
                         else
                         {
-                            num = num2;
+                            sensorType = manualType;
                         }
                     }
                     else
                     {
-                        num = 0;
-                        num2 = 0;
-                        num3 = 0;
+                        sensorType = 0;
+                        manualType = 0;
+                        autoFlag = 0;
                     }
                 }
                 catch (Exception)
                 {
-                    num = 0;
-                    num2 = 0;
-                    num3 = 0;
+                    sensorType = 0;
+                    manualType = 0;
+                    autoFlag = 0;
                 }
             }
             else
             {
-                num = 0;
-                num2 = 0;
-                num3 = 0;
+                sensorType = 0;
+                manualType = 0;
+                autoFlag = 0;
             }
-            // Writes the results only after every path above has set num, num2 and num3. A failed
+            // Writes the results only after every path above has set all three values. A failed
             // read therefore overwrites the previous values with zeros instead of leaving them
             // unchanged.
             if (cmd.Contains("00"))
             {
-                iSensorType[0] = num;
-                iSensorTypeNew[0] = num2;
-                iSensorTypeAutoFlag[0] = num3;
+                iSensorType[0] = sensorType;
+                iSensorTypeNew[0] = manualType;
+                iSensorTypeAutoFlag[0] = autoFlag;
             }
             else
             {
-                iSensorType[1] = num;
-                iSensorTypeNew[1] = num2;
-                iSensorTypeAutoFlag[1] = num3;
+                iSensorType[1] = sensorType;
+                iSensorTypeNew[1] = manualType;
+                iSensorTypeAutoFlag[1] = autoFlag;
             }
         }
 
@@ -154,7 +154,7 @@ namespace M200_DRALAVO
             // Type 6 is the auto selection. In that case iSensorTypeNew is deliberately left
             // untouched, so the manual type last read from the device is sent back with auto flag
             // 1.
-            if (iSensorType[0] == 6)
+            if (iSensorType[0] == (int)SensorTypes.Auto)
             {
                 iSensorTypeAutoFlag[0] = 1;
             }
@@ -248,7 +248,7 @@ namespace M200_DRALAVO
             if (m_deviceManager.IsM200_2CH)
             {
                 iSensorType[1] = GetSensorTypeFromChannelIndex((sbyte)sensorTypeCHB.SelectedIndex);
-                if (iSensorType[1] == 6)
+                if (iSensorType[1] == (int)SensorTypes.Auto)
                 {
                     iSensorTypeAutoFlag[1] = 1;
                 }
@@ -337,8 +337,7 @@ namespace M200_DRALAVO
         /// </summary>
         private void UpdateCHAControlsStatusAndContents()
         {
-            M200_DRALAVO.Data.SensorTypes sensorTypes = channelASensorType;
-            switch (sensorTypes)
+            switch (channelASensorType)
             {
                 case M200_DRALAVO.Data.SensorTypes.pHORP:
                     ch1ip.Enabled = true;
@@ -584,8 +583,7 @@ namespace M200_DRALAVO
         /// </summary>
         private void UpdateCHBControlsStatusAndContents()
         {
-            M200_DRALAVO.Data.SensorTypes sensorTypes = channelBSensorType;
-            switch (sensorTypes)
+            switch (channelBSensorType)
             {
                 case M200_DRALAVO.Data.SensorTypes.pHORP:
                     ch2ip.Enabled = true;
