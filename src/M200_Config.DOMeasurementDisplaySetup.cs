@@ -349,7 +349,7 @@ namespace M200_DRALAVO
 
             //--------------------------------------------------
             bLoadingAndSending = true;
-            button_MeasSend.BackColor = Color.FromArgb((int)(Convert.ToByte(192)), (int)(Convert.ToByte(255)), (int)(Convert.ToByte(192)));
+            button_MeasSend.BackColor = Color.FromArgb(Convert.ToByte(192), Convert.ToByte(255), Convert.ToByte(192));
             this.Update();
             // The control values are read into the arrays here, on the UI thread, before the
             // worker starts. The background send then only uses the stored arrays.
@@ -383,7 +383,7 @@ namespace M200_DRALAVO
 
             //--------------------------------------------------
             bLoadingAndSending = true;
-            button_MeasGet.BackColor = Color.FromArgb((int)(Convert.ToByte(192)), (int)(Convert.ToByte(255)), (int)(Convert.ToByte(192)));
+            button_MeasGet.BackColor = Color.FromArgb(Convert.ToByte(192), Convert.ToByte(255), Convert.ToByte(192));
             // The controls are cleared first, so fields the device fails to return stay visibly
             // empty rather than showing stale values.
             ClearMeasurementControl();
@@ -417,7 +417,7 @@ namespace M200_DRALAVO
 
             // Sensor type 6 is flagged for automatic handling, and iSensorTypeNew is left as it
             // was. Every other type is copied straight into iSensorTypeNew.
-            if (iSensorType[0] == 6)  // 7421-006 pH-EMF-Sensor -M
+            if (iSensorType[0] == (int)SensorTypes.Auto)  // 7421-006 pH-EMF-Sensor -M
             {
                 iSensorTypeAutoFlag[0] = 1;
             }
@@ -440,7 +440,7 @@ namespace M200_DRALAVO
                 }
                 iSensorType[1] = GetSensorTypeFromChannelIndex((sbyte)sensorTypeCHB.SelectedIndex);
 
-                if (iSensorType[1] == 6)  // 7421-006 pH-EMF-Sensor -M
+                if (iSensorType[1] == (int)SensorTypes.Auto)  // 7421-006 pH-EMF-Sensor -M
                 {
                     iSensorTypeAutoFlag[1] = 1;
                 }
@@ -1008,7 +1008,7 @@ namespace M200_DRALAVO
             // The progress counter advances once per device query: four display fields, two names,
             // the backlight and error display. That gives 8 steps in total, which matches the
             // Maximum of 8 set in button_DispGet_Click.
-            iTemp = (byte)(iTemp + 1);
+            iTemp++;
             BWSendMode.ReportProgress(iTemp);
             if (bRes == true)
             {
@@ -1037,8 +1037,8 @@ namespace M200_DRALAVO
 
             bRes = m_deviceManager.GetParameterNew(sCmd, ref sResValue);
 
-            iTemp = (byte)(iTemp + 1);
-            BWSendMode.ReportProgress((int)iTemp);
+            iTemp++;
+            BWSendMode.ReportProgress(iTemp);
             if (bRes == true)
             {
                 try
@@ -1062,7 +1062,7 @@ namespace M200_DRALAVO
 
             bRes = m_deviceManager.GetParameterNew(sCmd, ref sResValue);
 
-            iTemp = (byte)(iTemp + 1);
+            iTemp++;
             BWSendMode.ReportProgress(iTemp);
             if (bRes == true)
             {
@@ -1089,7 +1089,7 @@ namespace M200_DRALAVO
 
             bRes = m_deviceManager.GetParameterNew(sCmd, ref sResValue);
 
-            iTemp = (byte)(iTemp + 1);
+            iTemp++;
             BWSendMode.ReportProgress(iTemp);
             if (bRes == true)
             {
@@ -1114,8 +1114,8 @@ namespace M200_DRALAVO
 
             bRes = m_deviceManager.GetParameterNew(sCmd, ref sResValue);
 
-            iTemp = (byte)(iTemp + 1);
-            BWSendMode.ReportProgress((int)iTemp);
+            iTemp++;
+            BWSendMode.ReportProgress(iTemp);
             // The length test of 15 is 6 prefix characters plus 9 name characters. It guarantees
             // that Substring(6, 9) cannot throw, so no try/catch is needed here.
             if (bRes == true && sResValue.Length >= 15)
@@ -1134,8 +1134,8 @@ namespace M200_DRALAVO
 
             bRes = m_deviceManager.GetParameterNew(sCmd, ref sResValue);
 
-            iTemp = (byte)(iTemp + 1);
-            BWSendMode.ReportProgress((int)iTemp);
+            iTemp++;
+            BWSendMode.ReportProgress(iTemp);
             if (bRes == true && sResValue.Length >= 15)
             {
                 sName_1 = sResValue.Substring(6, 9);
@@ -1152,7 +1152,7 @@ namespace M200_DRALAVO
 
             bRes = m_deviceManager.GetParameterNew(sCmd, ref sResValue);
 
-            iTemp = (byte)(iTemp + 1);
+            iTemp++;
             BWSendMode.ReportProgress(iTemp);
             if (bRes == true)
             {
@@ -1177,8 +1177,8 @@ namespace M200_DRALAVO
 
             bRes = m_deviceManager.GetParameterNew(sCmd, ref sResValue);
 
-            iTemp = (byte)(iTemp + 1);
-            BWSendMode.ReportProgress((int)iTemp);
+            iTemp++;
+            BWSendMode.ReportProgress(iTemp);
             if (bRes == true)
             {
                 try
@@ -1209,7 +1209,7 @@ namespace M200_DRALAVO
                 return;
             //--------------------------------------------------
             bLoadingAndSending = true;
-            button_DispSend.BackColor = Color.FromArgb((int)(Convert.ToByte(192)), (int)(Convert.ToByte(255)), (int)(Convert.ToByte(192)));
+            button_DispSend.BackColor = Color.FromArgb(Convert.ToByte(192), Convert.ToByte(255), Convert.ToByte(192));
             this.Update();
             CheckDisplaySetupData();
             //--------------------------------------------------
@@ -1233,7 +1233,7 @@ namespace M200_DRALAVO
                 return;
 
             //--------------------------------------------------
-            button_DispGet.BackColor = Color.FromArgb((int)(Convert.ToByte(192)), (int)(Convert.ToByte(255)), (int)(Convert.ToByte(192)));
+            button_DispGet.BackColor = Color.FromArgb(Convert.ToByte(192), Convert.ToByte(255), Convert.ToByte(192));
             bLoadingAndSending = true;
             ClearDisplayControl();
             //--------------------------------------------------
@@ -1380,7 +1380,7 @@ namespace M200_DRALAVO
 
             //--------------------------------------------------
             bLoadingAndSending = true;
-            aoutsend.BackColor = Color.FromArgb((int)(Convert.ToByte(192)), (int)(Convert.ToByte(255)), (int)(Convert.ToByte(192)));
+            aoutsend.BackColor = Color.FromArgb(Convert.ToByte(192), Convert.ToByte(255), Convert.ToByte(192));
             this.Update();
             CheckAnalogSetupData();
             //--------------------------------------------------
@@ -1414,7 +1414,7 @@ namespace M200_DRALAVO
                 return;
 
             //--------------------------------------------------
-            aoutget.BackColor = Color.FromArgb((int)(Convert.ToByte(192)), (int)(Convert.ToByte(255)), (int)(Convert.ToByte(192)));
+            aoutget.BackColor = Color.FromArgb(Convert.ToByte(192), Convert.ToByte(255), Convert.ToByte(192));
             bLoadingAndSending = true;
             // Both the first and the second pair of analog output controls are cleared before
             // loading.
