@@ -28,22 +28,22 @@ namespace M200_DRALAVO
 					RangeFlow = 3;
 					break;
 				case 1:
-					RangeFlow = (byte)Constants.bFlowRange[frange];
+					RangeFlow = Constants.bFlowRange[frange];
 					break;
 				case 2:
 					RangeFlow = 3;
 					break;
 				case 3:
-					RangeFlow = (byte)Constants.bFlowRange[frange];;
+					RangeFlow = Constants.bFlowRange[frange];;
 					break;
 				case 4:
 					RangeFlow = 3;
 					break;
 				case 5:
-					RangeFlow = (byte)Constants.bFlowRange[frange];
+					RangeFlow = Constants.bFlowRange[frange];
 					break;
 				case 6:
-					RangeFlow = (byte)Constants.bFlowRange[frange];
+					RangeFlow = Constants.bFlowRange[frange];
 					break;
 				case 7:
 					RangeFlow = 3;
@@ -727,9 +727,9 @@ namespace M200_DRALAVO
 			}
 
 			if (this.m_deviceManager.IsM200)
-				this.sensorTypeCHA.SelectedIndex = (int)this.GetSensorTypeIndexFromSensorType((byte)this.iSensorType[0]);
+				this.sensorTypeCHA.SelectedIndex = this.GetSensorTypeIndexFromSensorType((byte)this.iSensorType[0]);
 			else
-				this.sensorTypeCHA.SelectedIndex = (int)this.GetSensorTypeIndexFromSensorType((byte)this.iSensorType[0]);
+				this.sensorTypeCHA.SelectedIndex = this.GetSensorTypeIndexFromSensorType((byte)this.iSensorType[0]);
 
 			this.acellm.Text = this.dCellMultiplier[0].ToString("f4");
 			this.atempm.Text = this.dCellTempMultipliter[0].ToString("f4");
@@ -741,9 +741,9 @@ namespace M200_DRALAVO
 			if (this.m_deviceManager.IsM200_2CH)
 			{
 				if (this.m_deviceManager.IsM200_2CH)
-					this.sensorTypeCHB.SelectedIndex = (int)this.GetSensorTypeIndexFromSensorType((byte)this.iSensorType[1]);
+					this.sensorTypeCHB.SelectedIndex = this.GetSensorTypeIndexFromSensorType((byte)this.iSensorType[1]);
 				else
-					this.sensorTypeCHB.SelectedIndex = (int)this.GetSensorTypeIndexFromSensorType((byte)this.iSensorType[1]);
+					this.sensorTypeCHB.SelectedIndex = this.GetSensorTypeIndexFromSensorType((byte)this.iSensorType[1]);
 
 				this.bcellm.Text = this.dCellMultiplier[1].ToString("f4");
 				this.btempm.Text = this.dCellTempMultipliter[1].ToString("f4");
@@ -844,12 +844,12 @@ namespace M200_DRALAVO
 			this.ch1ip.Text = this.dIP[0].ToString("f3");
 			this.ch1stc.Text = this.dSTC[0].ToString("f3");
 			if (this.phDriftCHA.Enabled)
-				this.phDriftCHA.SelectedIndex = (int)this.iPHDrift[0];
+				this.phDriftCHA.SelectedIndex = this.iPHDrift[0];
 			if (this.fcTempCHA.Enabled)
-				this.fcTempCHA.SelectedIndex = (int)this.iPHManualTState[0];
+				this.fcTempCHA.SelectedIndex = this.iPHManualTState[0];
 			this.ch1pht.Text = this.dIPManualTemp[0].ToString("f3");
-			this.calSlope.SelectedIndex = (int)this.iCalInfoSlope;
-			this.calOffset.SelectedIndex = (int)this.iCalInfoOffset;
+			this.calSlope.SelectedIndex = this.iCalInfoSlope;
+			this.calOffset.SelectedIndex = this.iCalInfoOffset;
 
 			if (this.m_deviceManager.IsM200_2CH)
 			{
@@ -858,9 +858,9 @@ namespace M200_DRALAVO
 				this.ch2ip.Text = this.dIP[1].ToString("f3");
 				this.ch2stc.Text = this.dSTC[1].ToString("f3");
 				if (this.phDriftCHB.Enabled)
-					this.phDriftCHB.SelectedIndex = (int)this.iPHDrift[1];
+					this.phDriftCHB.SelectedIndex = this.iPHDrift[1];
 				if (this.fcTempCHB.Enabled)
-					this.fcTempCHB.SelectedIndex = (int)this.iPHManualTState[1];
+					this.fcTempCHB.SelectedIndex = this.iPHManualTState[1];
 				this.ch2pht.Text = this.dIPManualTemp[1].ToString("f3");
 
 			}
@@ -909,12 +909,12 @@ namespace M200_DRALAVO
 			this.ch1humidity.Text = this.dHumidity[0].ToString("f0");
 			this.atm1pressure.Text = this.dAtmPressure[0].ToString("f2");
 			this.a3propressure.Text = this.dProPressure[0].ToString("f2");
-			this.aatmunit.SelectedIndex = (int)this.iAtmUnit[0];
-			this.aprounit.SelectedIndex = (int)this.iProUnit[0];
-			this.chAprocCalPres.SelectedIndex = (int)this.iProcCalPressure[0];
+			this.aatmunit.SelectedIndex = this.iAtmUnit[0];
+			this.aprounit.SelectedIndex = this.iProUnit[0];
+			this.chAprocCalPres.SelectedIndex = this.iProcCalPressure[0];
 			// Oxygen drift is read from the same iPHDrift array as pH drift.
 			if (this.doDriftCHA.Enabled)
-				this.doDriftCHA.SelectedIndex = (int)this.iPHDrift[0];
+				this.doDriftCHA.SelectedIndex = this.iPHDrift[0];
 
 			if (this.m_deviceManager.IsM200_2CH)
 			{
@@ -922,12 +922,12 @@ namespace M200_DRALAVO
 				this.ch2humidity.Text = this.dHumidity[1].ToString("f0");
 				this.b2tmpressure.Text = this.dAtmPressure[1].ToString("f2");
 				this.b4propressure.Text = this.dProPressure[1].ToString("f2");
-				this.batmunit.SelectedIndex = (int)this.iAtmUnit[1];
-				this.bprounit.SelectedIndex = (int)this.iProUnit[1];
+				this.batmunit.SelectedIndex = this.iAtmUnit[1];
+				this.bprounit.SelectedIndex = this.iProUnit[1];
 				if (this.chBprocCalPres.Enabled)
-					this.chBprocCalPres.SelectedIndex = (int)this.iProcCalPressure[1];
+					this.chBprocCalPres.SelectedIndex = this.iProcCalPressure[1];
 				if (this.doDriftCHB.Enabled)
-					this.doDriftCHB.SelectedIndex = (int)this.iPHDrift[1];
+					this.doDriftCHB.SelectedIndex = this.iPHDrift[1];
 			}
 			else
 			{
