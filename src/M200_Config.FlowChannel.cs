@@ -33,19 +33,19 @@ namespace M200_DRALAVO
 
             // Only channels B to D are read here. Slot 0 of each array belongs to channel A.
             sParameter = "G6501"; //Sensor type for channel B
-            bool ok = GetCommandByte(sParameter, ref i, ref FlowData);                
+            GetCommandByte(sParameter, ref i, ref FlowData);                
             iSensorType[1] = FlowData.Data;
 
             sParameter = "G6502"; //Sensor type for channel C
-            ok = GetCommandByte(sParameter, ref i, ref FlowData);                
+            GetCommandByte(sParameter, ref i, ref FlowData);                
             iSensorType[2] = FlowData.Data;
 
             sParameter = "G6503"; //Sensor type for channel D
-            ok = GetCommandByte(sParameter, ref i, ref FlowData);
+            GetCommandByte(sParameter, ref i, ref FlowData);
             iSensorType[3] = FlowData.Data;
 
             sParameter = "G0601"; //Cell Multiplier for channel B
-            ok = m_deviceManager.GetParameterNew(sParameter, ref sValue);
+            bool ok = m_deviceManager.GetParameterNew(sParameter, ref sValue);
             // The counter is advanced before reporting, so each completed read reports the next
             // step number.
             i++;
