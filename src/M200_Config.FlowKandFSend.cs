@@ -724,72 +724,72 @@ namespace M200_DRALAVO
 		{
 			// The list order is fixed. Channel 0 comes first, then channels 1 to 3 when the device
 			// has four channels. Within each channel the order is M, K1, F1 through K6, F6.
-			List<string> list = new List<string>();
+			List<string> commands = new List<string>();
 			// The parameter code has four hex digits. The first two give the parameter, from 76
 			// for M through 82 for F6, stepping by one hex digit per item. The last two give the
 			// channel index, from 00 to 03. For example, "S7A02" is F2 of channel 2.
-			list.Add("S7600=" + this.dFlowType2M[0].ToString("f4", new CultureInfo("en-US", false)) + ";G7600");
-			list.Add("S7700=" + this.dFlowK1[0].ToString("f4", new CultureInfo("en-US", false)) + ";G7700");
-			list.Add("S7800=" + this.dFlowF1[0].ToString("f4", new CultureInfo("en-US", false)) + ";G7800");
-			list.Add("S7900=" + this.dFlowK2[0].ToString("f4", new CultureInfo("en-US", false)) + ";G7900");
-			list.Add("S7A00=" + this.dFlowF2[0].ToString("f4", new CultureInfo("en-US", false)) + ";G7A00");
-			list.Add("S7B00=" + this.dFlowK3[0].ToString("f4", new CultureInfo("en-US", false)) + ";G7B00");
-			list.Add("S7C00=" + this.dFlowF3[0].ToString("f4", new CultureInfo("en-US", false)) + ";G7C00");
-			list.Add("S7D00=" + this.dFlowK4[0].ToString("f4", new CultureInfo("en-US", false)) + ";G7D00");
-			list.Add("S7E00=" + this.dFlowF4[0].ToString("f4", new CultureInfo("en-US", false)) + ";G7E00");
-			list.Add("S7F00=" + this.dFlowK5[0].ToString("f4", new CultureInfo("en-US", false)) + ";G7F00");
-			list.Add("S8000=" + this.dFlowF5[0].ToString("f4", new CultureInfo("en-US", false)) + ";G8000");
-			list.Add("S8100=" + this.dFlowK6[0].ToString("f4", new CultureInfo("en-US", false)) + ";G8100");
-			list.Add("S8200=" + this.dFlowF6[0].ToString("f4", new CultureInfo("en-US", false)) + ";G8200");
+			commands.Add("S7600=" + this.dFlowType2M[0].ToString("f4", new CultureInfo("en-US", false)) + ";G7600");
+			commands.Add("S7700=" + this.dFlowK1[0].ToString("f4", new CultureInfo("en-US", false)) + ";G7700");
+			commands.Add("S7800=" + this.dFlowF1[0].ToString("f4", new CultureInfo("en-US", false)) + ";G7800");
+			commands.Add("S7900=" + this.dFlowK2[0].ToString("f4", new CultureInfo("en-US", false)) + ";G7900");
+			commands.Add("S7A00=" + this.dFlowF2[0].ToString("f4", new CultureInfo("en-US", false)) + ";G7A00");
+			commands.Add("S7B00=" + this.dFlowK3[0].ToString("f4", new CultureInfo("en-US", false)) + ";G7B00");
+			commands.Add("S7C00=" + this.dFlowF3[0].ToString("f4", new CultureInfo("en-US", false)) + ";G7C00");
+			commands.Add("S7D00=" + this.dFlowK4[0].ToString("f4", new CultureInfo("en-US", false)) + ";G7D00");
+			commands.Add("S7E00=" + this.dFlowF4[0].ToString("f4", new CultureInfo("en-US", false)) + ";G7E00");
+			commands.Add("S7F00=" + this.dFlowK5[0].ToString("f4", new CultureInfo("en-US", false)) + ";G7F00");
+			commands.Add("S8000=" + this.dFlowF5[0].ToString("f4", new CultureInfo("en-US", false)) + ";G8000");
+			commands.Add("S8100=" + this.dFlowK6[0].ToString("f4", new CultureInfo("en-US", false)) + ";G8100");
+			commands.Add("S8200=" + this.dFlowF6[0].ToString("f4", new CultureInfo("en-US", false)) + ";G8200");
 			// Commands for channels 1 to 3 are added only on four-channel devices. On other
 			// devices the list holds 13 commands instead of 52.
 			if (this.m_deviceManager.IsM200Flow_4CH)
 			{
 				// The channel digit here must match the array index. If the two get out of step,
 				// one channel's values are written into another channel's parameters.
-				list.Add("S7601=" + this.dFlowType2M[1].ToString("f4", new CultureInfo("en-US", false)) + ";G7601");
-				list.Add("S7701=" + this.dFlowK1[1].ToString("f4", new CultureInfo("en-US", false)) + ";G7701");
-				list.Add("S7801=" + this.dFlowF1[1].ToString("f4", new CultureInfo("en-US", false)) + ";G7801");
-				list.Add("S7901=" + this.dFlowK2[1].ToString("f4", new CultureInfo("en-US", false)) + ";G7901");
-				list.Add("S7A01=" + this.dFlowF2[1].ToString("f4", new CultureInfo("en-US", false)) + ";G7A01");
-				list.Add("S7B01=" + this.dFlowK3[1].ToString("f4", new CultureInfo("en-US", false)) + ";G7B01");
-				list.Add("S7C01=" + this.dFlowF3[1].ToString("f4", new CultureInfo("en-US", false)) + ";G7C01");
-				list.Add("S7D01=" + this.dFlowK4[1].ToString("f4", new CultureInfo("en-US", false)) + ";G7D01");
-				list.Add("S7E01=" + this.dFlowF4[1].ToString("f4", new CultureInfo("en-US", false)) + ";G7E01");
-				list.Add("S7F01=" + this.dFlowK5[1].ToString("f4", new CultureInfo("en-US", false)) + ";G7F01");
-				list.Add("S8001=" + this.dFlowF5[1].ToString("f4", new CultureInfo("en-US", false)) + ";G8001");
-				list.Add("S8101=" + this.dFlowK6[1].ToString("f4", new CultureInfo("en-US", false)) + ";G8101");
-				list.Add("S8201=" + this.dFlowF6[1].ToString("f4", new CultureInfo("en-US", false)) + ";G8201");
-				list.Add("S7602=" + this.dFlowType2M[2].ToString("f4", new CultureInfo("en-US", false)) + ";G7602");
-				list.Add("S7702=" + this.dFlowK1[2].ToString("f4", new CultureInfo("en-US", false)) + ";G7702");
-				list.Add("S7802=" + this.dFlowF1[2].ToString("f4", new CultureInfo("en-US", false)) + ";G7802");
-				list.Add("S7902=" + this.dFlowK2[2].ToString("f4", new CultureInfo("en-US", false)) + ";G7902");
-				list.Add("S7A02=" + this.dFlowF2[2].ToString("f4", new CultureInfo("en-US", false)) + ";G7A02");
-				list.Add("S7B02=" + this.dFlowK3[2].ToString("f4", new CultureInfo("en-US", false)) + ";G7B02");
-				list.Add("S7C02=" + this.dFlowF3[2].ToString("f4", new CultureInfo("en-US", false)) + ";G7C02");
-				list.Add("S7D02=" + this.dFlowK4[2].ToString("f4", new CultureInfo("en-US", false)) + ";G7D02");
-				list.Add("S7E02=" + this.dFlowF4[2].ToString("f4", new CultureInfo("en-US", false)) + ";G7E02");
-				list.Add("S7F02=" + this.dFlowK5[2].ToString("f4", new CultureInfo("en-US", false)) + ";G7F02");
-				list.Add("S8002=" + this.dFlowF5[2].ToString("f4", new CultureInfo("en-US", false)) + ";G8002");
-				list.Add("S8102=" + this.dFlowK6[2].ToString("f4", new CultureInfo("en-US", false)) + ";G8102");
-				list.Add("S8202=" + this.dFlowF6[2].ToString("f4", new CultureInfo("en-US", false)) + ";G8202");
-				list.Add("S7603=" + this.dFlowType2M[3].ToString("f4", new CultureInfo("en-US", false)) + ";G7603");
-				list.Add("S7703=" + this.dFlowK1[3].ToString("f4", new CultureInfo("en-US", false)) + ";G7703");
-				list.Add("S7803=" + this.dFlowF1[3].ToString("f4", new CultureInfo("en-US", false)) + ";G7803");
-				list.Add("S7903=" + this.dFlowK2[3].ToString("f4", new CultureInfo("en-US", false)) + ";G7903");
-				list.Add("S7A03=" + this.dFlowF2[3].ToString("f4", new CultureInfo("en-US", false)) + ";G7A03");
-				list.Add("S7B03=" + this.dFlowK3[3].ToString("f4", new CultureInfo("en-US", false)) + ";G7B03");
-				list.Add("S7C03=" + this.dFlowF3[3].ToString("f4", new CultureInfo("en-US", false)) + ";G7C03");
-				list.Add("S7D03=" + this.dFlowK4[3].ToString("f4", new CultureInfo("en-US", false)) + ";G7D03");
-				list.Add("S7E03=" + this.dFlowF4[3].ToString("f4", new CultureInfo("en-US", false)) + ";G7E03");
-				list.Add("S7F03=" + this.dFlowK5[3].ToString("f4", new CultureInfo("en-US", false)) + ";G7F03");
-				list.Add("S8003=" + this.dFlowF5[3].ToString("f4", new CultureInfo("en-US", false)) + ";G8003");
-				list.Add("S8103=" + this.dFlowK6[3].ToString("f4", new CultureInfo("en-US", false)) + ";G8103");
-				list.Add("S8203=" + this.dFlowF6[3].ToString("f4", new CultureInfo("en-US", false)) + ";G8203");
+				commands.Add("S7601=" + this.dFlowType2M[1].ToString("f4", new CultureInfo("en-US", false)) + ";G7601");
+				commands.Add("S7701=" + this.dFlowK1[1].ToString("f4", new CultureInfo("en-US", false)) + ";G7701");
+				commands.Add("S7801=" + this.dFlowF1[1].ToString("f4", new CultureInfo("en-US", false)) + ";G7801");
+				commands.Add("S7901=" + this.dFlowK2[1].ToString("f4", new CultureInfo("en-US", false)) + ";G7901");
+				commands.Add("S7A01=" + this.dFlowF2[1].ToString("f4", new CultureInfo("en-US", false)) + ";G7A01");
+				commands.Add("S7B01=" + this.dFlowK3[1].ToString("f4", new CultureInfo("en-US", false)) + ";G7B01");
+				commands.Add("S7C01=" + this.dFlowF3[1].ToString("f4", new CultureInfo("en-US", false)) + ";G7C01");
+				commands.Add("S7D01=" + this.dFlowK4[1].ToString("f4", new CultureInfo("en-US", false)) + ";G7D01");
+				commands.Add("S7E01=" + this.dFlowF4[1].ToString("f4", new CultureInfo("en-US", false)) + ";G7E01");
+				commands.Add("S7F01=" + this.dFlowK5[1].ToString("f4", new CultureInfo("en-US", false)) + ";G7F01");
+				commands.Add("S8001=" + this.dFlowF5[1].ToString("f4", new CultureInfo("en-US", false)) + ";G8001");
+				commands.Add("S8101=" + this.dFlowK6[1].ToString("f4", new CultureInfo("en-US", false)) + ";G8101");
+				commands.Add("S8201=" + this.dFlowF6[1].ToString("f4", new CultureInfo("en-US", false)) + ";G8201");
+				commands.Add("S7602=" + this.dFlowType2M[2].ToString("f4", new CultureInfo("en-US", false)) + ";G7602");
+				commands.Add("S7702=" + this.dFlowK1[2].ToString("f4", new CultureInfo("en-US", false)) + ";G7702");
+				commands.Add("S7802=" + this.dFlowF1[2].ToString("f4", new CultureInfo("en-US", false)) + ";G7802");
+				commands.Add("S7902=" + this.dFlowK2[2].ToString("f4", new CultureInfo("en-US", false)) + ";G7902");
+				commands.Add("S7A02=" + this.dFlowF2[2].ToString("f4", new CultureInfo("en-US", false)) + ";G7A02");
+				commands.Add("S7B02=" + this.dFlowK3[2].ToString("f4", new CultureInfo("en-US", false)) + ";G7B02");
+				commands.Add("S7C02=" + this.dFlowF3[2].ToString("f4", new CultureInfo("en-US", false)) + ";G7C02");
+				commands.Add("S7D02=" + this.dFlowK4[2].ToString("f4", new CultureInfo("en-US", false)) + ";G7D02");
+				commands.Add("S7E02=" + this.dFlowF4[2].ToString("f4", new CultureInfo("en-US", false)) + ";G7E02");
+				commands.Add("S7F02=" + this.dFlowK5[2].ToString("f4", new CultureInfo("en-US", false)) + ";G7F02");
+				commands.Add("S8002=" + this.dFlowF5[2].ToString("f4", new CultureInfo("en-US", false)) + ";G8002");
+				commands.Add("S8102=" + this.dFlowK6[2].ToString("f4", new CultureInfo("en-US", false)) + ";G8102");
+				commands.Add("S8202=" + this.dFlowF6[2].ToString("f4", new CultureInfo("en-US", false)) + ";G8202");
+				commands.Add("S7603=" + this.dFlowType2M[3].ToString("f4", new CultureInfo("en-US", false)) + ";G7603");
+				commands.Add("S7703=" + this.dFlowK1[3].ToString("f4", new CultureInfo("en-US", false)) + ";G7703");
+				commands.Add("S7803=" + this.dFlowF1[3].ToString("f4", new CultureInfo("en-US", false)) + ";G7803");
+				commands.Add("S7903=" + this.dFlowK2[3].ToString("f4", new CultureInfo("en-US", false)) + ";G7903");
+				commands.Add("S7A03=" + this.dFlowF2[3].ToString("f4", new CultureInfo("en-US", false)) + ";G7A03");
+				commands.Add("S7B03=" + this.dFlowK3[3].ToString("f4", new CultureInfo("en-US", false)) + ";G7B03");
+				commands.Add("S7C03=" + this.dFlowF3[3].ToString("f4", new CultureInfo("en-US", false)) + ";G7C03");
+				commands.Add("S7D03=" + this.dFlowK4[3].ToString("f4", new CultureInfo("en-US", false)) + ";G7D03");
+				commands.Add("S7E03=" + this.dFlowF4[3].ToString("f4", new CultureInfo("en-US", false)) + ";G7E03");
+				commands.Add("S7F03=" + this.dFlowK5[3].ToString("f4", new CultureInfo("en-US", false)) + ";G7F03");
+				commands.Add("S8003=" + this.dFlowF5[3].ToString("f4", new CultureInfo("en-US", false)) + ";G8003");
+				commands.Add("S8103=" + this.dFlowK6[3].ToString("f4", new CultureInfo("en-US", false)) + ";G8103");
+				commands.Add("S8203=" + this.dFlowF6[3].ToString("f4", new CultureInfo("en-US", false)) + ";G8203");
 			}
 			// The whole list is sent in one call after it has been built. No command is sent if an
 			// exception occurs while the strings are being built.
-			this.SendParameterNew(list);
+			this.SendParameterNew(commands);
 		}
 		
 		/// <summary>
