@@ -309,7 +309,7 @@ namespace M200_DRALAVO
         /// </summary>
         private string[] unit = new string[10] { "u", "m", " ", "K", "M", "n", "k", "Z", "z", "t"};
 
-        private double[] unitValue = new double[10] { 0.000001, 0.001, 1, 1000, 1000000, 1, 1, 1, 1, 1 };
+        private double[] unitValue = new double[10] { M200Parameters.MICRO, M200Parameters.MILLI, 1, M200Parameters.KILLO, M200Parameters.MEGA, 1, 1, 1, 1, 1 };
 
         private byte[] bRelayStatus = new byte[7];
         #endregion
