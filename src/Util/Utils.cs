@@ -123,7 +123,7 @@ namespace M200_DRALAVO.Util
 				tempstring = tempstring.Substring(6, indexOfStart - 7);
 				try
 				{
-					tempDouble = Convert.ToDouble(tempstring, new CultureInfo("en-US", false)) * 1000.0;
+					tempDouble = Convert.ToDouble(tempstring, new CultureInfo("en-US", false)) * M200Parameters.KILLO;
 				}
 				catch (Exception)
 				{
@@ -138,7 +138,7 @@ namespace M200_DRALAVO.Util
 				tempstring = tempstring.Substring(6, indexOfStart - 7);
 				try
 				{
-					tempDouble = Convert.ToDouble(tempstring, new CultureInfo("en-US", false)) * 1000000.0;
+					tempDouble = Convert.ToDouble(tempstring, new CultureInfo("en-US", false)) * M200Parameters.MEGA;
 				}
 				catch (Exception)
 				{
@@ -153,7 +153,7 @@ namespace M200_DRALAVO.Util
 				tempstring = tempstring.Substring(6, indexOfStart - 7);
 				try
 				{
-					tempDouble = Convert.ToDouble(tempstring, new CultureInfo("en-US", false)) * 0.000001;
+					tempDouble = Convert.ToDouble(tempstring, new CultureInfo("en-US", false)) * M200Parameters.MICRO;
 				}
 				catch (Exception)
 				{
@@ -168,7 +168,7 @@ namespace M200_DRALAVO.Util
 				tempstring = tempstring.Substring(6, indexOfStart - 7);
 				try
 				{
-					tempDouble = Convert.ToDouble(tempstring, new CultureInfo("en-US", false)) * 0.001;
+					tempDouble = Convert.ToDouble(tempstring, new CultureInfo("en-US", false)) * M200Parameters.MILLI;
 				}
 				catch (Exception)
 				{
