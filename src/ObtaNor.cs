@@ -152,7 +152,7 @@ namespace M200_DRALAVO
 
                 //get the device guid
                 HidApiDeclarations.HidD_GetHidGuid(ref hidGuid);
-                String s = hidGuid.ToString();
+                hidGuid.ToString();
 
                 //find the device
                 deviceFound = DeviceManagement.FindDeviceFromGuid(hidGuid, ref devicePathName);
