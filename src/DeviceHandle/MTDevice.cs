@@ -203,8 +203,8 @@ namespace M200_DRALAVO.DeviceHandle {
                         readBuffer = new byte[(m_hid.Capabilities.InputReportByteLength)];
                         tempOutputBuff = new byte[(m_hid.Capabilities.InputReportByteLength)];
                         if (IsWindowsXP) {
-                            Hid.InputReportViaControlTransfer inputReportViaControlTransfer1 = new Hid.InputReportViaControlTransfer();
-                            inputReportViaControlTransfer1.Read(m_readHandle, m_hidHandle, m_writeHandle, ref m_isDetected, ref readBuffer, ref success);
+                            Hid.InputReportViaControlTransfer inputReportCtrl = new Hid.InputReportViaControlTransfer();
+                            inputReportCtrl.Read(m_readHandle, m_hidHandle, m_writeHandle, ref m_isDetected, ref readBuffer, ref success);
                             if (success) {
                                 byte i = 0;
                                 i = 1;
@@ -216,12 +216,11 @@ namespace M200_DRALAVO.DeviceHandle {
                                     tempOutputBuff[i] = readBuffer[i];
                                 }
 
-                                string outputString = Encoding.ASCII.GetString(readBuffer, 1, i - 1);
-                                displayString = outputString;
+                                displayString = Encoding.ASCII.GetString(readBuffer, 1, i - 1);
                             }
                         } else {
-                            Hid.InputReport inputReport1 = new Hid.InputReport();
-                            inputReport1.Read(m_readHandle, m_hidHandle, m_writeHandle, ref m_isDetected, ref readBuffer, ref success);
+                            Hid.InputReport inputReport = new Hid.InputReport();
+                            inputReport.Read(m_readHandle, m_hidHandle, m_writeHandle, ref m_isDetected, ref readBuffer, ref success);
                             if (success) {
                                 byte i = 0;
                                 i = 1;
@@ -230,8 +229,7 @@ namespace M200_DRALAVO.DeviceHandle {
                                         break;
                                     tempOutputBuff[i] = readBuffer[i];
                                 }
-                                string outputString = Encoding.ASCII.GetString(readBuffer, 1, i - 1);
-                                displayString = outputString;
+                                displayString = Encoding.ASCII.GetString(readBuffer, 1, i - 1);
                             }
                         }
                     }
@@ -406,20 +404,20 @@ namespace M200_DRALAVO.DeviceHandle {
                             // Zero bytes at the scanned positions are removed by shifting the
                             // later bytes left one place. Example: A, 0, B, 0 becomes A, B, 0, 0.
                             testCommand = Util.Utils.ConvertStringToByteArray(commandText);
-                            var s = testCommand.Length - 1;
-                            var ii = 0;
-                            var s2 = s;
+                            var lastIndex = testCommand.Length - 1;
+                            var shiftIndex = 0;
+                            var scanEnd = lastIndex;
                             i = 0;
-                            for (; i <= s2; i++) {
+                            for (; i <= scanEnd; i++) {
                                 if (testCommand[i] != 0)
                                     continue;
-                                ii = i;
+                                shiftIndex = i;
 
-                                for (; ii < s; ii++) {
-                                    testCommand[ii] = testCommand[ii + 1];
+                                for (; shiftIndex < lastIndex; shiftIndex++) {
+                                    testCommand[shiftIndex] = testCommand[shiftIndex + 1];
                                 }
 
-                                s = s - 1;
+                                lastIndex = lastIndex - 1;
                             }
 
                             // Copies as many bytes as commandText has characters, taken from the
