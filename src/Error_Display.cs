@@ -9,16 +9,16 @@ namespace M200_DRALAVO
 	{
 		public Error_Display()
 		{
-			TextBox text = new TextBox();
-			text.Multiline = true;
-			text.ReadOnly = true;
-			text.ScrollBars = ScrollBars.Vertical;
-			text.Dock = DockStyle.Fill;
-			text.Text = M200_Config.errorMsg;
+			TextBox errorTextBox = new TextBox();
+			errorTextBox.Multiline = true;
+			errorTextBox.ReadOnly = true;
+			errorTextBox.ScrollBars = ScrollBars.Vertical;
+			errorTextBox.Dock = DockStyle.Fill;
+			errorTextBox.Text = M200_Config.errorMsg;
 
 			Text = "Error";
 			ClientSize = new System.Drawing.Size(400, 200);
-			Controls.Add(text);
+			Controls.Add(errorTextBox);
 		}
 	}
 }
