@@ -152,7 +152,6 @@ namespace M200_DRALAVO
 
                 //get the device guid
                 HidApiDeclarations.HidD_GetHidGuid(ref hidGuid);
-                hidGuid.ToString();
 
                 //find the device
                 deviceFound = DeviceManagement.FindDeviceFromGuid(hidGuid, ref devicePathName);
