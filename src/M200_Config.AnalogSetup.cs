@@ -460,7 +460,7 @@ namespace M200_DRALAVO
         /// </summary>
         private void BWLoadSetpointSetup()
         {
-            byte device_id = 0;
+            byte progress = 0;
             byte i_compare = 0;
             string cmd = string.Empty;
             string str = string.Empty;
@@ -487,46 +487,46 @@ namespace M200_DRALAVO
             cmd = "G1100";
             // The result of byte reads isn't checked here. The stored value is whatever Data holds
             // after the call.
-            bool b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+            bool b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
             iSpSignal[0] = m200_data.Data;
             cmd = "G1101";
-            b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+            b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
             iSpSignal[1] = m200_data.Data;
             cmd = "G1102";
-            b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+            b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
             iSpSignal[2] = m200_data.Data;
             cmd = "G1103";
-            b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+            b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
             iSpSignal[3] = m200_data.Data;
 
             // set up command: trend
             m200_data.Max = 7;           // High, Low, Hi-Hi, Lo-Lo, Diff High, Diff Lo, Diff Hi-Hi, Diff Lo-Lo
             cmd = "G1200";
-            b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+            b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
             iSpType[0] = m200_data.Data;
             cmd = "G1201";
-            b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+            b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
             iSpType[1] = m200_data.Data;
             cmd = "G1202";
-            b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+            b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
             iSpType[2] = m200_data.Data;
             cmd = "G1203";
-            b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+            b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
             iSpType[3] = m200_data.Data;
 
             // set up command: relay
             m200_data.Max = i_max_relay; // relay1, relay2, relay3, (M200) none, <M200M> relay4 M200 relay3
             cmd = "G1300";
-            b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+            b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
             iSpRelay[0] = m200_data.Data;
             cmd = "G1301";
-            b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+            b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
             iSpRelay[1] = m200_data.Data;
 
             // set up command: CH1 value          
             cmd = "G1401";
             // Value reads fill str, parse it and detect its unit from the same text.
-            b_ret = GetCommandRun(cmd, ref str, ref device_id);
+            b_ret = GetCommandRun(cmd, ref str, ref progress);
             if (b_ret)
             {
                 dSpValue[1] = Utils.ConvertCommunicationStringToDouble(str);
@@ -540,7 +540,7 @@ namespace M200_DRALAVO
                 dSpValue[1] = 0;
 
             cmd = "G1402";
-            b_ret = GetCommandRun(cmd, ref str, ref device_id);
+            b_ret = GetCommandRun(cmd, ref str, ref progress);
             if (b_ret)
             {
                 dSpValue[2] = Utils.ConvertCommunicationStringToDouble(str);
@@ -551,7 +551,7 @@ namespace M200_DRALAVO
             else
                 dSpValue[2] = 0;
             cmd = "G1403";
-            b_ret = GetCommandRun(cmd, ref str, ref device_id);
+            b_ret = GetCommandRun(cmd, ref str, ref progress);
             if (b_ret)
             {
                 dSpValue[3] = Utils.ConvertCommunicationStringToDouble(str);
@@ -564,7 +564,7 @@ namespace M200_DRALAVO
 
             // read diff signal
             cmd = "G1500";
-            b_ret = GetCommandRun(cmd, ref str, ref device_id);
+            b_ret = GetCommandRun(cmd, ref str, ref progress);
             if (b_ret)
             {
                 // Diff values have no unit of their own. They are scaled with the unit of the main
@@ -574,7 +574,7 @@ namespace M200_DRALAVO
             else
                 dSpValue_2[0] = 0;
             cmd = "G1501";
-            b_ret = GetCommandRun(cmd, ref str, ref device_id);
+            b_ret = GetCommandRun(cmd, ref str, ref progress);
             if (b_ret)
             {
                 dSpValue_2[1] = Utils.ConvertCommunicationStringToDouble(str);
@@ -583,7 +583,7 @@ namespace M200_DRALAVO
             else
                 dSpValue_2[1] = 0;
             cmd = "G1502";
-            b_ret = GetCommandRun(cmd, ref str, ref device_id);
+            b_ret = GetCommandRun(cmd, ref str, ref progress);
             if (b_ret)
             {
                 dSpValue_2[2] = Utils.ConvertCommunicationStringToDouble(str);
@@ -596,31 +596,31 @@ namespace M200_DRALAVO
             // and 2.
             m200_data.Max = i_max_relay; // relay1, relay2, relay3, (M200) none, <M200M> relay4 M200 relay3
             cmd = "G1302";
-            b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+            b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
             iSpRelay[2] = m200_data.Data;
             cmd = "G1303";
-            b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+            b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
             iSpRelay[3] = m200_data.Data;
 
             // setup command: ignor over range
             m200_data.Max = 1;
             cmd = "G1600";
-            b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+            b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
             bSpIgnorOver[0] = m200_data.Data;
             cmd = "G1601";
-            b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+            b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
             bSpIgnorOver[1] = m200_data.Data;
             cmd = "G1602";
-            b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+            b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
             bSpIgnorOver[2] = m200_data.Data;
             cmd = "G1603";
-            b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+            b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
             bSpIgnorOver[3] = m200_data.Data;
 
             // CH1's main value is read here, after the diff reads. It sets iSpUnit[0], which then
             // scales the G1500 diff value.
             cmd = "G1400";
-            b_ret = GetCommandRun(cmd, ref str, ref device_id);
+            b_ret = GetCommandRun(cmd, ref str, ref progress);
             if (b_ret)
             {
                 dSpValue[0] = Utils.ConvertCommunicationStringToDouble(str);
@@ -634,7 +634,7 @@ namespace M200_DRALAVO
 
             // G1503 runs after G1403, so iSpUnit[3] is already current here.
             cmd = "G1503";
-            b_ret = GetCommandRun(cmd, ref str, ref device_id);
+            b_ret = GetCommandRun(cmd, ref str, ref progress);
             if (b_ret)
             {
                 dSpValue_2[3] = Utils.ConvertCommunicationStringToDouble(str);
@@ -650,38 +650,38 @@ namespace M200_DRALAVO
                 // Max must be set again because the previous reads left it at 1.
                 m200_data.Max = i_compare;    // CH4 or N/A, CH2, CH3, N/A, Alarm, <deleted in V1.1.2.0> Flow
                 cmd = "G1104";
-                b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+                b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
                 iSpSignal[4] = m200_data.Data;
                 cmd = "G1105";
-                b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+                b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
                 iSpSignal[5] = m200_data.Data;
 
                 m200_data.Max = 7;          // High, Low, Hi-Hi, Lo-Lo, Diff High, Diff Lo, Diff Hi-Hi, Diff Lo-Lo
                 cmd = "G1204";
-                b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+                b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
                 iSpType[4] = m200_data.Data;
                 cmd = "G1205";
-                b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+                b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
                 iSpType[5] = m200_data.Data;
 
                 m200_data.Max = i_max_relay;// relay1, relay2, relay3, relay4 (M200) none, <M200M> relay4 M200 relay3
                 cmd = "G1304";
-                b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+                b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
                 iSpRelay[4] = m200_data.Data;
                 cmd = "G1305";
-                b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+                b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
                 iSpRelay[5] = m200_data.Data;
 
                 m200_data.Max = 1;
                 cmd = "G1604";
-                b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+                b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
                 bSpIgnorOver[4] = m200_data.Data;
                 cmd = "G1605";
-                b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+                b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
                 bSpIgnorOver[5] = m200_data.Data;
 
                 cmd = "G1404";
-                b_ret = GetCommandRun(cmd, ref str, ref device_id);
+                b_ret = GetCommandRun(cmd, ref str, ref progress);
                 if (b_ret)
                 {
                     dSpValue[4] = Utils.ConvertCommunicationStringToDouble(str);
@@ -692,7 +692,7 @@ namespace M200_DRALAVO
                 else
                     dSpValue[4] = 0;
                 cmd = "G1405";
-                b_ret = GetCommandRun(cmd, ref str, ref device_id);
+                b_ret = GetCommandRun(cmd, ref str, ref progress);
                 if (b_ret)
                 {
                     dSpValue[5] = Utils.ConvertCommunicationStringToDouble(str);
@@ -705,7 +705,7 @@ namespace M200_DRALAVO
 
                 // read diff signal
                 cmd = "G1504";
-                b_ret = GetCommandRun(cmd, ref str, ref device_id);
+                b_ret = GetCommandRun(cmd, ref str, ref progress);
                 if (b_ret)
                 {
                     dSpValue_2[4] = Utils.ConvertCommunicationStringToDouble(str);
@@ -714,7 +714,7 @@ namespace M200_DRALAVO
                 else
                     dSpValue_2[4] = 0;
                 cmd = "G1505";
-                b_ret = GetCommandRun(cmd, ref str, ref device_id);
+                b_ret = GetCommandRun(cmd, ref str, ref progress);
                 if (b_ret)
                 {
                     dSpValue_2[5] = Utils.ConvertCommunicationStringToDouble(str);
@@ -729,38 +729,38 @@ namespace M200_DRALAVO
                 // Max must be set again because it was left at 1 by the flag reads above.
                 m200_data.Max = i_compare;   // CH4 or N/A, CH2, CH3, N/A, Alarm, <deleted in V1.1.2.0> Flow
                 cmd = "G1106";
-                b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+                b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
                 iSpSignal[6] = m200_data.Data;
                 cmd = "G1107";
-                b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+                b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
                 iSpSignal[7] = m200_data.Data;
 
                 m200_data.Max = 7;           // High, Low, Hi-Hi, Lo-Lo, Diff High, Diff Lo, Diff Hi-Hi, Diff Lo-Lo
                 cmd = "G1206";
-                b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+                b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
                 iSpType[6] = m200_data.Data;
                 cmd = "G1207";
-                b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+                b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
                 iSpType[7] = m200_data.Data;
 
                 m200_data.Max = i_max_relay; // relay1, relay2, relay3, relay4 (M200) none, <M200M> relay4 M200 relay3
                 cmd = "G1306";
-                b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+                b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
                 iSpRelay[6] = m200_data.Data;
                 cmd = "G1307";
-                b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+                b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
                 iSpRelay[7] = m200_data.Data;
 
                 m200_data.Max = 1;
                 cmd = "G1606";
-                b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+                b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
                 bSpIgnorOver[6] = m200_data.Data;
                 cmd = "G1607";
-                b_ret = GetCommandByte(cmd, ref device_id, ref m200_data);
+                b_ret = GetCommandByte(cmd, ref progress, ref m200_data);
                 bSpIgnorOver[7] = m200_data.Data;
 
                 cmd = "G1406";
-                b_ret = GetCommandRun(cmd, ref str, ref device_id);
+                b_ret = GetCommandRun(cmd, ref str, ref progress);
                 if (b_ret)
                 {
                     dSpValue[6] = Utils.ConvertCommunicationStringToDouble(str);
@@ -771,7 +771,7 @@ namespace M200_DRALAVO
                 else
                     dSpValue[6] = 0;
                 cmd = "G1407";
-                b_ret = GetCommandRun(cmd, ref str, ref device_id);
+                b_ret = GetCommandRun(cmd, ref str, ref progress);
                 if (b_ret)
                 {
                     dSpValue[7] = Utils.ConvertCommunicationStringToDouble(str);
@@ -784,7 +784,7 @@ namespace M200_DRALAVO
 
                 // read diff signal
                 cmd = "G1506";
-                b_ret = GetCommandRun(cmd, ref str, ref device_id);
+                b_ret = GetCommandRun(cmd, ref str, ref progress);
                 if (b_ret)
                 {
                     dSpValue_2[6] = Utils.ConvertCommunicationStringToDouble(str);
@@ -793,7 +793,7 @@ namespace M200_DRALAVO
                 else
                     dSpValue_2[6] = 0;
                 cmd = "G1507";
-                b_ret = GetCommandRun(cmd, ref str, ref device_id);
+                b_ret = GetCommandRun(cmd, ref str, ref progress);
                 if (b_ret)
                 {
                     dSpValue_2[7] = Utils.ConvertCommunicationStringToDouble(str);

@@ -23,13 +23,13 @@ namespace M200_DRALAVO
 		private void BWLoadMeterCalibrationData()
 		{
 			
-			byte komma = 0;
+			byte progress = 0;
 			String StrTemp = string.Empty;
 			String StrResponse = string.Empty;
 			
 			
 			string cmdR3C00 = "G3C00";
-			bool bOK = GetCommandRun(cmdR3C00, ref StrResponse, ref komma);
+			bool bOK = GetCommandRun(cmdR3C00, ref StrResponse, ref progress);
 			// The value starts after the first six characters of the reply. A 10-character reply
 			// gives its last 4 characters, and a reply of 6 characters or fewer counts as no
 			// value.
@@ -46,7 +46,7 @@ namespace M200_DRALAVO
 			
 			
 			string cmdR3C01 = "G3C01";
-			bOK = GetCommandRun(cmdR3C01, ref StrResponse, ref komma);
+			bOK = GetCommandRun(cmdR3C01, ref StrResponse, ref progress);
 			if(bOK && StrResponse.Length > 6)
 			{
 				StrTemp = StrResponse.Substring(6, StrResponse.Length-6);
@@ -59,7 +59,7 @@ namespace M200_DRALAVO
 			
 
 			string cmdR3D00 = "G3D00";
-			bOK = GetCommandRun(cmdR3D00, ref StrResponse, ref komma);
+			bOK = GetCommandRun(cmdR3D00, ref StrResponse, ref progress);
 			if(bOK && StrResponse.Length >6)
 			{
 				StrTemp = StrResponse.Substring(6, StrResponse.Length-6);
@@ -71,7 +71,7 @@ namespace M200_DRALAVO
 			}
 
 			string cmdR3D01 = "G3D01";
-			bOK = GetCommandRun(cmdR3D01, ref StrResponse, ref komma);
+			bOK = GetCommandRun(cmdR3D01, ref StrResponse, ref progress);
 			if(bOK && StrResponse.Length>6)
 			{
 				StrTemp = StrResponse.Substring(6, StrResponse.Length-6);
@@ -85,7 +85,7 @@ namespace M200_DRALAVO
 			if (m_deviceManager.IsM200Flow_4CH)
 			{
 				string cmdR3C02 = "G3C02";
-				bOK = GetCommandRun(cmdR3C02, ref StrResponse, ref komma);
+				bOK = GetCommandRun(cmdR3C02, ref StrResponse, ref progress);
 				if(bOK && StrResponse.Length >6)
 				{
 					StrTemp = StrResponse.Substring(6, StrResponse.Length-6);
@@ -97,7 +97,7 @@ namespace M200_DRALAVO
 				}
 
 				string cmdR3C03 = "G3C03";
-				bOK = GetCommandRun(cmdR3C03, ref StrResponse, ref komma);
+				bOK = GetCommandRun(cmdR3C03, ref StrResponse, ref progress);
 				if(bOK && StrResponse.Length >6)
 				{
 					StrTemp = StrResponse.Substring(6, StrResponse.Length-6);
@@ -109,7 +109,7 @@ namespace M200_DRALAVO
 				}
 
 				string cmdR3D02 = "G3D02";
-				bOK = GetCommandRun(cmdR3D02, ref StrResponse, ref komma);
+				bOK = GetCommandRun(cmdR3D02, ref StrResponse, ref progress);
 				if(bOK && StrResponse.Length >6)
 				{
 					StrTemp = StrResponse.Substring(6, StrResponse.Length-6);
@@ -121,7 +121,7 @@ namespace M200_DRALAVO
 				}
 
 				string cmdR3D03 = "G3D03";
-				bOK = GetCommandRun(cmdR3D03, ref StrResponse, ref komma);
+				bOK = GetCommandRun(cmdR3D03, ref StrResponse, ref progress);
 				if(bOK && StrResponse.Length > 6)
 				{
 					StrTemp = StrResponse.Substring(6, StrResponse.Length-6);
@@ -138,7 +138,7 @@ namespace M200_DRALAVO
 			if (m_deviceManager.IsM200Flow)
 			{
 				string cmdR6D00 = "G6D00";
-				bOK = GetCommandRun(cmdR6D00, ref StrResponse, ref komma);
+				bOK = GetCommandRun(cmdR6D00, ref StrResponse, ref progress);
 				if (bOK && StrResponse.Length > 6)
 				{
 					StrTemp = StrResponse.Substring(6, StrResponse.Length - 6);
@@ -150,7 +150,7 @@ namespace M200_DRALAVO
 				}
 
 				string cmdR6E00 = "G6E00";
-				bOK = GetCommandRun(cmdR6E00, ref StrResponse, ref komma);
+				bOK = GetCommandRun(cmdR6E00, ref StrResponse, ref progress);
 				if (bOK && StrResponse.Length > 6)
 				{
 					StrTemp = StrResponse.Substring(6, StrResponse.Length - 6);
@@ -164,7 +164,7 @@ namespace M200_DRALAVO
 				if (m_deviceManager.IsM200Flow_4CH)
 				{
 					string cmdR6D01 = "G6D01";
-					bOK = GetCommandRun(cmdR6D01, ref StrResponse, ref komma);
+					bOK = GetCommandRun(cmdR6D01, ref StrResponse, ref progress);
 					if (bOK && StrResponse.Length > 6)
 					{
 						StrTemp = StrResponse.Substring(6, StrResponse.Length - 6);
@@ -175,7 +175,7 @@ namespace M200_DRALAVO
 						sFlowChBSlope = "";
 					}
 					string cmdR6D02 = "G6D02";
-					bOK = GetCommandRun(cmdR6D02, ref StrResponse, ref komma);
+					bOK = GetCommandRun(cmdR6D02, ref StrResponse, ref progress);
 					if (bOK && StrResponse.Length > 6)
 					{
 						StrTemp = StrResponse.Substring(6, StrResponse.Length - 6);
@@ -187,7 +187,7 @@ namespace M200_DRALAVO
 					}
 
 					string cmdR6D03 = "G6D03";
-					bOK = GetCommandRun(cmdR6D03, ref StrResponse, ref komma);
+					bOK = GetCommandRun(cmdR6D03, ref StrResponse, ref progress);
 					if (bOK && StrResponse.Length > 6)
 					{
 						StrTemp = StrResponse.Substring(6, StrResponse.Length - 6);
@@ -199,7 +199,7 @@ namespace M200_DRALAVO
 					}
 
 					string cmdR6E01 = "G6E01";
-					bOK = GetCommandRun(cmdR6E01, ref StrResponse, ref komma);
+					bOK = GetCommandRun(cmdR6E01, ref StrResponse, ref progress);
 					if (bOK && StrResponse.Length > 6)
 					{
 						StrTemp = StrResponse.Substring(6, StrResponse.Length - 6);
@@ -211,7 +211,7 @@ namespace M200_DRALAVO
 					}
 
 					string cmdR6E02 = "G6E02";
-					bOK = GetCommandRun(cmdR6E02, ref StrResponse, ref komma);
+					bOK = GetCommandRun(cmdR6E02, ref StrResponse, ref progress);
 					if (bOK && StrResponse.Length > 6)
 					{
 						StrTemp = StrResponse.Substring(6, StrResponse.Length - 6);
@@ -223,7 +223,7 @@ namespace M200_DRALAVO
 					}
 
 					string cmdR6E03 = "G6E03";
-					bOK = GetCommandRun(cmdR6E03, ref StrResponse, ref komma);
+					bOK = GetCommandRun(cmdR6E03, ref StrResponse, ref progress);
 					if (bOK && StrResponse.Length > 6)
 					{
 						StrTemp = StrResponse.Substring(6, StrResponse.Length - 6);
@@ -562,7 +562,7 @@ namespace M200_DRALAVO
 			}
 			int index = -1;
 			string tmpTextInfo = control.Text;
-			float oldValue = 0;
+			float typedValue = 0;
 			// The value slot is the first number from 1 to values.Length that appears in the
 			// control name, so "aout2s" maps to values[1].
 			for (int i = 1; i <= values.Length; i++)
@@ -574,11 +574,11 @@ namespace M200_DRALAVO
 				}
 			}
 
-			oldValue = M200_DRALAVO.Util.Utils.ConvertStringToSingle(control.Text);
+			typedValue = M200_DRALAVO.Util.Utils.ConvertStringToSingle(control.Text);
 			// With a range of 0..20, typing 25 is rejected. When a device is connected, the box is
 			// reset to the device value with three decimals. Otherwise the typed text is left in
 			// place. In both cases the range warning is shown.
-			if (isDoubleOutSection(minValue,maxValue,oldValue))
+			if (isDoubleOutSection(minValue,maxValue,typedValue))
 			{
 				if (m_deviceManager.IsDeviceDetected)
 				{

@@ -996,7 +996,7 @@ namespace M200_DRALAVO
         /// </summary>
         private void BWLoadDisplaySetup()
         {
-            byte iTemp = 0;
+            byte progress = 0;
             string sCmd = string.Empty;
             string sResValue = string.Empty;
             //--------------------CHA Dispaly Setup-----------------------
@@ -1008,8 +1008,8 @@ namespace M200_DRALAVO
             // The progress counter advances once per device query: four display fields, two names,
             // the backlight and error display. That gives 8 steps in total, which matches the
             // Maximum of 8 set in button_DispGet_Click.
-            iTemp++;
-            BWSendMode.ReportProgress(iTemp);
+            progress++;
+            BWSendMode.ReportProgress(progress);
             if (bRes == true)
             {
                 try
@@ -1037,8 +1037,8 @@ namespace M200_DRALAVO
 
             bRes = m_deviceManager.GetParameterNew(sCmd, ref sResValue);
 
-            iTemp++;
-            BWSendMode.ReportProgress(iTemp);
+            progress++;
+            BWSendMode.ReportProgress(progress);
             if (bRes == true)
             {
                 try
@@ -1062,8 +1062,8 @@ namespace M200_DRALAVO
 
             bRes = m_deviceManager.GetParameterNew(sCmd, ref sResValue);
 
-            iTemp++;
-            BWSendMode.ReportProgress(iTemp);
+            progress++;
+            BWSendMode.ReportProgress(progress);
             if (bRes == true)
             {
                 try
@@ -1089,8 +1089,8 @@ namespace M200_DRALAVO
 
             bRes = m_deviceManager.GetParameterNew(sCmd, ref sResValue);
 
-            iTemp++;
-            BWSendMode.ReportProgress(iTemp);
+            progress++;
+            BWSendMode.ReportProgress(progress);
             if (bRes == true)
             {
                 try
@@ -1114,8 +1114,8 @@ namespace M200_DRALAVO
 
             bRes = m_deviceManager.GetParameterNew(sCmd, ref sResValue);
 
-            iTemp++;
-            BWSendMode.ReportProgress(iTemp);
+            progress++;
+            BWSendMode.ReportProgress(progress);
             // The length test of 15 is 6 prefix characters plus 9 name characters. It guarantees
             // that Substring(6, 9) cannot throw, so no try/catch is needed here.
             if (bRes == true && sResValue.Length >= 15)
@@ -1134,8 +1134,8 @@ namespace M200_DRALAVO
 
             bRes = m_deviceManager.GetParameterNew(sCmd, ref sResValue);
 
-            iTemp++;
-            BWSendMode.ReportProgress(iTemp);
+            progress++;
+            BWSendMode.ReportProgress(progress);
             if (bRes == true && sResValue.Length >= 15)
             {
                 sName_1 = sResValue.Substring(6, 9);
@@ -1152,8 +1152,8 @@ namespace M200_DRALAVO
 
             bRes = m_deviceManager.GetParameterNew(sCmd, ref sResValue);
 
-            iTemp++;
-            BWSendMode.ReportProgress(iTemp);
+            progress++;
+            BWSendMode.ReportProgress(progress);
             if (bRes == true)
             {
                 try
@@ -1177,8 +1177,8 @@ namespace M200_DRALAVO
 
             bRes = m_deviceManager.GetParameterNew(sCmd, ref sResValue);
 
-            iTemp++;
-            BWSendMode.ReportProgress(iTemp);
+            progress++;
+            BWSendMode.ReportProgress(progress);
             if (bRes == true)
             {
                 try

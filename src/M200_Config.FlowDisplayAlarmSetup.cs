@@ -16,7 +16,7 @@ namespace M200_DRALAVO
         /// </summary>
         private void LoadFlowDisplaySetup()
         {
-            byte iAck = 0;
+            byte progress = 0;
             // Set before any command runs.
             DisMeasurementFlag = true;
             string sCommand = string.Empty;
@@ -27,7 +27,7 @@ namespace M200_DRALAVO
             if (m_deviceManager.IsM200Flow_4CH)
             {
                 sCommand = "G4F00";
-                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref iAck);
+                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref progress);
                 if (bRunSuccess)
                 {
                     try
@@ -52,7 +52,7 @@ namespace M200_DRALAVO
                 }
 
                 sCommand = "G4F01";
-                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref iAck);
+                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref progress);
                 if (bRunSuccess)
                 {
                     try
@@ -71,7 +71,7 @@ namespace M200_DRALAVO
                 }
 
                 sCommand = "G4F02";
-                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref iAck);
+                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref progress);
                 if (bRunSuccess)
                 {
                     try
@@ -90,7 +90,7 @@ namespace M200_DRALAVO
                 }
 
                 sCommand = "G4F03";
-                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref iAck);
+                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref progress);
                 if (bRunSuccess)
                 {
                     try
@@ -109,7 +109,7 @@ namespace M200_DRALAVO
                 }
 
                 sCommand = "G4F04";
-                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref iAck);
+                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref progress);
                 if (bRunSuccess)
                 {
                     try
@@ -128,7 +128,7 @@ namespace M200_DRALAVO
                 }
 
                 sCommand = "G4F05";
-                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref iAck);
+                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref progress);
                 if (bRunSuccess)
                 {
                     try
@@ -147,7 +147,7 @@ namespace M200_DRALAVO
                 }
 
                 sCommand = "G4F06";
-                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref iAck);
+                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref progress);
                 if (bRunSuccess)
                 {
                     try
@@ -166,7 +166,7 @@ namespace M200_DRALAVO
                 }
 
                 sCommand = "G4F07";
-                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref iAck);
+                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref progress);
                 if (bRunSuccess)
                 {
                     try
@@ -190,7 +190,7 @@ namespace M200_DRALAVO
                 // Not four-channel: only four line settings exist and the allowed range is 0..3,
                 // not 0..7.
                 sCommand = "G4F00";
-                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref iAck);
+                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref progress);
                 if (bRunSuccess)
                 {
                     try
@@ -211,7 +211,7 @@ namespace M200_DRALAVO
                 }
 
                 sCommand = "G4F01";
-                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref iAck);
+                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref progress);
                 if (bRunSuccess)
                 {
                     try
@@ -230,7 +230,7 @@ namespace M200_DRALAVO
                 }
 
                 sCommand = "G4F02";
-                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref iAck);
+                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref progress);
                 if (bRunSuccess)
                 {
                     try
@@ -249,7 +249,7 @@ namespace M200_DRALAVO
                 }
 
                 sCommand = "G4F03";
-                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref iAck);
+                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref progress);
                 if (bRunSuccess)
                 {
                     try
@@ -272,7 +272,7 @@ namespace M200_DRALAVO
             // 10 characters is required, e.g. a 10-character reply yields characters 6, 7, 8 and
             // 9.
             sCommand = "G5200";
-            bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref iAck);
+            bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref progress);
 
             // 名字取4位
             if (bRunSuccess && sResponse.Length > 9)
@@ -287,7 +287,7 @@ namespace M200_DRALAVO
             }
 
             sCommand = "G5201";
-            bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref iAck);
+            bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref progress);
 
             if (bRunSuccess && sResponse.Length > 9)
             {
@@ -303,7 +303,7 @@ namespace M200_DRALAVO
             if (m_deviceManager.IsM200Flow_4CH)
             {
                 sCommand = "G5202";
-                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref iAck);
+                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref progress);
 
                 // Written as >= 10, which is the same test as > 9 used for the other names.
                 if (bRunSuccess && sResponse.Length >= 10)
@@ -316,7 +316,7 @@ namespace M200_DRALAVO
                 }
 
                 sCommand = "G5203";
-                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref iAck);
+                bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref progress);
 
                 // 名字取4位
                 if (bRunSuccess && sResponse.Length > 9)
@@ -330,7 +330,7 @@ namespace M200_DRALAVO
             }
 
             sCommand = "G5100";
-            bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref iAck);
+            bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref progress);
             // Backlight is one character at offset 6 and must be 0..2; anything else becomes 0.
             if (bRunSuccess && sResponse.Length > 6)
             {
@@ -350,7 +350,7 @@ namespace M200_DRALAVO
             }
 
             sCommand = "G5000";
-            bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref iAck);
+            bRunSuccess = GetCommandRun(sCommand, ref sResponse, ref progress);
             if (bRunSuccess && sResponse.Length > 6)
             {
                 try

@@ -16,7 +16,7 @@ namespace M200_DRALAVO
             // true after loading finishes or fails partway through.
             DisMeasurementFlag = true;
 		
-			byte bCheckSum=0; 
+			byte progress=0; 
 			string strSetupCommand;
 			string strReplyString = string.Empty;
 
@@ -31,7 +31,7 @@ namespace M200_DRALAVO
 			
                 strSetupCommand = "G0200";
 			 
-                 GetSensorTypeFromMeter(strSetupCommand, ref bCheckSum);               
+                 GetSensorTypeFromMeter(strSetupCommand, ref progress);               
                    // GetSensorTypeFromMeter is expected to fill iSensorType. Index 0 is channel A,
                    // and index 1 is filled only on two-channel units.
                    channelASensorType = (SensorTypes)iSensorType[0];
@@ -39,7 +39,7 @@ namespace M200_DRALAVO
             if (m_deviceManager.IsM200_2CH)
             {
                 strSetupCommand = "G0201";
-                GetSensorTypeFromMeter(strSetupCommand, ref bCheckSum);
+                GetSensorTypeFromMeter(strSetupCommand, ref progress);
                 channelBSensorType = (SensorTypes)iSensorType[1];
             }
 
@@ -47,16 +47,16 @@ namespace M200_DRALAVO
 			ProbeStruct.Max=2;ProbeStruct.Min=0;ProbeStruct.Default=0;ProbeStruct.BitNum=1;
 			// The result of GetCommandByte is never checked. Whatever GetCommandByte
 			// leaves in ProbeStruct.Data is stored even when the read fails.
-			GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
+			GetCommandByte(strSetupCommand , ref progress ,ref ProbeStruct);
 			iMeasurementOnChannel[0] = ProbeStruct.Data;
 			strSetupCommand = "G0301";
-			GetCommandByte(strSetupCommand, ref bCheckSum ,ref ProbeStruct);
+			GetCommandByte(strSetupCommand, ref progress ,ref ProbeStruct);
 			iMeasurementOnChannel[1] = ProbeStruct.Data;
 			strSetupCommand = "G0302";
-			GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
+			GetCommandByte(strSetupCommand , ref progress ,ref ProbeStruct);
 			iMeasurementOnChannel[2] = ProbeStruct.Data;
 			strSetupCommand = "G0303";
-			GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
+			GetCommandByte(strSetupCommand , ref progress ,ref ProbeStruct);
 			iMeasurementOnChannel[3] = ProbeStruct.Data;
 
  
@@ -64,7 +64,7 @@ namespace M200_DRALAVO
 
             /* Channel A */
             strSetupCommand = "G0400";
-            bool bReceive = GetCommandRun(strSetupCommand, ref strReplyString, ref bCheckSum);
+            bool bReceive = GetCommandRun(strSetupCommand, ref strReplyString, ref progress);
 
             if (bReceive)
             {
@@ -116,7 +116,7 @@ namespace M200_DRALAVO
 
             /* Channel B */
             strSetupCommand = "G0401";
-            bReceive = GetCommandRun(strSetupCommand, ref strReplyString, ref bCheckSum);
+            bReceive = GetCommandRun(strSetupCommand, ref strReplyString, ref progress);
             if (!bReceive)
             {
                 iModes[1] = -1;
@@ -160,7 +160,7 @@ namespace M200_DRALAVO
 
             /* Channel C */
             strSetupCommand = "G0402";
-            bReceive = GetCommandRun(strSetupCommand, ref strReplyString, ref bCheckSum);
+            bReceive = GetCommandRun(strSetupCommand, ref strReplyString, ref progress);
 
             // Channels C and D read nothing unless the reply has at least 10 characters. Both
             // slices then stay in bounds, and a short or failed reply sets mode and range to -1
@@ -208,7 +208,7 @@ namespace M200_DRALAVO
             /* Channel D */
             strSetupCommand = "G0403";
             bReceive = GetCommandRun(strSetupCommand,
-                                    ref strReplyString, ref bCheckSum);
+                                    ref strReplyString, ref progress);
 
             if (bReceive && strReplyString.Length >= 10)
             {
@@ -253,7 +253,7 @@ namespace M200_DRALAVO
             if (m_deviceManager.IsM200)
             {
                 strSetupCommand = "G0A00";
-                bReceive = GetCommandRun(strSetupCommand, ref strReplyString, ref bCheckSum);
+                bReceive = GetCommandRun(strSetupCommand, ref strReplyString, ref progress);
                 // The compensation mode field may be one or two characters wide. A 7-character
                 // reply holds a single digit at index 6; any longer reply is read as two digits.
                 if (bReceive && strReplyString.Length >= 7)
@@ -289,7 +289,7 @@ namespace M200_DRALAVO
                     iCompMode[0] = 0;
                 }
                 strSetupCommand = "G0B00";
-                bReceive = GetCommandRun(strSetupCommand, ref strReplyString, ref bCheckSum);
+                bReceive = GetCommandRun(strSetupCommand, ref strReplyString, ref progress);
                 if (bReceive)
                 {
                     dCompLinearValue[0] = Utils.ConvertCommunicationStringToDouble(strReplyString);
@@ -302,7 +302,7 @@ namespace M200_DRALAVO
                 }
 
                 strSetupCommand = "G0A01";
-                bReceive = GetCommandRun(strSetupCommand, ref strReplyString, ref bCheckSum);
+                bReceive = GetCommandRun(strSetupCommand, ref strReplyString, ref progress);
                 if (bReceive && strReplyString.Length >= 7)
                 {
                     if (strReplyString.Length == 7)
@@ -330,7 +330,7 @@ namespace M200_DRALAVO
                     iCompMode[1] = 0;
                 }
                 strSetupCommand = "G0B01";
-                bReceive = GetCommandRun(strSetupCommand, ref strReplyString, ref bCheckSum);
+                bReceive = GetCommandRun(strSetupCommand, ref strReplyString, ref progress);
                 if (bReceive)
                 {
                     dCompLinearValue[1] = Utils.ConvertCommunicationStringToDouble(strReplyString);
@@ -341,7 +341,7 @@ namespace M200_DRALAVO
                 }
 
                 strSetupCommand = "G0A02";
-                bReceive = GetCommandRun(strSetupCommand, ref strReplyString, ref bCheckSum);
+                bReceive = GetCommandRun(strSetupCommand, ref strReplyString, ref progress);
                 if (bReceive && strReplyString.Length >= 7)
                 {
                     if (strReplyString.Length == 7)
@@ -369,7 +369,7 @@ namespace M200_DRALAVO
                     iCompMode[2] = 0;
                 }
                 strSetupCommand = "G0B02";
-                bReceive = GetCommandRun(strSetupCommand, ref strReplyString, ref bCheckSum);
+                bReceive = GetCommandRun(strSetupCommand, ref strReplyString, ref progress);
                 if (bReceive)
                 {
                     dCompLinearValue[2] = Utils.ConvertCommunicationStringToDouble(strReplyString);
@@ -380,7 +380,7 @@ namespace M200_DRALAVO
                 }
 
                 strSetupCommand = "G0A03";
-                bReceive = GetCommandRun(strSetupCommand, ref strReplyString, ref bCheckSum);
+                bReceive = GetCommandRun(strSetupCommand, ref strReplyString, ref progress);
                 if (bReceive && strReplyString.Length >= 7)
                 {
                     if (strReplyString.Length == 7)
@@ -408,7 +408,7 @@ namespace M200_DRALAVO
                     iCompMode[3] = 0;
                 }
                 strSetupCommand = "G0B03";
-                bReceive = GetCommandRun(strSetupCommand, ref strReplyString, ref bCheckSum);
+                bReceive = GetCommandRun(strSetupCommand, ref strReplyString, ref progress);
                 if (bReceive)
                 {
                     dCompLinearValue[3] = Utils.ConvertCommunicationStringToDouble(strReplyString);
@@ -421,9 +421,9 @@ namespace M200_DRALAVO
             else
             {
                 // On units that are not M200, the eight compensation reads (G0A00..G0B03) are
-                // skipped. bCheckSum is still advanced by 8 so that its final count matches a full
+                // skipped. The progress count still advances by 8 so that its final count matches a full
                 // run.
-                bCheckSum += 8;
+                progress += 8;
             }
             #region "Average"
 
@@ -431,19 +431,19 @@ namespace M200_DRALAVO
             // Averaging is read with limits 0..4 in one digit. The display-resolution reads below
             // run without resetting the struct, so they share these same limits.
             ProbeStruct.BitNum=1 ; ProbeStruct.Min=0; ProbeStruct.Max=4;ProbeStruct.Default=0;
-            GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
+            GetCommandByte(strSetupCommand , ref progress ,ref ProbeStruct);
             iAvgMode[0] = ProbeStruct.Data;
 
             strSetupCommand = "G0501";
-            GetCommandByte(strSetupCommand, ref bCheckSum ,ref ProbeStruct);
+            GetCommandByte(strSetupCommand, ref progress ,ref ProbeStruct);
             iAvgMode[1] = ProbeStruct.Data;
 
             strSetupCommand = "G0502";
-            GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
+            GetCommandByte(strSetupCommand , ref progress ,ref ProbeStruct);
             iAvgMode[2] = ProbeStruct.Data;
 
             strSetupCommand = "G0503";
-            GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
+            GetCommandByte(strSetupCommand , ref progress ,ref ProbeStruct);
             iAvgMode[3] = ProbeStruct.Data;
 
             #endregion
@@ -452,19 +452,19 @@ namespace M200_DRALAVO
 
             // 显示分辨率
             strSetupCommand = "G0E00";
-           GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
+           GetCommandByte(strSetupCommand , ref progress ,ref ProbeStruct);
            iDisplayResolution[0] = ProbeStruct.Data;
 
             strSetupCommand = "G0E01";
-            GetCommandByte(strSetupCommand, ref bCheckSum,ref ProbeStruct);
+            GetCommandByte(strSetupCommand, ref progress,ref ProbeStruct);
             iDisplayResolution[1] = ProbeStruct.Data;
 
             strSetupCommand = "G0E02";
-            GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
+            GetCommandByte(strSetupCommand , ref progress ,ref ProbeStruct);
             iDisplayResolution[2] = ProbeStruct.Data;
 
             strSetupCommand = "G0E03";
-            GetCommandByte(strSetupCommand , ref bCheckSum ,ref ProbeStruct);
+            GetCommandByte(strSetupCommand , ref progress ,ref ProbeStruct);
             iDisplayResolution[3] = ProbeStruct.Data;
             #endregion
         }
@@ -646,7 +646,7 @@ namespace M200_DRALAVO
 	private void BWLoadAlarmCleanSetup()
 		{
 					
-			byte bCheckSum=0;  
+			byte progress=0;  
 			string strReplyString = string.Empty; string strSetupCommand;
             strSetupCommand = "G4A00";// Error UV
 
@@ -654,7 +654,7 @@ namespace M200_DRALAVO
          
             // Progress is reported once per get command, using the running count as the progress
             // value. The count therefore depends on which variant branches ran.
-            bCheckSum++; BWSendMode.ReportProgress(bCheckSum);
+            progress++; BWSendMode.ReportProgress(progress);
             
 			if (bReceive)
 			{
@@ -677,7 +677,7 @@ namespace M200_DRALAVO
             strSetupCommand = "G4900";// POWER FAILURE
 			bReceive= m_deviceManager.GetParameterNew( strSetupCommand,   ref strReplyString);
          
-            bCheckSum++; BWSendMode.ReportProgress(bCheckSum);
+            progress++; BWSendMode.ReportProgress(progress);
 			
 			if (bReceive)
 			{
@@ -697,7 +697,7 @@ namespace M200_DRALAVO
             strSetupCommand = "G4901";// SOFTWARE FAILURE
 			bReceive= m_deviceManager.GetParameterNew( strSetupCommand,  ref strReplyString);
           
-            bCheckSum++; BWSendMode.ReportProgress(bCheckSum);
+            progress++; BWSendMode.ReportProgress(progress);
             if (bReceive)
 			{
 				try
@@ -720,7 +720,7 @@ namespace M200_DRALAVO
                 strSetupCommand = "G4902";// RG DIAG
 				bReceive = m_deviceManager.GetParameterNew(strSetupCommand, ref strReplyString);
                
-                bCheckSum++; BWSendMode.ReportProgress(bCheckSum);
+                progress++; BWSendMode.ReportProgress(progress);
 
 				if (bReceive)
 				{
@@ -740,7 +740,7 @@ namespace M200_DRALAVO
 				strSetupCommand = "G4903";// RR DIAG
 				bReceive = m_deviceManager.GetParameterNew(strSetupCommand,  ref strReplyString);
               
-                bCheckSum++; BWSendMode.ReportProgress(bCheckSum);
+                progress++; BWSendMode.ReportProgress(progress);
 
 				if (bReceive)
 				{
@@ -764,7 +764,7 @@ namespace M200_DRALAVO
                 strSetupCommand = "G4904"; // CELL OPEN
 				bReceive = m_deviceManager.GetParameterNew( strSetupCommand,   ref strReplyString);
                
-                bCheckSum++; BWSendMode.ReportProgress(bCheckSum);
+                progress++; BWSendMode.ReportProgress(progress);
 
 				if (bReceive)
 				{
@@ -783,7 +783,7 @@ namespace M200_DRALAVO
                 strSetupCommand = "G4905"; // CELL SHORT
 				bReceive = m_deviceManager.GetParameterNew( strSetupCommand, ref strReplyString);
               
-                bCheckSum++; BWSendMode.ReportProgress(bCheckSum);
+                progress++; BWSendMode.ReportProgress(progress);
 
 				if (bReceive)
 				{
@@ -803,7 +803,7 @@ namespace M200_DRALAVO
                 strSetupCommand = "G4906";// CH A CONNECT ERROR
 				bReceive = m_deviceManager.GetParameterNew( strSetupCommand, ref strReplyString);
               
-                bCheckSum++; BWSendMode.ReportProgress(bCheckSum);
+                progress++; BWSendMode.ReportProgress(progress);
                 if (bReceive)
 				{
 					try
@@ -824,7 +824,7 @@ namespace M200_DRALAVO
                     strSetupCommand = "G4907";// CH B CONNECT ERROR
 					bReceive = m_deviceManager.GetParameterNew(strSetupCommand,  ref strReplyString);
                    
-                    bCheckSum++; BWSendMode.ReportProgress(bCheckSum);
+                    progress++; BWSendMode.ReportProgress(progress);
 
 					if (bReceive)
 					{
@@ -844,7 +844,7 @@ namespace M200_DRALAVO
                     strSetupCommand = "G4908";// CELL DEVIATION ERROR
 					bReceive = m_deviceManager.GetParameterNew( strSetupCommand,  ref strReplyString);
                     
-                    bCheckSum++; BWSendMode.ReportProgress(bCheckSum);
+                    progress++; BWSendMode.ReportProgress(progress);
 
 					if (bReceive)
 					{
@@ -868,7 +868,7 @@ namespace M200_DRALAVO
                     strSetupCommand = "G4907"; // CELL DEVIATION ERROR
 					bReceive = m_deviceManager.GetParameterNew( strSetupCommand, ref strReplyString);
                    
-                    bCheckSum++; BWSendMode.ReportProgress(bCheckSum);
+                    progress++; BWSendMode.ReportProgress(progress);
 
 					if (bReceive)
 					{
@@ -895,7 +895,7 @@ namespace M200_DRALAVO
                 strSetupCommand = "G4904"; // CELL OPEN
 				bReceive = m_deviceManager.GetParameterNew( strSetupCommand,  ref strReplyString);
                 
-                bCheckSum++; BWSendMode.ReportProgress(bCheckSum);
+                progress++; BWSendMode.ReportProgress(progress);
 
 				if (bReceive)
 				{
@@ -915,7 +915,7 @@ namespace M200_DRALAVO
                 strSetupCommand = "G4905"; // CELL SHORT
 				bReceive = m_deviceManager.GetParameterNew( strSetupCommand,  ref strReplyString);
                
-                bCheckSum++; BWSendMode.ReportProgress(bCheckSum);
+                progress++; BWSendMode.ReportProgress(progress);
 				if (bReceive)
 				{
 					try
@@ -938,7 +938,7 @@ namespace M200_DRALAVO
                 strSetupCommand = "G4800";//Cleaning relay
 				bReceive = m_deviceManager.GetParameterNew( strSetupCommand,   ref strReplyString);
                
-                bCheckSum++; BWSendMode.ReportProgress(bCheckSum);
+                progress++; BWSendMode.ReportProgress(progress);
 
 				if (bReceive)
 				{
@@ -960,7 +960,7 @@ namespace M200_DRALAVO
                 strSetupCommand = "G4600"; //Interval-1 Time
 				bReceive = m_deviceManager.GetParameterNew(strSetupCommand,  ref strReplyString);
                
-                bCheckSum++; BWSendMode.ReportProgress(bCheckSum);
+                progress++; BWSendMode.ReportProgress(progress);
 
 				if (bReceive)
 				{
@@ -974,9 +974,9 @@ namespace M200_DRALAVO
                 strSetupCommand = "G4700"; //Cleaning-2 Time
 				bReceive = m_deviceManager.GetParameterNew(strSetupCommand,  ref strReplyString);
               
-                bCheckSum++; 
+                progress++; 
 				
-				BWSendMode.ReportProgress(bCheckSum);
+				BWSendMode.ReportProgress(progress);
 
 				if (bReceive)
 				{

@@ -324,7 +324,7 @@ namespace M200_DRALAVO
 		/// Same contract as GetCommandByte, with the reply also handed back to the caller in
 		/// lastStr. A short reply makes Substring throw, and the catch turns that into Default.
 		/// </summary>
-		bool GetCommandInt(string cmd, ref string lastStr, ref byte counter, ref M200IntDataStruct byteData)
+		bool GetCommandInt(string cmd, ref string lastStr, ref byte counter, ref M200IntDataStruct intData)
 		{
 			bool ret = GetCommandRun(cmd, ref lastStr, ref counter);
 
@@ -332,19 +332,19 @@ namespace M200_DRALAVO
 			{				
 				try
 				{
-					byteData.Data = Convert.ToInt32(lastStr.Substring(6, byteData.BitNum));
+					intData.Data = Convert.ToInt32(lastStr.Substring(6, intData.BitNum));
 
-					if (byteData.Data < byteData.Min || byteData.Data > byteData.Max)
+					if (intData.Data < intData.Min || intData.Data > intData.Max)
 						throw new Exception();
 				}
 				catch (Exception)
 				{
-					byteData.Data = byteData.Default;
+					intData.Data = intData.Default;
 				}
 			}
 			else
 			{
-				byteData.Data = byteData.Default;
+				intData.Data = intData.Default;
 			}
 
 			return ret;
@@ -353,7 +353,7 @@ namespace M200_DRALAVO
 		/// <summary>
 		/// Same contract as GetCommandInt. The reply is parsed with en-US, as the device writes it.
 		/// </summary>
-		bool GetCommandFloat(string cmd, ref string lastStr, ref byte counter, ref M200SingleDataStruct byteData)
+		bool GetCommandFloat(string cmd, ref string lastStr, ref byte counter, ref M200SingleDataStruct floatData)
 		{
 			bool ret = GetCommandRun(cmd, ref lastStr, ref counter);
 
@@ -361,19 +361,19 @@ namespace M200_DRALAVO
 			{
 				try
 				{
-					byteData.Data = Convert.ToSingle(lastStr.Substring(6, byteData.BitNum), new CultureInfo("en-US", false));
+					floatData.Data = Convert.ToSingle(lastStr.Substring(6, floatData.BitNum), new CultureInfo("en-US", false));
 
-					if (byteData.Data < byteData.Min || byteData.Data > byteData.Max)
+					if (floatData.Data < floatData.Min || floatData.Data > floatData.Max)
 						throw new Exception();
 				}
 				catch (Exception)
 				{
-					byteData.Data = byteData.Default;
+					floatData.Data = floatData.Default;
 				}
 			}
 			else
 			{
-				byteData.Data = byteData.Default;
+				floatData.Data = floatData.Default;
 			}
 
 			return ret;
@@ -382,7 +382,7 @@ namespace M200_DRALAVO
 		/// <summary>
 		/// Same contract as GetCommandInt, parsed as a double with en-US, as the device writes it.
 		/// </summary>
-		bool GetCommandDouble(string cmd, ref string lastStr, ref byte counter, ref M200DoubleDataStruct byteData)
+		bool GetCommandDouble(string cmd, ref string lastStr, ref byte counter, ref M200DoubleDataStruct doubleData)
 		{
 			bool ret = GetCommandRun(cmd, ref lastStr, ref counter);
 		
@@ -390,19 +390,19 @@ namespace M200_DRALAVO
 			{
 				try
 				{
-					byteData.Data = Convert.ToDouble(lastStr.Substring(6, byteData.BitNum), new CultureInfo("en-US", false));
+					doubleData.Data = Convert.ToDouble(lastStr.Substring(6, doubleData.BitNum), new CultureInfo("en-US", false));
 
-					if (byteData.Data < byteData.Min || byteData.Data > byteData.Max)
+					if (doubleData.Data < doubleData.Min || doubleData.Data > doubleData.Max)
 						throw new Exception();
 				}
 				catch (Exception)
 				{
-					byteData.Data = byteData.Default;
+					doubleData.Data = doubleData.Default;
 				}
 			}
 			else
 			{
-				byteData.Data = byteData.Default;
+				doubleData.Data = doubleData.Default;
 			}
 
 			return ret;

@@ -483,11 +483,11 @@ namespace M200_DRALAVO
         #region Get Meter Status from BackgroundWorker
         /// <summary>
         /// Runs on the BackgroundWorker and only fills the fields; the Display methods put the
-        /// values on screen. All reads reuse one sResponse and one nDevice across commands.
+        /// values on screen. All reads reuse one sResponse and one progress count across commands.
         /// </summary>
         private void BWGetMeterStatus()
         {
-            byte nDevice = 0;
+            byte progress = 0;
             string sCommand = string.Empty;
             string sResponse = string.Empty;
             byte setpoint_max_signal = 0;
@@ -546,7 +546,7 @@ namespace M200_DRALAVO
 
                     // Get Total Flow for Ch 1
                     sCommand = "G6F00";
-                    GetCommandRun(sCommand, ref sResponse, ref nDevice);
+                    GetCommandRun(sCommand, ref sResponse, ref progress);
                     // Total flow is the 10 characters starting at offset 6. For example, a
                     // 16-character reply gives characters 6..15. A shorter reply leaves the
                     // previous total unchanged.
@@ -555,19 +555,19 @@ namespace M200_DRALAVO
 
                     // Get Total Flow for Ch 2
                     sCommand = "G6F01";
-                    GetCommandRun(sCommand, ref sResponse, ref nDevice);
+                    GetCommandRun(sCommand, ref sResponse, ref progress);
                     if (sResponse.Length >= 16) // 以防萬一
                     { ch2TotalFlow = sResponse.Substring(6, 10); }
 
                     // Get Total Flow for Ch 3
                     sCommand = "G6F02";
-                    GetCommandRun(sCommand, ref sResponse, ref nDevice);
+                    GetCommandRun(sCommand, ref sResponse, ref progress);
                     if (sResponse.Length >= 16) // 以防萬一
                     { ch3TotalFlow = sResponse.Substring(6, 10); }
 
                     // Get Total Flow for Ch 4
                     sCommand = "G6F03";
-                    GetCommandRun(sCommand, ref sResponse, ref nDevice);
+                    GetCommandRun(sCommand, ref sResponse, ref progress);
                     if (sResponse.Length >= 16) // 以防萬一
                     { ch4TotalFlow = sResponse.Substring(6, 10); }
                 }
@@ -587,7 +587,7 @@ namespace M200_DRALAVO
 
                     // Get Total Flow for Ch 1
                     sCommand = "G6F00";
-                    GetCommandRun(sCommand, ref sResponse, ref nDevice);
+                    GetCommandRun(sCommand, ref sResponse, ref progress);
                     if (sResponse.Length >= 16) // 以防萬一
                     { ch1TotalFlow = sResponse.Substring(6, 10); }
                 }
@@ -620,90 +620,90 @@ namespace M200_DRALAVO
             sCommand = "G1100";
             // The return flag is overwritten and never checked for byte reads. Data is copied
             // whether or not the read succeeded.
-            bool bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bool bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
             iSpSignal[0] = m200Struct.Data;
             sCommand = "G1101";
-            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
             iSpSignal[1] = m200Struct.Data;
             sCommand = "G1102";
-            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
             iSpSignal[2] = m200Struct.Data;
             sCommand = "G1103";
-            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
             iSpSignal[3] = m200Struct.Data;
 
             // set point type
             m200Struct.Max = 7;
             sCommand = "G1200";
-            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
             iSpType[0] = m200Struct.Data;
             sCommand = "G1201";
-            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
             iSpType[1] = m200Struct.Data;
             sCommand = "G1202";
-            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
             iSpType[2] = m200Struct.Data;
             sCommand = "G1203";
-            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
             iSpType[3] = m200Struct.Data;
 
             // set point relay
             m200Struct.Max = relay_last_bit;
             sCommand = "G1300";
-            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
             iSpRelay[0] = m200Struct.Data;
             sCommand = "G1301";
-            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
             iSpRelay[1] = m200Struct.Data;
             sCommand = "G1302";
-            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
             iSpRelay[2] = m200Struct.Data;
             sCommand = "G1303";
-            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
             iSpRelay[3] = m200Struct.Data;
 
             // Get setpoint actual status
             m200Struct.Max = 1;
             sCommand = "G4E00";
-            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
             bSp1Status = m200Struct.Data;
             sCommand = "G4E01";
-            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
             bSp2Status = m200Struct.Data;
             sCommand = "G4E02";
-            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
             bSp3Status = m200Struct.Data;
             sCommand = "G4E03";
-            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
             bSp4Status = m200Struct.Data;
 
             // get current real relay status
             sCommand = "G4C00";
-            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
             bRelayStatus[0] = m200Struct.Data;
             sCommand = "G4C01";
-            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
             bRelayStatus[1] = m200Struct.Data;
             sCommand = "G4C02";
-            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
             bRelayStatus[2] = m200Struct.Data;
             sCommand = "G4C03";
-            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
             bRelayStatus[3] = m200Struct.Data;
 
             // get Aout signal
             m200Struct.Max = setpoint_max_signal;
             sCommand = "G1A00";
-            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
             this.iAoutSignal[0] = m200Struct.Data;
             sCommand = "G1A01";
-            bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+            bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
             iAoutSignal[1] = m200Struct.Data;
 
             // get current mA
             sCommand = "G4D00";
             // Analog current is parsed only when the read succeeds. A failed read shows as 0 mA.
-            bSuccess = GetCommandRun(sCommand, ref sResponse, ref nDevice);
+            bSuccess = GetCommandRun(sCommand, ref sResponse, ref progress);
             if (bSuccess == true)
             {
                 dA1Current = Utils.ConvertCommunicationStringToDouble(sResponse);
@@ -714,7 +714,7 @@ namespace M200_DRALAVO
             }
 
             sCommand = "G4D01";
-            bSuccess = GetCommandRun(sCommand, ref sResponse, ref nDevice);
+            bSuccess = GetCommandRun(sCommand, ref sResponse, ref progress);
             if (bSuccess == true)
             {
                 dA2Current = Utils.ConvertCommunicationStringToDouble(sResponse);
@@ -730,53 +730,53 @@ namespace M200_DRALAVO
                 // ============ 第二個sensor啊...
                 m200Struct.Max = setpoint_max_signal;
                 sCommand = "G1104";
-                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
                 iSpSignal[4] = m200Struct.Data;
                 sCommand = "G1105";
-                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
                 iSpSignal[5] = m200Struct.Data;
 
                 m200Struct.Max = 7;
                 sCommand = "G1204";
-                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
                 iSpType[4] = m200Struct.Data;
                 sCommand = "G1205";
-                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
                 iSpType[5] = m200Struct.Data;
 
                 m200Struct.Max = relay_last_bit;
                 sCommand = "G1304";
-                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
                 iSpRelay[4] = m200Struct.Data;
                 sCommand = "G1305";
-                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
                 iSpRelay[5] = m200Struct.Data;
 
                 m200Struct.Max = 1;
                 sCommand = "G4E04";
-                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
                 bSp5Status = m200Struct.Data;
                 sCommand = "G4E05";
-                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
                 bSp6Status = m200Struct.Data;
 
                 sCommand = "G4C04";
-                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
                 bRelayStatus[4] = m200Struct.Data;
                 sCommand = "G4C05";
-                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
                 bRelayStatus[5] = m200Struct.Data;
 
                 m200Struct.Max = setpoint_max_signal;
                 sCommand = "G1A02";
-                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
                 this.iAoutSignal[2] = m200Struct.Data;
                 sCommand = "G1A03";
-                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
                 iAoutSignal[3] = m200Struct.Data;
 
                 sCommand = "G4D02";
-                bSuccess = GetCommandRun(sCommand, ref sResponse, ref nDevice);
+                bSuccess = GetCommandRun(sCommand, ref sResponse, ref progress);
                 if (bSuccess == true)
                 {
                     dA3Current = Utils.ConvertCommunicationStringToDouble(sResponse);
@@ -787,7 +787,7 @@ namespace M200_DRALAVO
                 }
 
                 sCommand = "G4D03";
-                bSuccess = GetCommandRun(sCommand, ref sResponse, ref nDevice);
+                bSuccess = GetCommandRun(sCommand, ref sResponse, ref progress);
                 if (bSuccess == true)
                 {
                     dA4Current = Utils.ConvertCommunicationStringToDouble(sResponse);
@@ -806,34 +806,34 @@ namespace M200_DRALAVO
 
                 sCommand = "G1106";
                 m200Struct.Max = setpoint_max_signal;
-                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
                 iSpSignal[6] = m200Struct.Data;
                 sCommand = "G1107";
-                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
                 iSpSignal[7] = m200Struct.Data;
 
                 m200Struct.Max = 7;
                 sCommand = "G1206";
-                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
                 iSpType[6] = m200Struct.Data;
                 sCommand = "G1207";
-                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
                 iSpType[7] = m200Struct.Data;
 
                 m200Struct.Max = relay_last_bit;
                 sCommand = "G1306";
-                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
                 iSpRelay[6] = m200Struct.Data;
                 sCommand = "G1307";
-                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
                 iSpRelay[7] = m200Struct.Data;
 
                 m200Struct.Max = 1;
                 sCommand = "G4E06";
-                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
                 bSp7Status = m200Struct.Data;
                 sCommand = "G4E07";
-                bSuccess = GetCommandByte(sCommand, ref nDevice, ref m200Struct);
+                bSuccess = GetCommandByte(sCommand, ref progress, ref m200Struct);
                 bSp8Status = m200Struct.Data;
             }
         } // end of BWGetMeterStatus

@@ -205,14 +205,14 @@ namespace M200_DRALAVO {
         /// relay 0 to 4, failure flags 0 or 1.
         /// </summary>
         private void BWLoadFlowAlarmSetup() {
-            byte result = 0;
+            byte progress = 0;
             string commandSend = string.Empty;
             string commandresponse = string.Empty;
             //AlarmRelay
             commandSend = "G4A00";
             bool retFlag = m_deviceManager.GetParameterNew(commandSend, ref commandresponse);
-            result++;
-            this.BWSendMode.ReportProgress(result);
+            progress++;
+            this.BWSendMode.ReportProgress(progress);
 
             if (retFlag) {
                 try {
@@ -232,8 +232,8 @@ namespace M200_DRALAVO {
             //Powerfailure
             commandSend = "G4900";
             retFlag = m_deviceManager.GetParameterNew(commandSend, ref commandresponse);
-            result++;
-            this.BWSendMode.ReportProgress(result);
+            progress++;
+            this.BWSendMode.ReportProgress(progress);
 
             if (retFlag) {
                 try {
@@ -252,8 +252,8 @@ namespace M200_DRALAVO {
             //SoftwareFailure
             commandSend = "G4901";
             retFlag = m_deviceManager.GetParameterNew(commandSend, ref commandresponse);
-            result++;
-            this.BWSendMode.ReportProgress(result);
+            progress++;
+            this.BWSendMode.ReportProgress(progress);
 
             if (retFlag) {
                 try {
@@ -695,12 +695,12 @@ namespace M200_DRALAVO {
         /// are read only on the 2-channel model.
         /// </summary>
         private void BWLoadISMMeterCalibrationData() {
-            byte result = 0;
+            byte progress = 0;
             string commandSend = string.Empty;
             string commandresponse = string.Empty;
             //Req:#3C00#
             commandSend = "G3C00";
-            bool retFlag = GetCommandRun(commandSend, ref commandresponse, ref result);
+            bool retFlag = GetCommandRun(commandSend, ref commandresponse, ref progress);
             if (retFlag && commandresponse.Length >= 17) {
                 this.sA1Slope = commandresponse.Substring(6, 11);
             }
@@ -710,7 +710,7 @@ namespace M200_DRALAVO {
 
             //Req:#3C01#
             commandSend = "G3C01";
-            retFlag = GetCommandRun(commandSend, ref commandresponse, ref result);
+            retFlag = GetCommandRun(commandSend, ref commandresponse, ref progress);
             if (retFlag && commandresponse.Length >= 17) {
                 this.sA2Slope = commandresponse.Substring(6, 11);
             }
@@ -720,7 +720,7 @@ namespace M200_DRALAVO {
 
             //Req:#3D00#
             commandSend = "G3D00";
-            retFlag = GetCommandRun(commandSend, ref commandresponse, ref result);
+            retFlag = GetCommandRun(commandSend, ref commandresponse, ref progress);
             if (retFlag && commandresponse.Length >= 17) {
                 this.sA1Offset = commandresponse.Substring(6, 11);
             }
@@ -730,7 +730,7 @@ namespace M200_DRALAVO {
 
             //Req:#3D01#
             commandSend = "G3D01";
-            retFlag = GetCommandRun(commandSend, ref commandresponse, ref result);
+            retFlag = GetCommandRun(commandSend, ref commandresponse, ref progress);
             if (retFlag && commandresponse.Length >= 17) {
                 this.sA2Offset = commandresponse.Substring(6, 11);
             }
@@ -741,7 +741,7 @@ namespace M200_DRALAVO {
             if (m_deviceManager.IsM200_2CH) {
                 //Req:#3C02#
                 commandSend = "G3C02";
-                retFlag = GetCommandRun(commandSend, ref commandresponse, ref result);
+                retFlag = GetCommandRun(commandSend, ref commandresponse, ref progress);
                 if (retFlag && commandresponse.Length >= 17) {
                     this.sA3Slope = commandresponse.Substring(6, 11);
                 }
@@ -751,7 +751,7 @@ namespace M200_DRALAVO {
 
                 //Req:#3C03#
                 commandSend = "G3C03";
-                retFlag = GetCommandRun(commandSend, ref commandresponse, ref result);
+                retFlag = GetCommandRun(commandSend, ref commandresponse, ref progress);
                 if (retFlag && commandresponse.Length >= 17) {
                     this.sA4Slope = commandresponse.Substring(6, 11);
                 }
@@ -761,7 +761,7 @@ namespace M200_DRALAVO {
 
                 //Req:#3D02#
                 commandSend = "G3D02";
-                retFlag = GetCommandRun(commandSend, ref commandresponse, ref result);
+                retFlag = GetCommandRun(commandSend, ref commandresponse, ref progress);
                 if (retFlag && commandresponse.Length >= 17) {
                     this.sA3Offset = commandresponse.Substring(6, 11);
                 }
@@ -771,7 +771,7 @@ namespace M200_DRALAVO {
 
                 //Req:#3D03#
                 commandSend = "G3D03";
-                retFlag = GetCommandRun(commandSend, ref commandresponse, ref result);
+                retFlag = GetCommandRun(commandSend, ref commandresponse, ref progress);
                 if (retFlag && commandresponse.Length >= 17) {
                     this.sA4Offset = commandresponse.Substring(6, 11);
                 }
@@ -783,7 +783,7 @@ namespace M200_DRALAVO {
 
             //R:#9900<text>#
             commandSend = "G9900";
-            retFlag = GetCommandRun(commandSend, ref commandresponse, ref result);
+            retFlag = GetCommandRun(commandSend, ref commandresponse, ref progress);
             if (retFlag && commandresponse.Length > 6) {
                 this.sAPartNumber = commandresponse.Substring(6, commandresponse.Length - 6);
             }
@@ -793,7 +793,7 @@ namespace M200_DRALAVO {
 
             //R:#9600<text>#
             commandSend = "G9600";
-            retFlag = GetCommandRun(commandSend, ref commandresponse, ref result);
+            retFlag = GetCommandRun(commandSend, ref commandresponse, ref progress);
             if (retFlag && commandresponse.Length > 6) {
                 this.sASensorType = commandresponse.Substring(6, commandresponse.Length - 6);
             }
@@ -803,7 +803,7 @@ namespace M200_DRALAVO {
 
             //R:#9800<text>#
             commandSend = "G9800";
-            retFlag = GetCommandRun(commandSend, ref commandresponse, ref result);
+            retFlag = GetCommandRun(commandSend, ref commandresponse, ref progress);
             if (retFlag && commandresponse.Length > 6) {
                 this.sASerialNumber = commandresponse.Substring(6, commandresponse.Length - 6);
                 // A serial reply whose first two payload characters are "39" has those two
@@ -820,7 +820,7 @@ namespace M200_DRALAVO {
             if (m_deviceManager.IsM200_2CH) {
                 //R:#9901<text>#
                 commandSend = "G9901";
-                retFlag = GetCommandRun(commandSend, ref commandresponse, ref result);
+                retFlag = GetCommandRun(commandSend, ref commandresponse, ref progress);
                 if (retFlag && commandresponse.Length > 6) {
                     this.sBPartNumber = commandresponse.Substring(6, commandresponse.Length - 6);
                 }
@@ -830,7 +830,7 @@ namespace M200_DRALAVO {
 
                 //R:#9601<text>#
                 commandSend = "G9601";
-                retFlag = GetCommandRun(commandSend, ref commandresponse, ref result);
+                retFlag = GetCommandRun(commandSend, ref commandresponse, ref progress);
                 if (retFlag && commandresponse.Length > 6) {
                     this.sBSensorType = commandresponse.Substring(6, commandresponse.Length - 6);
                 }
@@ -840,7 +840,7 @@ namespace M200_DRALAVO {
 
                 //R:#9801<text>#
                 commandSend = "G9801";
-                retFlag = GetCommandRun(commandSend, ref commandresponse, ref result);
+                retFlag = GetCommandRun(commandSend, ref commandresponse, ref progress);
                 if (retFlag && commandresponse.Length > 6) {
                     this.sBSerialNumber = commandresponse.Substring(6, commandresponse.Length - 6);
                     if (commandresponse.Length > 8 && commandresponse.Substring(6, 2) == "39") {
