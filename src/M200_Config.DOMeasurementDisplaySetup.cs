@@ -495,7 +495,7 @@ namespace M200_DRALAVO
             }
             else
             {
-                iModes[0] = (int)m_m200Units.Units[aDRALAVOUnitsIndex[amode.SelectedIndex]].Key;
+                iModes[0] = m_m200Units.Units[aDRALAVOUnitsIndex[amode.SelectedIndex]].Key;
             }
             #endregion
 
@@ -508,11 +508,11 @@ namespace M200_DRALAVO
             {
                 // Input entry 2 lists modes from MixUnits_Index rather than the per-channel table,
                 // so the selected index must be translated through that list.
-                iModes[1] = (int)m_m200Units.Units[m_m200Units.MixUnits_Index[bmode.SelectedIndex]].Key;
+                iModes[1] = m_m200Units.Units[m_m200Units.MixUnits_Index[bmode.SelectedIndex]].Key;
             }
             else
             {
-                iModes[1] = (int)m_m200Units.Units[bDRALAVOUnitsIndex[bmode.SelectedIndex]].Key;
+                iModes[1] = m_m200Units.Units[bDRALAVOUnitsIndex[bmode.SelectedIndex]].Key;
             }
             #endregion
             #region "CHC Measurement Mode Setup Data"
@@ -522,7 +522,7 @@ namespace M200_DRALAVO
             }
             else
             {
-                iModes[2] = (int)m_m200Units.Units[cDRALAVOUnitsIndex[cmode.SelectedIndex]].Key;
+                iModes[2] = m_m200Units.Units[cDRALAVOUnitsIndex[cmode.SelectedIndex]].Key;
             }
 
             #endregion
@@ -534,11 +534,11 @@ namespace M200_DRALAVO
             }
             else if (dchannel.SelectedIndex == 2)
             {
-                iModes[3] = (int)m_m200Units.Units[m_m200Units.MixUnits_Index[dmode.SelectedIndex]].Key;
+                iModes[3] = m_m200Units.Units[m_m200Units.MixUnits_Index[dmode.SelectedIndex]].Key;
             }
             else
             {
-                iModes[3] = (int)m_m200Units.Units[dDRALAVOUnitsIndex[dmode.SelectedIndex]].Key;
+                iModes[3] = m_m200Units.Units[dDRALAVOUnitsIndex[dmode.SelectedIndex]].Key;
             }
             #endregion
 
